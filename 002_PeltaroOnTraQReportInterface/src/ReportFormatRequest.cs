@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using Peltaro.DrameTix;
+using DrameTix;
 
 namespace Peltaro.OnTraQReportInterface
 {
