@@ -197,10 +197,12 @@ namespace Peltaro.OnTraqReportViewer.Common
 				HistoricalAgentPerformanceReport      = 2,
 				HistoricalAgentActivityReport         = 3,
 				HistoricalAgentLifeOfCallReport       = 4,
+				INDIVIDUAL_STATE_REPORT               = 5,
 				CurrentServiceGroupPerformanceReport  = 10,
 				HistoricalServiceGroupPerformanceReport = 11,
 				HistoricalServiceGroupActivityReport  = 12,
 				HistoricalServiceGroupLifeOfCallReport  = 13,
+				ALL_SVGRP_INDIV_STATE_REPORT          = 14,
 			    HistoricalCiscoCallTypesReport = 90
 			}
 
