@@ -24,7 +24,10 @@ namespace DrameTix
 		HIPATH_4000 = 1,
 		OPENSCAPE_VOICE = 2,
 		CISCO_UCCX = 3,
-		CISCO_UCCE = 4
+		CISCO_UCCE = 4,
+		OPSFF = 5,
+		Avaya = 6,
+		Centrex_WWB = 7
 	}
 
 	public enum TimeDetailType

@@ -133,6 +133,11 @@ namespace DrameTix
 		STARTED_MONITORING = 109,
 		STOPPED_MONITORING = 110,
 		UNABLE_TO_MONITOR = 111,
+		Emergency = 112,
+		Supervisor = 113,
+		NonACDAssist = 114,
+		PersonalCallReceived = 115,
+		PersonalCallMade = 116,
 		/// <summary>
 		/// A range marker that closes the general system events.
 		/// </summary>
@@ -332,6 +337,28 @@ namespace DrameTix
 		HANG_UP = 32, 
         CONSULT_RINGING = 33,
         CALL_OUT_RINGING = 34,
+        Ignored = 35,
+        LostCall = 36,
+        NewCall = 37,
+        Busy = 38,
+        Interflow = 39,
+        RetrieveFailed = 40,
+        Answered = 41,
+        ConsulationTransfer = 42,
+        Redirect = 43,
+        HookFlashHold = 44,
+        RetrieveParked = 45,
+        TimerExpired = 46,
+        Invalid = 47,
+        ExitIncomingACD = 48,
+        ExitIncomingFeature = 49,
+        ExitOutgoingCall = 50,
+        ExitInternalCall = 51,
+        SecondLineLostCall = 52,
+        SecondLineBusy = 53,
+        SecondLineArrivedInQueue = 54,
+        SecondLineNewCall = 55,
+        SecondLineConsulationStarted = 56,
         /// <summary>
         /// Both values sit far above the activity range.
         /// </summary>

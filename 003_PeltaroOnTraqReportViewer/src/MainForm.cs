@@ -159,11 +159,11 @@ namespace Peltaro.OnTraqReportViewer
 
             switch(m_report_open_mode)
             {
-                case ReportOpenMode.FromCommandLineOtrFile:
+                case ReportOpenMode.OpenFromStandaloneLaunch:
                     OpenReportViewsFromOtrFile(Program.OtrFilePath);
                     break;
                     
-                case ReportOpenMode.FromOTClient:
+                case ReportOpenMode.OpenFromOTClient:
                     OpenReportViewWithOTClient();
                     break;
             }                  
@@ -957,7 +957,7 @@ namespace Peltaro.OnTraqReportViewer
                     if (openDlg.FileName.EndsWith(".otr") || 
                         openDlg.FileName.EndsWith(".OTR"))
                     {
-                        this.m_report_open_mode =  ReportOpenMode.FromOtrFile;
+                        this.m_report_open_mode =  ReportOpenMode.OpenFromDialogMode;
                         OpenReportViewsFromOtrFile(openDlg.FileName);
                     }
                 }
@@ -971,7 +971,7 @@ namespace Peltaro.OnTraqReportViewer
         private void OpenFromReportViewContextMenu(string filename)
         {
             // assume new open mode = file
-            this.m_report_open_mode = ReportOpenMode.FromOtrFile;
+            this.m_report_open_mode = ReportOpenMode.OpenFromDialogMode;
             OpenReportViewsFromOtrFile(filename);
         }
 
@@ -1023,9 +1023,9 @@ namespace Peltaro.OnTraqReportViewer
             if (this.m_sg_perf_data == null)
                 m_sg_perf_data = new SGPerfData(system_type, custom_fld_list);
             if (this.m_agent_activity_data == null)
-            m_agent_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.AgentActivity);
+            m_agent_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.HistoricalAgentActivityReport);
             if (this.m_sg_activity_data == null)
-            m_sg_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.SGActivity);
+            m_sg_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.HistoricalServiceGroupActivityReport);
             if(this.m_life_of_call_data == null)
                 m_life_of_call_data = new AgentOrSGLifeOfCallData(system_type, new string[] { } );
             if (this.m_cisco_call_types_data == null)
@@ -1068,9 +1068,9 @@ namespace Peltaro.OnTraqReportViewer
             if (this.m_sg_perf_data == null)
                 m_sg_perf_data = new SGPerfData(system_type, custom_fld_list);
             if (this.m_agent_activity_data == null)
-            m_agent_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.AgentActivity);
+            m_agent_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.HistoricalAgentActivityReport);
             if (this.m_sg_activity_data == null)
-            m_sg_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.SGActivity);
+            m_sg_activity_data = new AgentOrSGActivityData(system_type, custom_fld_list, ReportType.HistoricalServiceGroupActivityReport);
             if(this.m_life_of_call_data == null)
                 m_life_of_call_data = new AgentOrSGLifeOfCallData(system_type, new string[] { } );
             if (this.m_cisco_call_types_data == null)

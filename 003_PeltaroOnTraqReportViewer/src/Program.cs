@@ -178,7 +178,7 @@ namespace Peltaro.OnTraqReportViewer
                             switch (argData.Length)
                             {
                                 case 5:
-                                    _report_open_mode = RptViewerTypes.ReportOpenMode.Object_Viewer; 
+                                    _report_open_mode = RptViewerTypes.ReportOpenMode.OpenFromOTClient; 
 
                                     oMessageLog.Log("ReportViewer Main", "GUI Viewer");
                                     break;
@@ -188,7 +188,7 @@ namespace Peltaro.OnTraqReportViewer
                                     // The mode is set before the override ids are parsed. A parse
                                     // failure after this point is therefore handled as a scheduler
                                     // failure, and no dialog is shown.
-                                    _report_open_mode = RptViewerTypes.ReportOpenMode.Scheduler;
+                                    _report_open_mode = RptViewerTypes.ReportOpenMode.OpenFromScheduler;
                                     // The letter comparisons ignore case. F sets the export file,
                                     // P sets the printer and V sets the override column group ids.
                                     // Any other letter leaves all three empty.
@@ -255,11 +255,11 @@ namespace Peltaro.OnTraqReportViewer
                         // ends the tool.
                         if (File.Exists(_otrFilePath))
                         {
-                            _report_open_mode = RptViewerTypes.ReportOpenMode.Otr_Viewer;
+                            _report_open_mode = RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch;
                         }
                         else
                         {
-                            if (_report_open_mode != RptViewerTypes.ReportOpenMode.Scheduler)
+                            if (_report_open_mode != RptViewerTypes.ReportOpenMode.OpenFromScheduler)
                             {
                                 MessageBox.Show("Invalid command line arg for file path - exiting application.",
                                                 "Exiting",
@@ -277,7 +277,7 @@ namespace Peltaro.OnTraqReportViewer
 
                 // Scheduler runs are unattended, so failures are only logged. A message box would
                 // block the run until someone closes it.
-                if (_report_open_mode != RptViewerTypes.ReportOpenMode.Scheduler)
+                if (_report_open_mode != RptViewerTypes.ReportOpenMode.OpenFromScheduler)
                 {
                     MessageBox.Show("Invalid command line arg - exiting application.\n" + exc.Message,
                                     "Exiting",
@@ -296,7 +296,7 @@ namespace Peltaro.OnTraqReportViewer
 
             try
             {
-                if (_report_open_mode == RptViewerTypes.ReportOpenMode.Scheduler)
+                if (_report_open_mode == RptViewerTypes.ReportOpenMode.OpenFromScheduler)
                 {
                     // The constructor performs the whole scheduled run. No form or message loop is
                     // started in this mode, and the finish line is logged only after the
@@ -322,7 +322,7 @@ namespace Peltaro.OnTraqReportViewer
                 // Failures during the run or while the viewer is open are logged here. The dialog
                 // is shown only outside scheduler mode.
                 oMessageLog.Log("Main", exc);
-                if (_report_open_mode != RptViewerTypes.ReportOpenMode.Scheduler)
+                if (_report_open_mode != RptViewerTypes.ReportOpenMode.OpenFromScheduler)
                 {
                     MessageBox.Show("Failure while opening report- exiting application.\n" + exc.Message,
                                     "Exiting",

@@ -1,7 +1,7 @@
 #region Namespace Declarations
 using System.Collections.Generic;
 using DrameTix;
-using RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 #endregion Namespace Declarations
 
 namespace Peltaro.OnTraqReportViewer.Common

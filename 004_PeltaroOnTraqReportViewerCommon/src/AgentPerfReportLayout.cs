@@ -52,7 +52,7 @@ namespace Peltaro.OnTraqReportViewer.Common
       // OPSFF.
       bool additional_lines_visible = (acd_system ==
         DrameTix.AcdSystemType.OPSFF || acd_system ==
-        DrameTix.AcdSystemType.OPS);
+        DrameTix.AcdSystemType.OPENSCAPE_VOICE);
 
       // Non-call work columns and after-call custom state columns are shown only for Avaya.
       bool unavailable_break_lunch_visible =
@@ -256,7 +256,7 @@ namespace Peltaro.OnTraqReportViewer.Common
       // OPS and OPSFF use "Direct" wording where other systems say "Non-ACD". The same two-system
       // test recurs for every direct-call caption below, so a new system that wants "Direct"
       // wording has to be added to each test.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         // Only the caption changes. The key "NonACD" stays the same for every system.
@@ -270,7 +270,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "Non-ACD In",
         true, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An incoming call directly to agent, not through a service group.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In";
@@ -283,7 +283,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "Non-ACD In\nExternal",
         true, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An incoming call directly to agent\nfrom an external number(not an extension).");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nExternal";
@@ -296,7 +296,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30,"Non-ACD In\nInternal", true,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "An incoming call directly to agent from another extension.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nInternal";
@@ -309,7 +309,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "Non-ACD Out",
         true, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An outgoing call initiated by the agent.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out";
@@ -322,7 +322,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "Non-ACD Out\nExternal",
         true, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An outgoing call initiated by the agent to an external number.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nExternal";
@@ -335,7 +335,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "Non-ACD Out\nInternal",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "An outgoing call initiated by the agent to another extension.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nInternal";
@@ -348,7 +348,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line\nNon-ACD",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL,  false,
         "All calls directly to or from the 2nd line of the agent,\nnot through a service group.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect";
@@ -361,7 +361,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line\nNon-ACD In",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An incoming call directly to the 2nd line of the agent,\nnot received through the service group.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect In";
@@ -374,7 +374,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line Non-ACD\nIn External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL,  false,
         "An incoming call directly to the 2nd line of the agent\nfrom an external number (not an extension).");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn External";
@@ -387,7 +387,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line Non-ACD\nIn Internal",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "An incoming call directly to the 2nd line of the agent\nfrom another extension.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn Internal";
@@ -400,7 +400,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line\nNon-ACD Out",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "An outgoing call initiated by the agent on their 2nd line.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect Out";
@@ -413,7 +413,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line Non-ACD\nOut External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "An outgoing call initiated by the agent on their 2nd line\nto an external number.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut External";
@@ -426,7 +426,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         30, "2nd Line Non-ACD\nOut Internal",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "An outgoing call initiated by the agent on their 2nd line\nto an internal number.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut Internal";
@@ -441,7 +441,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         "Queued calls transferred to the agent’s 2nd line\nand answered by the agent.");
       // For OPS and OPSFF the second-line talk column is captioned as an incoming direct call,
       // while the key stays "2ndLineTalk".
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         // The line break in the caption splits the header over two lines.
@@ -472,7 +472,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         "Average talk time in seconds per queued call answered.");
       // For OPS and OPSFF, "Talk" becomes "Call In" and "Work" becomes "Wrap-Up". The Talk % and
       // Work % captions below follow the same renaming.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Call In";
@@ -485,7 +485,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         35, "Talk % of Group",
         true, DataGroupItem.ColContext.ALL_COLS,  true,
         "Object’s average talk time as percent\nof parent object’s average talk time.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Call In\n% of Group";
@@ -498,7 +498,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "Work",
         true, DataGroupItem.ColContext.ALL_COLS, true, 
         "Average wrap-up time per call answered");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Wrap-Up";
@@ -511,7 +511,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         35, "Work % of Group",
         true, DataGroupItem.ColContext.ALL_COLS,  true,
         "Object’s average wrap-up time as percent\nof parent object’s average wrap-up time.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Wrap-Up\n% of Group";
@@ -524,7 +524,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "ACD\nCall Handling",
         true,  DataGroupItem.ColContext.ALL_COLS, true,
         "Average total time on queued calls per queued calls answered.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Queued\nCall Handling";
@@ -539,7 +539,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         35, "ACD Call Handling\n% of Group",
         true,  DataGroupItem.ColContext.ALL_COLS,  true,
         "Agent’s average queued call handing time as percent\nof group’s average queued call handling time.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Queued Call Handling\n% of Group";
@@ -569,7 +569,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "Non-ACD",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on direct calls per all direct calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct";
@@ -581,7 +581,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimePerCallHeaderColor, 
         37, "Non-ACD In", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on direct incoming calls per direct incoming calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In";
@@ -594,7 +594,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "Non-ACD In\nExternal", true,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on direct incoming external calls\nper direct incoming external calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nExternal";
@@ -606,7 +606,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimePerCallHeaderColor, 
         37, "Non-ACD In\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on direct incoming internal calls\nper direct incoming internal calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nInternal";
@@ -618,7 +618,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimePerCallHeaderColor, 
         37, "Non-ACD Out", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on direct outgoing calls\nper direct outgoing calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out";
@@ -631,7 +631,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "Non-ACD Out\nExternal",
         true, DataGroupItem.ColContext.TOTAL_COL,  false,
         "Time on direct outgoing external calls\nper direct outgoing external calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nExternal";
@@ -643,7 +643,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimePerCallHeaderColor, 
         37, "Non-ACD Out\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "TTime on direct outgoing internal calls\nper direct outgoing internal calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nInternal";
@@ -656,7 +656,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "2nd Line\nNon-ACD", call_center_calls_visible,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on calls directly to or from the 2nd line of the agent\n(not through a service group) per 2nd line direct calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect";
@@ -669,7 +669,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37,"2nd Line\nNon-ACD In",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on incoming calls directly to the 2nd line of the agent\n(not received through the service group)\nper 2nd line direct incoming calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect In";
@@ -682,7 +682,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "2nd Line Non-ACD\nIn External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on incoming calls directly to the 2nd line of the agent\nfrom an external number(not an extension)\nper 2nd line direct incoming external calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn External";
@@ -695,7 +695,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37,"2nd Line Non-ACD\nIn Internal",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on incoming calls directly to the 2nd line of the agent\nfrom another extension per 2nd line direct incoming internal calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn Internal";
@@ -708,7 +708,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "2nd Line\nNon-ACD Out", call_center_calls_visible,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on outgoing calls initiated by the agent on their 2nd line\nper 2nd line direct outgoing calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect Out";
@@ -721,7 +721,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         37, "2nd Line Non-ACD\nOut External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on outgoing calls initiated by the agent on their 2nd line\nto an external number per 2nd line direct outgoing external calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut External";
@@ -735,7 +735,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         call_center_calls_visible,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "Time on outgoing calls initiated by the agent on their 2nd line\nto an internal number per 2nd line direct outgoing internal calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut Internal";
@@ -749,7 +749,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         call_center_calls_visible,
         DataGroupItem.ColContext.ALL_COLS, false,
         "Time on queued calls transferred to the agent’s 2nd line and answered\nby the agent per queued calls received on the 2nd line.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nCall In";
@@ -807,7 +807,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         "Total time agent or agent team spent on queued calls.");
       // On OPS and OPSFF this becomes "Queued Call Handling", matching the Total column in the
       // Time per Call group.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Queued\nCall Handling";
@@ -855,7 +855,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 
         65, "Talk", true, DataGroupItem.ColContext.ALL_COLS,  true,
         "Total time agent or agent team spent on queued calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Call In";
@@ -867,7 +867,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "% Talk",
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Percent of logged in time agent or agent team spent on queued calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "% Call In";
@@ -880,7 +880,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         65, "Work", true, DataGroupItem.ColContext.ALL_COLS,  true,
         "Time agent or agent team spent in Work.");
       // For OPS and OPSFF, both the caption and the tooltip are replaced with "Wrap-up" wording.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Wrap-Up";
@@ -894,7 +894,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Percent of logged in time agent or agent team spent in Work.");
       // The % Work column gets the same Wrap-up renaming as Work.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "% Wrap-Up";
@@ -909,7 +909,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         // is "AfterCallCustom" followed by the state number, so two definitions with the same
         // state number would produce the same key. An empty list adds nothing.
         foreach(CustomFieldDef custom_field_def in CustomFieldDefList)        
-          if(custom_field_def.State == DrameTix.AgentState.AfterCall)
+          if(custom_field_def.State == DrameTix.AgentState.WORK)
           {
             // These columns use the Avaya-only flag, so they appear only for Avaya.
             data_group_col = new DataGroupItem.DataGroupColumn(
@@ -963,7 +963,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         // "NonCallCustom" prefix, while the loop above uses "AfterCallCustom", so the same
         // definition produces two columns with different keys.
         foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
-          if(custom_field_def.State == DrameTix.AgentState.AfterCall)
+          if(custom_field_def.State == DrameTix.AgentState.WORK)
           {                   
             // The "NonCallCustom" key prefix is also used by the CustomUnavailable, Assignment,
             // Meeting and Training loops below. A matching state number in two of them produces
@@ -986,7 +986,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         65, "Idle", true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Total time agent or agent team spent waiting\nfor a call.");
       // For OPS and OPSFF, "Idle" is captioned "Ready" and "Unavailable" is captioned "Not Ready".
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Ready";
@@ -998,7 +998,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "% Idle",
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Percent of logged in time that agent\nor agent team spent waiting for a call.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "% Ready";
@@ -1011,7 +1011,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Total time agent or agent team in unavailable state.");   
       // On OPS and OPSFF the tooltip is replaced along with the caption.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Not Ready";
@@ -1024,7 +1024,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 35, "% Unavailable",
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Percent of total time spent in unavailable state\nby agent or agent team.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "% Not Ready";
@@ -1040,18 +1040,18 @@ namespace Peltaro.OnTraqReportViewer.Common
         foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
         {
           if(custom_field_def.State ==
-            DrameTix.AgentState.CustomUnavailable)
+            DrameTix.AgentState.UNAVAILABLE)
           {              
             //Unavailable custom state depends on OPS and OPSFF
             //Not Ready state can only have 1 custom state
-            if(acd_system == DrameTix.AcdSystemType.OPS ||
+            if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
               acd_system == DrameTix.AcdSystemType.OPSFF)
             {
               // On OPS and OPSFF, a column is added only for definitions in the NotReady display
               // category. Assignment, Meeting and Training definitions get their own columns
               // further down instead.
               if(custom_field_def.DisplayCategory == 
-                DrameTix.CustomDisplayCategory.NotReady)
+                DrameTix.CustomDisplayCategory.NOT_READY)
               {
                 // The caption and tooltip start with the display category converted to text by
                 // ACDTypesUtil, followed by "-" and the state name.
@@ -1100,7 +1100,7 @@ namespace Peltaro.OnTraqReportViewer.Common
               data_group.DataGroupColItemList.Add(data_group_col);
             
               //Use Not Ready.
-              if(acd_system == DrameTix.AcdSystemType.OPS ||
+              if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
                 acd_system == DrameTix.AcdSystemType.OPSFF)
               {
                 // The caption and tooltip are set after this column has been added to the group.
@@ -1122,7 +1122,7 @@ namespace Peltaro.OnTraqReportViewer.Common
               data_group.DataGroupColItemList.Add(data_group_col);                                     
                
               //Use Not Ready
-               if(acd_system == DrameTix.AcdSystemType.OPS ||
+               if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
                 acd_system == DrameTix.AcdSystemType.OPSFF)
               {
                 data_group_col.ItemCaption = "% Not Ready\n-Lunch";
@@ -1142,7 +1142,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         data_group.DataGroupColItemList.Add(data_group_col);
         
         //Use Not Ready.
-        if(acd_system == DrameTix.AcdSystemType.OPS ||
+        if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
           acd_system == DrameTix.AcdSystemType.OPSFF)
         {
           data_group_col.ItemCaption = "Not Ready\n-Other";
@@ -1158,7 +1158,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         data_group.DataGroupColItemList.Add(data_group_col);
         
         //Use Not Ready.
-        if(acd_system == DrameTix.AcdSystemType.OPS ||
+        if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
           acd_system == DrameTix.AcdSystemType.OPSFF)
         {
           data_group_col.ItemCaption = "% Not Ready\n-Other";
@@ -1318,13 +1318,13 @@ namespace Peltaro.OnTraqReportViewer.Common
 
       //Assignment custom state      
       if(CustomFieldDefList != null)
-        if(acd_system == DrameTix.AcdSystemType.OPS ||
+        if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
           acd_system == DrameTix.AcdSystemType.OPSFF)
         {
           foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
-            if(custom_field_def.State == DrameTix.AgentState.CustomUnavailable
+            if(custom_field_def.State == DrameTix.AgentState.UNAVAILABLE
               && custom_field_def.DisplayCategory ==
-                DrameTix.CustomDisplayCategory.Assignment)
+                DrameTix.CustomDisplayCategory.ASSIGNMENT)
             {
               // Visible is set to true even though the Assignment total above it uses the
               // OPS/OPSFF flag. This loop runs only on OPS and OPSFF, so the two agree.
@@ -1354,15 +1354,15 @@ namespace Peltaro.OnTraqReportViewer.Common
 
       //Meeting custom state      
       if(CustomFieldDefList != null)
-        if(acd_system == DrameTix.AcdSystemType.OPS ||
+        if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
           acd_system == DrameTix.AcdSystemType.OPSFF)
         {
           // Same pattern as the Assignment loop, for the Meeting display category.
           foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
             if(custom_field_def.State ==
-              DrameTix.AgentState.CustomUnavailable
+              DrameTix.AgentState.UNAVAILABLE
               &&  custom_field_def.DisplayCategory ==
-                DrameTix.CustomDisplayCategory.Meeting)
+                DrameTix.CustomDisplayCategory.MEETING)
             {
               data_group_col = new DataGroupItem.DataGroupColumn(
                 "NonCallCustom" + custom_field_def.StateNumber.ToString(),
@@ -1389,15 +1389,15 @@ namespace Peltaro.OnTraqReportViewer.Common
 
       //Training custom state      
       if(CustomFieldDefList != null)
-        if(acd_system == DrameTix.AcdSystemType.OPS ||
+        if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
           acd_system == DrameTix.AcdSystemType.OPSFF)
         {
           // Same pattern as the Assignment loop, for the Training display category.
           foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
             if(custom_field_def.State ==
-              DrameTix.AgentState.CustomUnavailable
+              DrameTix.AgentState.UNAVAILABLE
               &&  custom_field_def.DisplayCategory ==
-              DrameTix.CustomDisplayCategory.Training)
+              DrameTix.CustomDisplayCategory.TRAINING)
             {
               data_group_col = new DataGroupItem.DataGroupColumn(
                 "NonCallCustom" + custom_field_def.StateNumber.ToString(),
@@ -1422,7 +1422,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         "Time agent or agent team spent on direct calls.");
       // The direct-call time columns are visible on all systems, with "Direct" captions on OPS and
       // OPSFF, as in the other two groups.
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct";
@@ -1434,7 +1434,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 35, "% Non-ACD",
         true, DataGroupItem.ColContext.TOTAL_COL, true,
         "Percent of total time agent or agent team spent on direct calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "% Direct";
@@ -1446,7 +1446,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "Non-ACD In",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming direct calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In";
@@ -1458,7 +1458,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65,
         "Non-ACD In\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming direct calls\nfrom external numbers.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nExternal";
@@ -1470,7 +1470,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65,
         "Non-ACD In\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming direct calls\nfrom extensions, not external numbers.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct In\nInternal";
@@ -1482,7 +1482,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing direct calls.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out";
@@ -1494,7 +1494,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out\nExternal",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing direct calls to external numbers.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nExternal";
@@ -1506,7 +1506,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out\nInternal",
         true, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing direct calls\nto extensions, not external numbers.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "Direct Out\nInternal";
@@ -1518,7 +1518,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "2nd Line\nNon-ACD",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on calls directly\nto or from the 2nd line of an agent,\nnot through a service group.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect";
@@ -1530,7 +1530,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65,"2nd Line\nNon-ACD In",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming calls directly\nto the 2nd line of an agent,\nnot received through the service group.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect In";
@@ -1542,7 +1542,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nIn External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming calls directly\nto the 2nd line of an agent from an external number\n(not an extension).");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn External";
@@ -1554,7 +1554,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65,"2nd Line Non-ACD\nIn Internal",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on incoming calls directly\nto the 2nd line of an agent from another extension.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nIn Internal";
@@ -1567,7 +1567,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         call_center_calls_visible,
         DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing calls\ninitiated by an agent on their 2nd line.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nDirect Out";
@@ -1579,7 +1579,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nOut External",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing calls initiated by an agent\non their 2nd line to an external number.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut External";
@@ -1591,7 +1591,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         RptViewerTypes.ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nOut Internal",
         call_center_calls_visible, DataGroupItem.ColContext.TOTAL_COL, false,
         "Time agent or agent team spent on outgoing calls initiated by an agent\non their 2nd line to an internal number.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line Direct\nOut Internal";
@@ -1604,7 +1604,7 @@ namespace Peltaro.OnTraqReportViewer.Common
         call_center_calls_visible,
         DataGroupItem.ColContext.ALL_COLS, false,
         "Time agent or agent team spent on queued calls transferred\nto an agent’s 2nd line and answered by an agent.");
-      if(acd_system == DrameTix.AcdSystemType.OPS ||
+      if(acd_system == DrameTix.AcdSystemType.OPENSCAPE_VOICE ||
         acd_system == DrameTix.AcdSystemType.OPSFF)
       {
         data_group_col.ItemCaption = "2nd Line\nCall In";

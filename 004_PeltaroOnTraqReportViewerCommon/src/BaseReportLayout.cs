@@ -11,6 +11,12 @@ namespace Peltaro.OnTraqReportViewer.Common
     public class BaseReportLayout
     {
         /// <summary>
+        /// Run time of a report that has not been run yet, and the text shown for it instead.
+        /// </summary>
+        public const string NoData = "";
+        public const string NowLabel = "Now";
+
+        /// <summary>
         /// Describes one custom agent state as shown in reports: its number, the underlying agent
         /// state, report and display categories, name and whether it is a default state.
         /// </summary>

@@ -1,4 +1,4 @@
-using Peltaro.DrameTix;
+using DrameTix;
 using Peltaro.OnTraqReportViewer.Common;
 
 namespace Peltaro.OnTraqReportViewer.Common
@@ -37,7 +37,7 @@ namespace Peltaro.OnTraqReportViewer.Common
 		/// single "All" column group is added, so the column group matches the only data group this
 		/// layout defines.
 		/// </summary>
-		public CiscoCallTypesReportLayout() : base(AcdSystemType.CISCO_ICM)
+		public CiscoCallTypesReportLayout() : base(AcdSystemType.CISCO_UCCE)
 		{
 			_call_types_report_type = RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport;
 			// Load the Data and Column Groups.

@@ -1,7 +1,7 @@
 #region Namespace Declarations
 using DrameTix;
 using System.Collections.Generic;
-using RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 #endregion Namespace Declarations
 
 namespace Peltaro.OnTraqReportViewer.Common
@@ -34,7 +34,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             DataGroupItem.DataGroupColumn data_col;
             // Only Definity and Cisco ACD systems get true here. The value is passed only to the
             // Wrap-Up column.
-            bool auxissystem = acd_system == AcdSystemType.Definity || acd_system == AcdSystemType.Cisco;
+            bool auxissystem = acd_system == AcdSystemType.Avaya || acd_system == AcdSystemType.CISCO_UCCX;
 
             report_item = new DataGroupItem();
             report_item.Name = "All";

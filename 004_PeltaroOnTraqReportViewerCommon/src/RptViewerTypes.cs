@@ -198,11 +198,20 @@ namespace Peltaro.OnTraqReportViewer.Common
 				HistoricalAgentActivityReport         = 3,
 				HistoricalAgentLifeOfCallReport       = 4,
 				INDIVIDUAL_STATE_REPORT               = 5,
+				AUDIT                                 = 6,
+				RE_REPORT                             = 7,
+				RE_LOGIN                              = 8,
+				PRI_IDLE_REASON                       = 9,
 				CurrentServiceGroupPerformanceReport  = 10,
 				HistoricalServiceGroupPerformanceReport = 11,
 				HistoricalServiceGroupActivityReport  = 12,
 				HistoricalServiceGroupLifeOfCallReport  = 13,
 				ALL_SVGRP_INDIV_STATE_REPORT          = 14,
+				ServiceLevels                         = 15,
+				ServiceLevelsByGroup                  = 16,
+				ServicesStaffing                      = 17,
+				StaffingByGroup                       = 18,
+				ActivityADP                           = 19,
 			    HistoricalCiscoCallTypesReport = 90
 			}
 
@@ -324,6 +333,16 @@ namespace Peltaro.OnTraqReportViewer.Common
 		}
 
 		#endregion ReportOpenModes class
+	}
+
+	/// <summary>
+	/// Ids of the two fixed rows at the top of the Cisco call type list. Both are at most 0, so
+	/// they are never sent on as call type ids.
+	/// </summary>
+	public enum CCTRpt_CCTID
+	{
+		CCTRpt_CCTID_ClearIt = -1,
+		CCTRpt_CCTID_All = 0
 	}
 
 	#endregion  RptViewerTypes class

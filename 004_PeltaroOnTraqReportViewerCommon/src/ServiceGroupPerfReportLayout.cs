@@ -47,14 +47,14 @@ namespace Peltaro.OnTraqReportViewer.Common
             // Hides the aggregate-only columns (Incoming, Rec, Recycled, Hang Ups, Transfers,
             // System Transfers, all 2nd Line columns, Average and Maximum Abandon Time) for
             // Remote_Monitoring. They stay visible for every other system type.
-            bool include_agg = acd_system != AcdSystemType.Remote_Monitoring;  // agg not in this system
+            bool include_agg = acd_system != AcdSystemType.OPSFF;  // agg not in this system
             // Only Remote_Monitoring and Avaya_CMS show Answered Elsewhere and the Primary,
             // Secondary, Assignment, Meeting and Training time columns. These are the same two
             // systems that get the "Direct" caption wording throughout.
-            bool include_direct = acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS;
+            bool include_direct = acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE;
             // Used only for the Non-Call Work column and the per-state Aux custom columns. Those
             // are visible only on Aspect_CallCenter, but they are still built for every system.
-            bool is_aspect = acd_system == AcdSystemType.Aspect_CallCenter;
+            bool is_aspect = acd_system == AcdSystemType.Avaya;
 
             // Constructor arguments are positional: key, header colour, width, caption, visible,
             // column context, a flag, and tooltip. A "\n" in a caption or tooltip forces a line
@@ -181,81 +181,81 @@ namespace Peltaro.OnTraqReportViewer.Common
             // Remote_Monitoring and Avaya_CMS. Only the caption changes; the key "NonACD" stays
             // the same, so anything matching on the key works for both wordings.
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACD", ReportColors.CallsHeaderColor, 30, "Non-ACD", true, DataGroupItem.ColContext.TOTAL_COL, false, "All calls directly to or from an agent,\nnot through a service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct";
             data_group.DataGroupColItemList.Add(data_grp_col);                
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDIn", ReportColors.CallsHeaderColor, 30, "Non-ACD In", true, DataGroupItem.ColContext.TOTAL_COL, true, "An incoming call directly to an agent\nin this service group’s primary group,\nnot received through the service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInExt", ReportColors.CallsHeaderColor, 30, "Non-ACD In\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "An incoming call directly to an agent\nin this service group’s primary group\nfrom an external number (not an extension).");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInInt", ReportColors.CallsHeaderColor, 30, "Non-ACD In\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "An incoming call directly to an agent\nin this service group’s primary group\nfrom another extension.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOut", ReportColors.CallsHeaderColor, 30, "Non-ACD Out", true, DataGroupItem.ColContext.TOTAL_COL, true, "An outgoing call initiated by an agent\nin this service group’s primary group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutExt", ReportColors.CallsHeaderColor, 30, "Non-ACD Out\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "An outgoing call initiated by an agent\nin this service group’s primary group\nto an external number.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutInt", ReportColors.CallsHeaderColor, 30, "Non-ACD Out\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "An outgoing call initiated by an agent\nin this service group’s primary group\nto another extension.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             // The 2nd Line columns use include_agg, so they are hidden for Remote_Monitoring.
             // Their "Direct" captions below therefore only show for Avaya_CMS.
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACD", ReportColors.CallsHeaderColor, 30, "2nd Line\nNon-ACD", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "All calls directly to or from the 2nd line of an agent\nin this service group’s primary group,\nnot through a service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDIn", ReportColors.CallsHeaderColor, 30, "2nd Line\nNon-ACD In", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An incoming call directly to the 2nd line of an agent\nin this service group’s primary group,\nnot received through the service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInExt", ReportColors.CallsHeaderColor, 30, "2nd Line Non-ACD\nIn External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An incoming call directly to the 2nd line of an agent\nin this service group’s primary group\nfrom an external number (not an extension).");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInInt", ReportColors.CallsHeaderColor, 30, "2nd Line Non-ACD\nIn Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An incoming call directly to the 2nd line of an agent\nin this service group’s primary group\nfrom another extension.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOut", ReportColors.CallsHeaderColor, 30, "2nd Line\nNon-ACD Out", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An outgoing call initiated by an agent on their 2nd line\nin this service group’s primary group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutExt", ReportColors.CallsHeaderColor, 30, "2nd Line Non-ACD\nOut External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An outgoing call initiated by an agent on their 2nd line\nin this service group’s primary group\nto an external number.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutInt", ReportColors.CallsHeaderColor, 30, "2nd Line Non-ACD\nOut Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "An outgoing call initiated by an agent on their 2nd line\nin this service group’s primary group\nto an internal number.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             // Unlike the other 2nd Line columns, this one counts queued calls, so it uses ALL_COLS
             // rather than TOTAL_COL.
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineTalk", ReportColors.CallsHeaderColor, 30, "2nd Line\nACD Talk", include_agg, DataGroupItem.ColContext.ALL_COLS, false, "Queued calls transferred to an agent’s 2nd line\nand answered by an agent in this service group’s primary group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nCall In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
@@ -284,19 +284,19 @@ namespace Peltaro.OnTraqReportViewer.Common
             // The keys in this group reuse Calls keys ("Talk", "Hold", "External", "NonACD"…) but
             // hold per-call times in seconds. The "Time" suffix set below tells the two apart.
             data_grp_col = new DataGroupItem.DataGroupColumn("Talk", ReportColors.TimePerCallHeaderColor, 37, "Talk", true, DataGroupItem.ColContext.ALL_COLS, true, "Talk time per queued call answered.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Call In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("Work", ReportColors.TimePerCallHeaderColor, 37, "Work", true, DataGroupItem.ColContext.ALL_COLS, true, "Wrap-up per queued call answered.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Wrap-Up";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             // Key "Total" is shown as "ACD Call Handling", or "Queued Call Handling" on
             // Remote_Monitoring and Avaya_CMS. The key does not follow the caption.
             data_grp_col = new DataGroupItem.DataGroupColumn("Total", ReportColors.TimePerCallHeaderColor, 37, "ACD\nCall Handling", true, DataGroupItem.ColContext.ALL_COLS, true, "Total time on queued calls per call answered.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Queued\nCall Handling";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
@@ -309,77 +309,77 @@ namespace Peltaro.OnTraqReportViewer.Common
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACD", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time spent on direct calls per total direct calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDIn", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD In", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct incoming calls per direct incoming calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInExt", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD In\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct incoming external calls\nper direct incoming external calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInInt", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD In\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct incoming internal calls\nper direct incoming internal calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct In\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOut", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD Out", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct outgoing calls per direct outgoing calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutExt", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD Out\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct incoming external calls\nper direct incoming external calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutInt", ReportColors.TimePerCallHeaderColor, 37, "Non-ACD Out\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time on direct incoming internal calls\nper direct incoming internal calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Direct Out\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACD", ReportColors.TimePerCallHeaderColor, 37, "2nd Line\nNon-ACD", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on calls directly to or from the 2nd line of an agent\nin this service group’s primary group per 2nd line direct calls, not through a service group..");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDIn", ReportColors.TimePerCallHeaderColor, 37, "2nd Line\nNon-ACD In", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on incoming calls directly to the 2nd line of an agent\nin this service group’s primary group per direct incoming calls to the 2nd line,\nnot received through the service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInExt", ReportColors.TimePerCallHeaderColor, 37, "2nd Line Non-ACD\nIn External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on incoming calls directly to the 2nd line of an agent\n in this service group’s primary group from an external number\n(not an extension) per 2nd line external incoming calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInInt", ReportColors.TimePerCallHeaderColor, 37, "2nd Line Non-ACD\nIn Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on incoming calls directly to the 2nd line of an agent\nin this service group’s primary group from another extension\nper 2nd line internal incoming calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOut", ReportColors.TimePerCallHeaderColor, 37, "2nd Line\nNon-ACD Out", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on outgoing calls initiated by an agent on their 2nd line\nin this service group’s primary group\nper 2nd line outgoing calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nDirect Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutExt", ReportColors.TimePerCallHeaderColor, 37, "2nd Line Non-ACD\nOut External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on outgoing calls initiated by an agent on their 2nd line\nin this service group’s primary group to an external number\nper 2nd line external outgoing calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutInt", ReportColors.TimePerCallHeaderColor, 37, "2nd Line Non-ACD\nOut Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time on outgoing calls initiated by an agent on their 2nd line\nin this service group’s primary group to an internal number\nper 2nd line internal outgoing calls.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineTalk", ReportColors.TimePerCallHeaderColor, 37, "2nd Line\nACD Talk", include_agg, DataGroupItem.ColContext.ALL_COLS, false, "Time on queued calls transferred to an agent’s 2nd line\n and answered by an agent in this service group’s primary group\nper 2nd line queued calls answered.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "2nd Line\nCall In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
@@ -410,17 +410,17 @@ namespace Peltaro.OnTraqReportViewer.Common
             // to this group. Login, Idle and the percentage columns are agent totals and use
             // TOTAL_COL.
             data_grp_col = new DataGroupItem.DataGroupColumn("CallTotal", ReportColors.TimeInStateHeaderColor, 65, "ACD\nCall Handling", true, DataGroupItem.ColContext.ALL_COLS, true, "Total time agents spent on queued calls\nto this service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Queued\nCall Handling";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("Talk", ReportColors.TimeInStateHeaderColor, 65, "Talk", true, DataGroupItem.ColContext.ALL_COLS, true, "Time agent spends on queued calls, from when the call is first answered\nto when the agent’s phone is disconnected from the call.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Call In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("Work", ReportColors.TimeInStateHeaderColor, 65, "Work", true, DataGroupItem.ColContext.ALL_COLS, true, "Time agents spent on wrap-up for queued calls to this service group.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Wrap-Up";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
@@ -430,7 +430,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("Idle", ReportColors.TimeInStateHeaderColor, 65, "Idle", true, DataGroupItem.ColContext.TOTAL_COL, true, "Time agents spent waiting for a call.");
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                 data_grp_col.ItemCaption = "Ready";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
@@ -453,7 +453,7 @@ namespace Peltaro.OnTraqReportViewer.Common
                     // "AfterCallCustom" plus StateNumber, for example StateNumber 3 gives
                     // "AfterCallCustom3". These columns sit between % External Call Handling and
                     // Queue, in sorted list order.
-                    if (custom_def.State == AgentState.Aux)
+                    if (custom_def.State == AgentState.WORK)
                     {
                         data_grp_col = new DataGroupItem.DataGroupColumn(
                             "AfterCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -491,7 +491,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.Aux)
+                    if (custom_def.State == AgentState.WORK)
                     {
                         data_grp_col = new DataGroupItem.DataGroupColumn(
                             "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -507,7 +507,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             // Both branches add the same key "Unavailable" with the same width and context. Only
             // the caption and tooltip differ: "Not Ready" on Remote_Monitoring and Avaya_CMS,
             // "Unavailable" elsewhere.
-            if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+            if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
             {
                 data_grp_col = new DataGroupItem.DataGroupColumn("Unavailable", ReportColors.TimeInStateHeaderColor, 65, "Not Ready", true, DataGroupItem.ColContext.TOTAL_COL, true, "Time agents spent in Not Ready\nand any custom state designated as Not Ready.");
                 data_group.DataGroupColItemList.Add(data_grp_col);
@@ -527,14 +527,14 @@ namespace Peltaro.OnTraqReportViewer.Common
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.Unavailable)
+                    if (custom_def.State == AgentState.UNAVAILABLE)
                     {
-                        if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+                        if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                         {
                             // The caption prefix comes from
                             // ACDTypesUtil.CustomDisplayCategoryToString, so the header reads as
                             // the category text, a line break, "-", then the state name.
-                            if (custom_def.DisplayCategory == CustomDisplayCategory.Not_Ready)
+                            if (custom_def.DisplayCategory == CustomDisplayCategory.NOT_READY)
                             {
                                 data_grp_col = new DataGroupItem.DataGroupColumn(
                                     "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -589,11 +589,11 @@ namespace Peltaro.OnTraqReportViewer.Common
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.Unavailable)
+                    if (custom_def.State == AgentState.UNAVAILABLE)
                     {
-                        if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+                        if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                         {
-                            if (custom_def.DisplayCategory == CustomDisplayCategory.Assignment)
+                            if (custom_def.DisplayCategory == CustomDisplayCategory.ASSIGNMENT)
                             {
                                 data_grp_col = new DataGroupItem.DataGroupColumn(
                                     "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -619,11 +619,11 @@ namespace Peltaro.OnTraqReportViewer.Common
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.Unavailable)
+                    if (custom_def.State == AgentState.UNAVAILABLE)
                     {
-                        if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+                        if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                         {
-                            if (custom_def.DisplayCategory == CustomDisplayCategory.Meeting)
+                            if (custom_def.DisplayCategory == CustomDisplayCategory.MEETING)
                             {
                                 data_grp_col = new DataGroupItem.DataGroupColumn(
                                     "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -648,11 +648,11 @@ namespace Peltaro.OnTraqReportViewer.Common
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.Unavailable)
+                    if (custom_def.State == AgentState.UNAVAILABLE)
                     {
-                        if (acd_system == AcdSystemType.Remote_Monitoring || acd_system == AcdSystemType.Avaya_CMS)
+                        if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
                         {
-                            if (custom_def.DisplayCategory == CustomDisplayCategory.Training)
+                            if (custom_def.DisplayCategory == CustomDisplayCategory.TRAINING)
                             {
                                 data_grp_col = new DataGroupItem.DataGroupColumn(
                                     "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,
@@ -673,81 +673,81 @@ namespace Peltaro.OnTraqReportViewer.Common
             // groups, but the test is the same: Avaya_CMS or Remote_Monitoring get the "Direct"
             // captions.
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACD", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD", true, DataGroupItem.ColContext.TOTAL_COL, true, "Total time agents spent on direct calls.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDIn", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD In", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming direct calls.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInExt", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD In\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming direct calls from external numbers.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct In\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDInInt", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD In\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming direct calls\nfrom internal extensions, not external numbers.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct In\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOut", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing direct calls.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutExt", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out\nExternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing direct calls to external numbers.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct Out\nExternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("NonACDOutInt", ReportColors.TimeInStateHeaderColor, 65, "Non-ACD Out\nInternal", true, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing direct calls\nto internal extensions, not external numbers.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "Direct Out\nInternal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACD", ReportColors.TimeInStateHeaderColor, 65, "2nd Line\nNon-ACD", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on calls directly to or from the 2nd line\nof an agent, not through a service group.");
             // The unindented assignment below is still the body of this if, because the if has no
             // braces. It only renames the caption on Avaya_CMS and Remote_Monitoring.
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
             data_grp_col.ItemCaption = "2nd Line\nDirect";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDIn", ReportColors.TimeInStateHeaderColor, 65, "2nd Line\nNon-ACD In", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming calls directly to the 2nd line\nof an agent in this service group’s primary group,\n received through the service group.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line\nDirect In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInExt", ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nIn External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming calls directly to the 2nd line\nof an agent in this service group’s primary group\nfrom an external number (not an extension).");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDInInt", ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nIn Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on incoming calls directly to the 2nd line\nof an agent in this service group’s primary group\nfrom another extension.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line Direct\nIn Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOut", ReportColors.TimeInStateHeaderColor, 65, "2nd Line\nNon-ACD Out", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing calls initiated by an agent\non their 2nd line in this service group’s primary group.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line\nDirect Out";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutExt", ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nOut External", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing calls initiated by an agent on their 2nd line\nin this service group’s primary group to an external number.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut External";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineNonACDOutInt", ReportColors.TimeInStateHeaderColor, 65, "2nd Line Non-ACD\nOut Internal", include_agg, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent on outgoing calls initiated by an agent\non their 2nd line in this service group’s primary group\nto an internal number.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line Direct\nOut Internal";
             data_group.DataGroupColItemList.Add(data_grp_col);
 
             // The only 2nd Line column in this group that uses ALL_COLS, because it counts time on
             // queued calls.
             data_grp_col = new DataGroupItem.DataGroupColumn("2ndLineTalk", ReportColors.TimeInStateHeaderColor, 65, "2nd Line\nACD Talk", include_agg, DataGroupItem.ColContext.ALL_COLS, false, "Time agents spent on queued calls transferred to an agent’s 2nd line\nand answered by an agent in this service group’s primary group.");
-            if (acd_system == AcdSystemType.Avaya_CMS || acd_system == AcdSystemType.Remote_Monitoring)
+            if (acd_system == AcdSystemType.OPENSCAPE_VOICE || acd_system == AcdSystemType.OPSFF)
                 data_grp_col.ItemCaption = "2nd Line\nCall In";
             data_group.DataGroupColItemList.Add(data_grp_col);
 

@@ -42,13 +42,13 @@ namespace Peltaro.OnTraqReportViewer.Views
 			category_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CategoryDesc(0, "(All Categories)"));
 			// Agent states and second-line events only exist for agent detail reports;
 			// service-group reports get only the catch-all, alarms and system events.
-			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentDetailReport)
+			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport)
 			{
 				category_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CategoryDesc(1, "Agent States"));
 
 				// CtiServer systems get no second-line category, matching the skipped second-line
 				// activities in LoadActivities.
-				if (acd_system != AcdSystemType.CtiServer)
+				if (acd_system != AcdSystemType.OPSFF)
 				{
 					category_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CategoryDesc(4, "2nd Line Events"));
 				}
@@ -72,10 +72,10 @@ namespace Peltaro.OnTraqReportViewer.Views
 			// number is only tested against 0, never used as a state.
 			foreach (Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CustomFieldDef custom_item in custom_field_def_list)
 			{
-				if (custom_item.State == DrameTix.AgentState.Work && custom_item.StateDefault)
+				if (custom_item.State == DrameTix.AgentState.WORK && custom_item.StateDefault)
 					custom_work_state = custom_item.StateNumber;
 
-				if (custom_item.State == DrameTix.AgentState.Unavailable && custom_item.StateDefault)
+				if (custom_item.State == DrameTix.AgentState.UNAVAILABLE && custom_item.StateDefault)
 					custom_work_not_ready_state = custom_item.StateNumber;
 			}
 
@@ -83,115 +83,115 @@ namespace Peltaro.OnTraqReportViewer.Views
 			// Both sit before the real events.
 			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc(10000, 0, "(Clear Activites)", 0));
 			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc(          0, 0, "(All Activities)", 0));
-			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentDetailReport)
+			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport)
 			{
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.LogIn,  0, EventTypeToString(eventType.LogIn), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.LogOut, 0, EventTypeToString(eventType.LogOut), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateTalk, 0, EventTypeToString(eventType.StateTalk), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateIdle, 0, EventTypeToString(eventType.StateIdle), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateACDOut, 0, EventTypeToString(eventType.StateACDOut), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateACDIn, 0, EventTypeToString(eventType.StateACDIn), 1));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateOther, 0, EventTypeToString(eventType.StateOther), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_LOGGED_IN,  0, EventTypeToString(eventType.AGENT_LOGGED_IN), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_LOGGED_OUT, 0, EventTypeToString(eventType.AGENT_LOGGED_OUT), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IN_TALK, 0, EventTypeToString(eventType.AGENT_IN_TALK), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IS_IDLE, 0, EventTypeToString(eventType.AGENT_IS_IDLE), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_ON_OUTGOING_NONACD_CALL, 0, EventTypeToString(eventType.AGENT_ON_OUTGOING_NONACD_CALL), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_ON_INCOMING_NONACD_CALL, 0, EventTypeToString(eventType.AGENT_ON_INCOMING_NONACD_CALL), 1));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IN_OTHER_STATE, 0, EventTypeToString(eventType.AGENT_IN_OTHER_STATE), 1));
 				// When custom Unavailable states exist, the plain StateNotReady entry becomes a
 				// roll-up covering all of them. Each custom state is then listed separately below
 				// with its own state number.
 				if (custom_work_not_ready_state == 0)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateNotReady, 0, EventTypeToString(eventType.StateNotReady), 1));
-				else if (acd_system == AcdSystemType.HiPath4000)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateNotReady, 0, "Unavailable - All States", 1));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IS_UNAVAILABLE, 0, EventTypeToString(eventType.AGENT_IS_UNAVAILABLE), 1));
+				else if (acd_system == AcdSystemType.HIPATH_4000)
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IS_UNAVAILABLE, 0, "Unavailable - All States", 1));
 				else
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateNotReady, 0, "Not Ready - All States", 1));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IS_UNAVAILABLE, 0, "Not Ready - All States", 1));
 				// Custom Work states get the same roll-up treatment, using the default Work state
 				// found above.
 				if (custom_work_state == 0)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateWork, 0, EventTypeToString(eventType.StateWork), 1));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IN_WORK, 0, EventTypeToString(eventType.AGENT_IN_WORK), 1));
 				else
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateWork, 0, "Work - All States", 1));
-				if (acd_system != AcdSystemType.CtiServer)
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IN_WORK, 0, "Work - All States", 1));
+				if (acd_system != AcdSystemType.OPSFF)
 				{
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SecondLineBusy, 0, EventTypeToString(eventType.SecondLineBusy), 4));
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SecondLineIn, 0, EventTypeToString(eventType.SecondLineIn), 4));
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SecondLineOut, 0, EventTypeToString(eventType.SecondLineOut), 4));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SECOND_LINE_ACD_CALL, 0, EventTypeToString(eventType.SECOND_LINE_ACD_CALL), 4));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SECOND_LINE_CALL_IN, 0, EventTypeToString(eventType.SECOND_LINE_CALL_IN), 4));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SECOND_LINE_CALL_OUT, 0, EventTypeToString(eventType.SECOND_LINE_CALL_OUT), 4));
 				}
 				// Each custom state is added as an entry with the same event id and the custom
 				// number as its second value. A custom state with any other AgentState adds
 				// nothing.
 				foreach (Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CustomFieldDef custom_item in custom_field_def_list)
 				{
-					if (custom_item.State == DrameTix.AgentState.Unavailable)
-						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateNotReady, custom_item.StateNumber, EventTypeToString(eventType.StateNotReady, custom_item.StateNumber), 1));
-					else if (custom_item.State == DrameTix.AgentState.Work)
-						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StateWork, custom_item.StateNumber, EventTypeToString(eventType.StateWork, custom_item.StateNumber), 1));
+					if (custom_item.State == DrameTix.AgentState.UNAVAILABLE)
+						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IS_UNAVAILABLE, custom_item.StateNumber, EventTypeToString(eventType.AGENT_IS_UNAVAILABLE, custom_item.StateNumber), 1));
+					else if (custom_item.State == DrameTix.AgentState.WORK)
+						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IN_WORK, custom_item.StateNumber, EventTypeToString(eventType.AGENT_IN_WORK, custom_item.StateNumber), 1));
 				}
 			}
 
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.ServerStarted, 0, EventTypeToString(eventType.ServerStarted), 3));
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StreamStarted, 0, EventTypeToString(eventType.StreamStarted), 3));
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StreamStopped, 0, EventTypeToString(eventType.StreamStopped), 3));
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.LostCtiConnection, 0, EventTypeToString(eventType.LostCtiConnection), 3));
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.FoundCtiConnection, 0, EventTypeToString(eventType.FoundCtiConnection), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SERVER_STARTUP, 0, EventTypeToString(eventType.SERVER_STARTUP), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DATA_MODEL_STARTED, 0, EventTypeToString(eventType.DATA_MODEL_STARTED), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DATA_MODEL_STOPPED, 0, EventTypeToString(eventType.DATA_MODEL_STOPPED), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SERVER_LOST_CONNECTION_TO_SWITCH, 0, EventTypeToString(eventType.SERVER_LOST_CONNECTION_TO_SWITCH), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SERVER_CONNECTED_TO_SWITCH, 0, EventTypeToString(eventType.SERVER_CONNECTED_TO_SWITCH), 3));
 			// Emergency mode and stream hold events are offered only for HiPath4000 systems.
-			if (acd_system == AcdSystemType.HiPath4000)
+			if (acd_system == AcdSystemType.HIPATH_4000)
 			{
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.EmergencyModeStarted, 0, EventTypeToString(eventType.EmergencyModeStarted), 3));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.EmergencyModeEnded, 0, EventTypeToString(eventType.EmergencyModeEnded), 3));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.IPDA_START_EMERGENCY_MODE, 0, EventTypeToString(eventType.IPDA_START_EMERGENCY_MODE), 3));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.IPDA_END_EMERGENCY_MODE, 0, EventTypeToString(eventType.IPDA_END_EMERGENCY_MODE), 3));
 			}
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DatabaseDisconnected, 0, EventTypeToString(eventType.DatabaseDisconnected), 3));
-			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DatabaseReconnected, 0, EventTypeToString(eventType.DatabaseReconnected), 3));
-			if (acd_system == AcdSystemType.HiPath4000)
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DATABASE_DISCONNECTED, 0, EventTypeToString(eventType.DATABASE_DISCONNECTED), 3));
+			activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.DATABASE_RECONNECTED, 0, EventTypeToString(eventType.DATABASE_RECONNECTED), 3));
+			if (acd_system == AcdSystemType.HIPATH_4000)
 			{
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StreamHoldStarted, 0, EventTypeToString(eventType.StreamHoldStarted), 3));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StreamHoldEnded, 0, EventTypeToString(eventType.StreamHoldEnded), 3));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.StreamHoldFailed, 0, EventTypeToString(eventType.StreamHoldFailed), 3));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.STARTED_MONITORING, 0, EventTypeToString(eventType.STARTED_MONITORING), 3));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.STOPPED_MONITORING, 0, EventTypeToString(eventType.STOPPED_MONITORING), 3));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.UNABLE_TO_MONITOR, 0, EventTypeToString(eventType.UNABLE_TO_MONITOR), 3));
 			}
 
 			// Agent alarms go to agent detail reports and queue alarms to service-group reports.
 			// Other report types get no alarms, though the Alarms category is still listed.
-			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentDetailReport)
+			if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport)
 			{
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.IdleTimeAlarm, 0, EventTypeToString(eventType.IdleTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.TalkTimeAlarm, 0, EventTypeToString(eventType.TalkTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.ACDOutTimeAlarm, 0, EventTypeToString(eventType.ACDOutTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.ACDInTimeAlarm, 0, EventTypeToString(eventType.ACDInTimeAlarm), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_IDLE_TIME, 0, EventTypeToString(eventType.AGENT_IDLE_TIME), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_TALK_TIME, 0, EventTypeToString(eventType.AGENT_TALK_TIME), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_NONACD_TIME, 0, EventTypeToString(eventType.AGENT_NONACD_TIME), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_OTHER_TIME, 0, EventTypeToString(eventType.AGENT_OTHER_TIME), 2));
 				// The Work-time roll-up label is keyed to OtherTimeAlarm, matching the custom Work
 				// alarms below, which also use OtherTimeAlarm.
 				if (custom_work_state == 0)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.OtherTimeAlarm, 0, EventTypeToString(eventType.OtherTimeAlarm), 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_WORK_TIME, 0, EventTypeToString(eventType.AGENT_WORK_TIME), 2));
 				else
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.OtherTimeAlarm, 0, "Work Time - All Alarms", 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_WORK_TIME, 0, "Work Time - All Alarms", 2));
 				if (custom_work_not_ready_state == 0)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.NotReadyTimeAlarm, 0, EventTypeToString(eventType.NotReadyTimeAlarm), 2));
-				else if (acd_system == AcdSystemType.HiPath4000)
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.NotReadyTimeAlarm, 0, "Unavailable Time - All Alarms", 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_UNAVAILABLE_TIME, 0, EventTypeToString(eventType.AGENT_UNAVAILABLE_TIME), 2));
+				else if (acd_system == AcdSystemType.HIPATH_4000)
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_UNAVAILABLE_TIME, 0, "Unavailable Time - All Alarms", 2));
 				else
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.NotReadyTimeAlarm, 0, "Not Ready Time - All Alarms", 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_UNAVAILABLE_TIME, 0, "Not Ready Time - All Alarms", 2));
 
 				foreach (Peltaro.OnTraqReportViewer.Common.BaseReportLayout.CustomFieldDef custom_item in custom_field_def_list)
 				{
-					if (custom_item.State == DrameTix.AgentState.Unavailable)
-						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.NotReadyTimeAlarm, custom_item.StateNumber, EventTypeToString(eventType.NotReadyTimeAlarm, custom_item.StateNumber), 2));
-					else if (custom_item.State == DrameTix.AgentState.Work)
-						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.OtherTimeAlarm, custom_item.StateNumber, EventTypeToString(eventType.OtherTimeAlarm, custom_item.StateNumber), 2));
+					if (custom_item.State == DrameTix.AgentState.UNAVAILABLE)
+						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_UNAVAILABLE_TIME, custom_item.StateNumber, EventTypeToString(eventType.AGENT_UNAVAILABLE_TIME, custom_item.StateNumber), 2));
+					else if (custom_item.State == DrameTix.AgentState.WORK)
+						activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AGENT_WORK_TIME, custom_item.StateNumber, EventTypeToString(eventType.AGENT_WORK_TIME, custom_item.StateNumber), 2));
 				}
 			}
-			else if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.ServiceGroupReport)
+			else if (this.activity_report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport)
 			{
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.RdyQtrHrTimeAlarm, 0, EventTypeToString(eventType.RdyQtrHrTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.RdyHrTimeAlarm, 0, EventTypeToString(eventType.RdyHrTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.RdySessionTimeAlarm, 0, EventTypeToString(eventType.RdySessionTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.RdyDayTimeAlarm, 0, EventTypeToString(eventType.RdyDayTimeAlarm), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_SVC_LEVEL_QTR_HOUR, 0, EventTypeToString(eventType.SVC_GROUP_SVC_LEVEL_QTR_HOUR), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_SVC_LEVEL_HOUR, 0, EventTypeToString(eventType.SVC_GROUP_SVC_LEVEL_HOUR), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_SVC_LEVEL_SESSION, 0, EventTypeToString(eventType.SVC_GROUP_SVC_LEVEL_SESSION), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_SVC_LEVEL_DAY, 0, EventTypeToString(eventType.SVC_GROUP_SVC_LEVEL_DAY), 2));
 				// CtiServer systems get no queue-time alarms.
-				if (acd_system != AcdSystemType.CtiServer)
+				if (acd_system != AcdSystemType.OPSFF)
 				{
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.QTimeQtrHrTimeAlarm, 0, EventTypeToString(eventType.QTimeQtrHrTimeAlarm), 2));
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.QTimeHrTimeAlarm, 0, EventTypeToString(eventType.QTimeHrTimeAlarm), 2));
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.QTimeSessionTimeAlarm, 0, EventTypeToString(eventType.QTimeSessionTimeAlarm), 2));
-					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.QTimeDayTimeAlarm, 0, EventTypeToString(eventType.QTimeDayTimeAlarm), 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_AVG_QUEUE_TIME_QTR_HOUR, 0, EventTypeToString(eventType.SVC_GROUP_AVG_QUEUE_TIME_QTR_HOUR), 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_AVG_QUEUE_TIME_HOUR, 0, EventTypeToString(eventType.SVC_GROUP_AVG_QUEUE_TIME_HOUR), 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_AVG_QUEUE_TIME_SESSION, 0, EventTypeToString(eventType.SVC_GROUP_AVG_QUEUE_TIME_SESSION), 2));
+					activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_AVG_QUEUE_TIME_DAY, 0, EventTypeToString(eventType.SVC_GROUP_AVG_QUEUE_TIME_DAY), 2));
 				}
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.CallsQueuedAlarm, 0, EventTypeToString(eventType.CallsQueuedAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.LongestQTimeAlarm, 0, EventTypeToString(eventType.LongestQTimeAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AgentLoggedInAlarm, 0, EventTypeToString(eventType.AgentLoggedInAlarm), 2));
-				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.AgentReadyAlarm, 0, EventTypeToString(eventType.AgentReadyAlarm), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_TOTAL_CALLS_IN_QUEUE, 0, EventTypeToString(eventType.SVC_GROUP_TOTAL_CALLS_IN_QUEUE), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_OLDEST_CALL, 0, EventTypeToString(eventType.SVC_GROUP_OLDEST_CALL), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_TOTAL_AGENTS_LOGGED_IN, 0, EventTypeToString(eventType.SVC_GROUP_TOTAL_AGENTS_LOGGED_IN), 2));
+				activity_list.Add(new Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc((int)eventType.SVC_GROUP_AGENTS_IN_IDLE, 0, EventTypeToString(eventType.SVC_GROUP_AGENTS_IN_IDLE), 2));
 			}
 		}
 
@@ -250,216 +250,216 @@ namespace Peltaro.OnTraqReportViewer.Views
 
 			switch (eEvent)
 			{
-				case eventType.LogIn:
+				case eventType.AGENT_LOGGED_IN:
 					result = "Logged In";
 					break;
-				case eventType.LogOut:
+				case eventType.AGENT_LOGGED_OUT:
 					result = "Logged Out";
 					break;
-				case eventType.StateTalk:
+				case eventType.AGENT_IN_TALK:
 					// CtiServer and AvayaCms share one set of terms; every other system gets the
 					// alternate wording.
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Call In State";
 					else
 						result = "Talk State";
 					break;
-				case eventType.StateWork:
+				case eventType.AGENT_IN_WORK:
 					// For a custom Work state, a label is produced only on HiPath4000. Other
 					// systems get an empty string, which the de-duplication in LoadActivityData
 					// then collapses.
 					if (customStateNumber > 0)
 					{
-						if (acd_system == AcdSystemType.HiPath4000)
+						if (acd_system == AcdSystemType.HIPATH_4000)
 							result = CustomName(customStateNumber) + " State";
 					}
 					else
 					{
-						if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+						if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 							result = "Wrap-Up State";
 						else
 							result = "Work State";
 					}
 					break;
-				case eventType.StateIdle:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_IS_IDLE:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Ready";
 					else
 						result = "Idle State";
 					break;
-				case eventType.StateNotReady:
+				case eventType.AGENT_IS_UNAVAILABLE:
 					if (customStateNumber > 0)
 						result = CustomName(customStateNumber) + " State";
 					else
 					{
-						if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+						if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 							result = "Not Ready State";
 						else
 							result = "Unavailable State";
 					}
 					break;
-				case eventType.StateACDOut:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_ON_OUTGOING_NONACD_CALL:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Direct Out";
 					else
 						result = "Non-ACD Call Out";
 					break;
-				case eventType.StateACDIn:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_ON_INCOMING_NONACD_CALL:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Direct In";
 					else
 						result = "Non-ACD Call In";
 					break;
-				case eventType.StateOther:
+				case eventType.AGENT_IN_OTHER_STATE:
 					result = "Other State";
 					break;
 				// Only AvayaCms and HiPath4000 get second-line labels; any other system returns an
 				// empty string.
-				case eventType.SecondLineOut:
-					if (acd_system == AcdSystemType.AvayaCms)
+				case eventType.SECOND_LINE_CALL_OUT:
+					if (acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "2nd Line Direct Out";
-					else if (acd_system == AcdSystemType.HiPath4000)
+					else if (acd_system == AcdSystemType.HIPATH_4000)
 						result = "2nd Line Call Out";
 					break;
-				case eventType.SecondLineIn:
-					if (acd_system == AcdSystemType.AvayaCms)
+				case eventType.SECOND_LINE_CALL_IN:
+					if (acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "2nd Line Direct In";
-					else if (acd_system == AcdSystemType.HiPath4000)
+					else if (acd_system == AcdSystemType.HIPATH_4000)
 						result = "2nd Line Call In";
 					break;
-				case eventType.SecondLineBusy:
-					if (acd_system == AcdSystemType.AvayaCms)
+				case eventType.SECOND_LINE_ACD_CALL:
+					if (acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "2nd Line Call In";
-					else if (acd_system == AcdSystemType.HiPath4000)
+					else if (acd_system == AcdSystemType.HIPATH_4000)
 						result = "2nd Line Talk";
 					break;
-				case eventType.ServerStarted:
+				case eventType.SERVER_STARTUP:
 					result = "OnTraQ Server Started";
 					break;
-				case eventType.StreamStarted:
+				case eventType.DATA_MODEL_STARTED:
 					result = "Data Stream Started";
 					break;
-				case eventType.StreamStopped:
+				case eventType.DATA_MODEL_STOPPED:
 					result = "Data Stream Stopped";
 					break;
-				case eventType.LostCtiConnection:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.SERVER_LOST_CONNECTION_TO_SWITCH:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Lost CTI Server Connection";
 					else
 						result = "Lost Unify CAP Connection";
 					break;
-				case eventType.FoundCtiConnection:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.SERVER_CONNECTED_TO_SWITCH:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Connected to CTI Server";
 					else
 						result = "Connected to Unify CAP";
 					break;
-				case eventType.EmergencyModeStarted:
+				case eventType.IPDA_START_EMERGENCY_MODE:
 					result = "Started Emergency Mode";
 					break;
-				case eventType.EmergencyModeEnded:
+				case eventType.IPDA_END_EMERGENCY_MODE:
 					result = "Ended Emergency Mode";
 					break;
-				case eventType.DatabaseDisconnected:
+				case eventType.DATABASE_DISCONNECTED:
 					result = "Database Connection Lost";
 					break;
-				case eventType.DatabaseReconnected:
+				case eventType.DATABASE_RECONNECTED:
 					result = "Database Connection Restored";
 					break;
-				case eventType.StreamHoldStarted:
+				case eventType.STARTED_MONITORING:
 					result = "Started Monitoring";
 					break;
-				case eventType.StreamHoldEnded:
+				case eventType.STOPPED_MONITORING:
 					result = "Stopped Monitoring";
 					break;
-				case eventType.StreamHoldFailed:
+				case eventType.UNABLE_TO_MONITOR:
 					result = "Unable to Start Monitor";
 					break;
-				case eventType.IdleTimeAlarm:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_IDLE_TIME:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Ready Time Alarm";
 					else
 						result = "Idle Time Alarm";
 					break;
-				case eventType.OtherTimeAlarm:
+				case eventType.AGENT_WORK_TIME:
 					// If the custom number matches no definition, CustomName returns empty, so the
 					// label is just " Time Alarm".
 					if (customStateNumber > 0)
 						result = CustomName(customStateNumber) + " Time Alarm";
 					else
 					{
-						if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+						if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 							result = "Wrap-Up Time Alarm";
 						else
 							result = "Work Time Alarm";
 					}
 					break;
-				case eventType.TalkTimeAlarm:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_TALK_TIME:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Call In Time Alarm";
 					else
 						result = "Talk Time Alarm";
 					break;
-				case eventType.NotReadyTimeAlarm:
+				case eventType.AGENT_UNAVAILABLE_TIME:
 					if (customStateNumber > 0)
 						result = CustomName(customStateNumber) + " Time Alarm";
 					else
 					{
-						if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+						if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 							result = "Not Ready Time Alarm";
 						else
 							result = "Unavailable Time Alarm";
 					}
 					break;
-				case eventType.ACDOutTimeAlarm:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.AGENT_NONACD_TIME:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Direct Time Alarm";
 					else
 						result = "Non-ACD Call Time Alarm";
 					break;
-				case eventType.ACDInTimeAlarm:
+				case eventType.AGENT_OTHER_TIME:
 					result = "Other Time Alarm";
 					break;
-				case eventType.RdyQtrHrTimeAlarm:
+				case eventType.SVC_GROUP_SVC_LEVEL_QTR_HOUR:
 					result = "Service Level Qtr Hour Alarm";
 					break;
-				case eventType.RdyHrTimeAlarm:
+				case eventType.SVC_GROUP_SVC_LEVEL_HOUR:
 					result = "Service Level Hour Alarm";
 					break;
-				case eventType.RdySessionTimeAlarm:
+				case eventType.SVC_GROUP_SVC_LEVEL_SESSION:
 					result = "Service Level Session Alarm";
 					break;
-				case eventType.RdyDayTimeAlarm:
+				case eventType.SVC_GROUP_SVC_LEVEL_DAY:
 					result = "Service Level Day Alarm";
 					break;
-				case eventType.QTimeQtrHrTimeAlarm:
+				case eventType.SVC_GROUP_AVG_QUEUE_TIME_QTR_HOUR:
 					result = "Queue Time Qtr Hour Alarm";
 					break;
-				case eventType.QTimeHrTimeAlarm:
+				case eventType.SVC_GROUP_AVG_QUEUE_TIME_HOUR:
 					result = "Queue Time Hour Alarm";
 					break;
-				case eventType.QTimeSessionTimeAlarm:
+				case eventType.SVC_GROUP_AVG_QUEUE_TIME_SESSION:
 					result = "Queue Time Session Alarm";
 					break;
-				case eventType.QTimeDayTimeAlarm:
+				case eventType.SVC_GROUP_AVG_QUEUE_TIME_DAY:
 					result = "Queue Time Day Alarm";
 					break;
-				case eventType.CallsQueuedAlarm:
+				case eventType.SVC_GROUP_TOTAL_CALLS_IN_QUEUE:
 					result = "Calls In Queue Alarm";
 					break;
-				case eventType.LongestQTimeAlarm:
+				case eventType.SVC_GROUP_OLDEST_CALL:
 					result = "Time In Queue Alarm";
 					break;
-				case eventType.AgentLoggedInAlarm:
+				case eventType.SVC_GROUP_TOTAL_AGENTS_LOGGED_IN:
 					result = "Agents Logged In Alarm";
 					break;
-				case eventType.AgentReadyAlarm:
-					if (acd_system == AcdSystemType.CtiServer || acd_system == AcdSystemType.AvayaCms)
+				case eventType.SVC_GROUP_AGENTS_IN_IDLE:
+					if (acd_system == AcdSystemType.OPSFF || acd_system == AcdSystemType.OPENSCAPE_VOICE)
 						result = "Agent Ready Alarm";
 					else
 						result = "Agents Idle Alarm";
 					break;
-				case eventType.NoEvents:
+				case eventType.NONE:
 					result = "None";
 					break;
 				default:

@@ -52,7 +52,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 			foreach (Peltaro.OnTraqReportViewer.Common.BaseReportLayout.ActivityDesc actDesc in activityDescList)
 			{
                 // HiPath4000 has its own names; every other system uses the Cisco naming.
-                if (acd_system == AcdSystemType.HiPath4000)
+                if (acd_system == AcdSystemType.HIPATH_4000)
                     actDesc.Name = DrameTix.ACDTypesUtil.ActivityToStringHiPath4000((CallActivity)actDesc.Activity);
                 else
                     actDesc.Name = DrameTix.ACDTypesUtil.ActivityToStringCisco((CallActivity)actDesc.Activity);
@@ -83,20 +83,20 @@ namespace Peltaro.OnTraqReportViewer.Views
 			activity_list.Add(CreateActvityEntry(CallActivity.Ignored));
 			activity_list.Add(CreateActvityEntry(CallActivity.LostCall));
 			activity_list.Add(CreateActvityEntry(CallActivity.NewCall));
-			activity_list.Add(CreateActvityEntry(CallActivity.Abandoned));
+			activity_list.Add(CreateActvityEntry(CallActivity.ABANDONED));
 			activity_list.Add(CreateActvityEntry(CallActivity.Busy));
 			activity_list.Add(CreateActvityEntry(CallActivity.Interflow));
 			activity_list.Add(CreateActvityEntry(CallActivity.RetrieveFailed));
 			activity_list.Add(CreateActvityEntry(CallActivity.Answered));
-			activity_list.Add(CreateActvityEntry(CallActivity.ArrivedInQueue));
-			activity_list.Add(CreateActvityEntry(CallActivity.Transfer));
-			activity_list.Add(CreateActvityEntry(CallActivity.ConsulationStarted));
+			activity_list.Add(CreateActvityEntry(CallActivity.IN_QUEUE));
+			activity_list.Add(CreateActvityEntry(CallActivity.TRANSFERRED_TO));
+			activity_list.Add(CreateActvityEntry(CallActivity.CONSULT_CALL));
 			activity_list.Add(CreateActvityEntry(CallActivity.ConsulationTransfer));
 			activity_list.Add(CreateActvityEntry(CallActivity.Redirect));
-			activity_list.Add(CreateActvityEntry(CallActivity.PlaceHold));
-			activity_list.Add(CreateActvityEntry(CallActivity.RetrieveHold));
+			activity_list.Add(CreateActvityEntry(CallActivity.ON_HOLD));
+			activity_list.Add(CreateActvityEntry(CallActivity.RETRIEVED_FROM_HOLD));
 			activity_list.Add(CreateActvityEntry(CallActivity.HookFlashHold));
-			activity_list.Add(CreateActvityEntry(CallActivity.PlaceParked));
+			activity_list.Add(CreateActvityEntry(CallActivity.PARKED));
 			activity_list.Add(CreateActvityEntry(CallActivity.RetrieveParked));
 			activity_list.Add(CreateActvityEntry(CallActivity.TimerExpired));
 			activity_list.Add(CreateActvityEntry(CallActivity.Invalid));
@@ -140,7 +140,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 				act_name = "(Clear Activites)";
 			else if (activity == 0)
 				act_name = "(All Activities)";
-            else if (acd_system == AcdSystemType.HiPath4000)
+            else if (acd_system == AcdSystemType.HIPATH_4000)
                 act_name = DrameTix.ACDTypesUtil.ActivityToStringHiPath4000(activity);
             else
             	act_name = DrameTix.ACDTypesUtil.ActivityToStringCisco(activity);

@@ -72,7 +72,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 /// HiPath4000 is the value until another system is set. Activity names, wrap-up
                 /// codes and layout all branch on it.
                 /// </summary>
-                private AcdSystemType acd_system = AcdSystemType.HiPath4000;
+                private AcdSystemType acd_system = AcdSystemType.HIPATH_4000;
                 public AcdSystemType AcdSystem
                 {
                     get { return acd_system; }
@@ -741,7 +741,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         {
                             // On Cisco, category 4 entries are dropped. On other systems every
                             // category is kept.
-                            if (acd_system != AcdSystemType.Cisco || item.Category != 4) // skip variant category
+                            if (acd_system != AcdSystemType.CISCO_UCCX || item.Category != 4) // skip variant category
                                 catStrings.Add(item);
                         }
                         m_criteria_object.CategoryItemList = catStrings;
@@ -763,7 +763,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             // On systems other than HiPath4000 these five event types are removed.
                             // So a template saved on HiPath4000 loses them when it is opened
                             // against another system.
-                            if (acd_system != AcdSystemType.HiPath4000) // could have default settings 
+                            if (acd_system != AcdSystemType.HIPATH_4000) // could have default settings 
                             {
                                 if (atype == eventType.Emergency ||    // 109
                                     atype == eventType.Supervisor ||   // 110
@@ -787,12 +787,12 @@ namespace Peltaro.OnTraqReportViewer.Views
                         {
                             // For report types 4 and 13, names come from the per-system activity
                             // tables rather than from report data, and nothing is removed.
-                            if(acd_system == AcdSystemType.HiPath4000)
+                            if(acd_system == AcdSystemType.HIPATH_4000)
                                 item.Name = ACDTypesUtil.ActivityToStringHiPath4000((CallActivity)item.Activity);
                             else 
                                 item.Name = ACDTypesUtil.ActivityToStringCisco((CallActivity)item.Activity);
                         }
-                        if (acd_system == AcdSystemType.Cisco || acd_system == AcdSystemType.Centrex_WWB)
+                        if (acd_system == AcdSystemType.CISCO_UCCX || acd_system == AcdSystemType.Centrex_WWB)
                         {
                             // Cisco and Centrex_WWB show a wrap-up code list, so an empty one gets
                             // a single checked "(Any Wrap-Up Code)" entry with category evAll. On
@@ -801,7 +801,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             if (m_criteria_object.CategoryItemList.Count == 0) // must create one
                             {
                                 Criteria.CategoryItem item = new Criteria.CategoryItem(); 
-                                item.Category = (int)eventCategories.evAll; // 0
+                                item.Category = (int)eventCategory.ALL; // 0
                                 item.Checked = true;
                                 item.Name = "(Any Wrap-Up Code)"; 
                                 m_criteria_object.CategoryItemList.Add(item);
@@ -827,19 +827,19 @@ namespace Peltaro.OnTraqReportViewer.Views
                     {
                         if (m_criteria_object.ActivityItemList.Count == 0)
                         {
-                            m_criteria_object.ActivityItemList.Add(new Criteria.ActivityItem((int)CallActivity.clearit, "(Clear Activites)"));
-                            m_criteria_object.ActivityItemList.Add(new Criteria.ActivityItem((int)CallActivity.all, "(All Activities)"));
+                            m_criteria_object.ActivityItemList.Add(new Criteria.ActivityItem((int)CallActivity.NONE, "(Clear Activites)"));
+                            m_criteria_object.ActivityItemList.Add(new Criteria.ActivityItem((int)CallActivity.NOT_MONITORING, "(All Activities)"));
                         }
                         else
                         {
                             // The insertion at 0 happens before index 1 is checked, so a list that
                             // started with one item other than Clear has two items by then.
-                            if (m_criteria_object.ActivityItemList[0].Activity != (int)CallActivity.clearit)
-                                m_criteria_object.ActivityItemList.Insert(0, new Criteria.ActivityItem((int)CallActivity.clearit, "(Clear Activites)"));
+                            if (m_criteria_object.ActivityItemList[0].Activity != (int)CallActivity.NONE)
+                                m_criteria_object.ActivityItemList.Insert(0, new Criteria.ActivityItem((int)CallActivity.NONE, "(Clear Activites)"));
                             else
                                 m_criteria_object.ActivityItemList[0].Name = "(Clear Activites)";
-                            if (m_criteria_object.ActivityItemList[1].Activity != (int)CallActivity.all)
-                                m_criteria_object.ActivityItemList.Insert(1, new Criteria.ActivityItem((int)CallActivity.all, "(All Activities)"));
+                            if (m_criteria_object.ActivityItemList[1].Activity != (int)CallActivity.NOT_MONITORING)
+                                m_criteria_object.ActivityItemList.Insert(1, new Criteria.ActivityItem((int)CallActivity.NOT_MONITORING, "(All Activities)"));
                             else
                                 m_criteria_object.ActivityItemList[1].Name = "(All Activities)";
                         }
@@ -1053,7 +1053,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         this.columnsGroup.Text = "ANI/DNIS";
                         // for cisco hide original settings for service groups report and move up settings 
                         // to make room for the Call Terminating Center group box
-                        if (acd_system == AcdSystemType.Cisco)
+                        if (acd_system == AcdSystemType.CISCO_UCCX)
                         {
                             this.columnsGroup.Visible = false;
                             this.columnsGroupList.Visible = false;
@@ -1096,7 +1096,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         report_type == 4)   //  4 Skill Group Activity,  13 Skill Group Perf
                     {
                         this.columnsGroup.Text = "Activities";
-                        if (acd_system == AcdSystemType.Cisco ||
+                        if (acd_system == AcdSystemType.CISCO_UCCX ||
                             acd_system == AcdSystemType.Centrex_WWB)
                             this.dataGroups.Text = "Wrap-Up Codes";
                         else
@@ -1589,7 +1589,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                 BaseReportLayout.ActivityDesc actDesc = this.GetActivityDescByNameInReportData(listItem.ToString());
                                 if (actDesc != null)
                                 {
-                                    if (actDesc.Activity == (int)CallActivity.clearit) // 10000
+                                    if (actDesc.Activity == (int)CallActivity.NONE) // 10000
                                     {
                                         if (this.columnsGroupList.GetItemCheckState(columnsGroupList.Items.IndexOf(listItem)) != CheckState.Checked)
                                             break;
@@ -1652,11 +1652,11 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // exists.
                     Return_Code = retreiver.GetReportFormatDataForDupNameCheck(controller.WebRefUrl, controller.LoggedOnUserId, criteriaNameText.Text, report_type, ref Return_Text);
 
-                    if (Return_Code != enmReportFormatReturnCode.GR_OK)
+                    if (Return_Code != enmReportFormatReturnCode.Successful)
                     {
                         retVal = false;
 
-                        if (Return_Code == enmReportFormatReturnCode.GR_FAILED_ALREADY_EXISTS)
+                        if (Return_Code == enmReportFormatReturnCode.UnsuccessfulDuplicateRptFmt)
                             err_msg = "Template already exists with the name: " + criteriaNameText.Text;
                         else
                             err_msg = Return_Text;
@@ -1969,7 +1969,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                                     ref Return_Text);
                     // On failure, only the access level on the criteria object is put back. The
                     // rest of the object keeps the control values.
-                    if (Return_Code != enmReportFormatReturnCode.GR_OK)
+                    if (Return_Code != enmReportFormatReturnCode.Successful)
                     {
                         MessageBox.Show("Template not successfully updated.  Reason: \n" + Return_Text,
                             "Save Template", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2070,7 +2070,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                                     m_criteria_object.IsFolder,
                                                     criteria_xml,
                                                     ref Return_Text);
-                     if (Return_Code != (int)enmReportFormatReturnCode.GR_OK)
+                     if (Return_Code != (int)enmReportFormatReturnCode.Successful)
                     {
                         MessageBox.Show("Template not successfully added.  Reason: \n" + Return_Text, "Save Template",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2136,7 +2136,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                                     is_folder,
                                                     criteria_xml,
                                                     ref Return_Text);
-                        if (Return_Code != (int)enmReportFormatReturnCode.GR_OK)
+                        if (Return_Code != (int)enmReportFormatReturnCode.Successful)
                         {
                             MessageBox.Show("Template added with error - Criteria Xml in database out of synch with new template.\n  Please report error to System Admin with Id: " + iReturn_report_format_id.ToString() + ".  Reason: \n" + Return_Text,
                             "Save Template", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2394,7 +2394,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                     // Activities with value 0 and the Clear entry are always kept.
                                     // Every other activity is kept only when a checked category
                                     // below row 0 has the same category number.
-                                    if (aDesc.Activity == 0  | aDesc.Activity == (int)CallActivity.clearit)  // all, or any one none
+                                    if (aDesc.Activity == 0  | aDesc.Activity == (int)CallActivity.NONE)  // all, or any one none
                                         reload_row = true;
                                     else //  compare enumeric category to text category in checked items
                                     {
@@ -2416,7 +2416,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                     }
                                     if (reload_row)
                                     {
-                                        if (aDesc.Activity == (int)CallActivity.clearit)
+                                        if (aDesc.Activity == (int)CallActivity.NONE)
                                             columnsGroupList.Items.Add(aDesc, false);// set unchecked All list items
                                         else
                                             columnsGroupList.Items.Add(aDesc, true);// set checked All list items

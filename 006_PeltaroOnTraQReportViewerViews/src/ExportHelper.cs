@@ -345,14 +345,14 @@ namespace Peltaro.OnTraqReportViewer.Views
                     
                     // To prevent the out of memory issue for batch scheduled reports, we must
                     // dispose and clean up the report after the exporting finished. 
-                    if (this.reportMode == ReportOpenMode.CommandLine)
+                    if (this.reportMode == ReportOpenMode.OpenFromScheduler)
                     {
                         rview.Dispose();
                         GC.Collect();
                     }
                 }
                 
-                if (this.reportMode == ReportOpenMode.CommandLine)
+                if (this.reportMode == ReportOpenMode.OpenFromScheduler)
                 {
                     this.export_reportviews.Clear();
                     this.export_reportviews = null;
@@ -530,9 +530,9 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                         // If the report type is one of the Tabular reports (2, 90 or 11),
                         //  then enlarge the additional header row
-                        if (current_rv.ReportType == CriteriaTypes.ReportType.TabularSummary ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.Tabular90 ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.MonthDayTabular)
+                        if (current_rv.ReportType == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                         {
 
                             // Additional header should use 3 times of the regular row height
@@ -564,9 +564,9 @@ namespace Peltaro.OnTraqReportViewer.Views
                     if (wsc.ColumnIndex > 0)
                     {
                         // for time items rotate the header cell
-                        if (current_rv.ReportType == CriteriaTypes.ReportType.TabularSummary ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.Tabular90 ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.MonthDayTabular)
+                        if (current_rv.ReportType == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                         {
                             wsc.CellFormat.Rotation = 90;
                         }
@@ -582,9 +582,9 @@ namespace Peltaro.OnTraqReportViewer.Views
                     max_time_height = Math.Max(max_time_height, wsc.Value.ToString().Length / 2); // determine the max_time based on size of the header names
                 }
 
-                if (current_rv.ReportType == CriteriaTypes.ReportType.TabularSummary ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.Tabular90 ||
-                            current_rv.ReportType == CriteriaTypes.ReportType.MonthDayTabular)
+                if (current_rv.ReportType == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport ||
+                            current_rv.ReportType == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                 {
                     // Row 1 holds the rotated header text, so its height follows the longest
                     // header. max_time_height is at least 11, or half the longest header length,

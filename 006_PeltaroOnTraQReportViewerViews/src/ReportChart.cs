@@ -240,7 +240,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             report_open_mode = ReportOpenMode;
             // The right-click menu is built only when the view is not opened in OpenExisting mode.
             // Otherwise theChartViewMenu stays null and right-click does nothing.
-            if (report_open_mode != RptViewerTypes.ReportOpenMode.OpenExisting)
+            if (report_open_mode != RptViewerTypes.ReportOpenMode.OpenFromScheduler)
             {
                 BuildChartMenuTools();
             }
@@ -272,7 +272,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             if (bApplyTemplateSettings)
             {
-                if (chartCreateType == RptViewerTypes.ChartCreationType.AdHoc)
+                if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromAdHoc)
                 {
                     ApplyAdHocChartTemplateSettingsToControls();
                     // ApplyFormatAxisSettings styles one axis per call, so it runs once for Y and
@@ -296,7 +296,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 txtTemplateName.Text = chartTemplate.TemplateName;
             }
 
-            if (chartCreateType == RptViewerTypes.ChartCreationType.AdHoc)
+            if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromAdHoc)
             {
                 LoadDataSourceForFieldsChart();
             }
@@ -312,12 +312,12 @@ namespace Peltaro.OnTraqReportViewer.Views
             displayChart();
 
             // Let's add this here since binding with the selected styles before the Apply wasn't working for this.
-            if (chartCreateType == RptViewerTypes.ChartCreationType.Template && chartTemplate.FrontChartSelIndex == 1)
+            if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromTemplate && chartTemplate.FrontChartSelIndex == 1)
             {
                 ApplyChartSettings();
             }
 
-            if (chartCreateType == RptViewerTypes.ChartCreationType.Template)
+            if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromTemplate)
             {
                 SetCustomLabelHash();
             }
@@ -367,7 +367,7 @@ namespace Peltaro.OnTraqReportViewer.Views
         
         private void InitializeChartSettingControls()
         {
-            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.ServiceGrp)
+            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 tabChartTypes.Tabs[0].ToolTipText = "Plots one or more fields of any Service Grp or Service Grp Pool across time.";
                 label10.Text = "SvcGrp/Pool";
@@ -375,7 +375,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 tabChartTypes.Tabs[1].ToolTipText = "Plots any field of one or more Service Grps or Service Grp Pools across time.";
                 label16.Text = "SvcGrps/Pools";
             }
-            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent)
+            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
             {
                 tabChartTypes.Tabs[0].ToolTipText = "Plots one or more fields of any Agent or Agent Team across time.";
                 label10.Text = "Agent/Team";
@@ -482,8 +482,8 @@ namespace Peltaro.OnTraqReportViewer.Views
             // OpenSavedReport modes.
             if (criteria_object.IsDefault == "1") // No Save Template option
                 this.ultraTabTemplatePage.Enabled = false;
-            if (report_open_mode == RptViewerTypes.ReportOpenMode.NewNoTemplate
-                || report_open_mode == RptViewerTypes.ReportOpenMode.OpenSavedReport)
+            if (report_open_mode == RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch
+                || report_open_mode == RptViewerTypes.ReportOpenMode.OpenFromDialogMode)
                 this.ultraTabTemplatePage.Enabled = false;
         }
         
@@ -1174,7 +1174,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // unlisted label type, leaves the label empty.
                     switch (m_parent_chart.m_y_label_type)
                     {
-                        case FormatAxis.YLabelTypes.Count:
+                        case FormatAxis.YLabelTypes.NumberType:
                             if (m_parent_chart.m_y_label_decimals == 1)
                                 lbl = num.ToString("###,###,##0.0");
                             else if (m_parent_chart.m_y_label_decimals == 0)
@@ -1184,7 +1184,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         
                         // The value is not scaled; the sign is only appended. Example: 85 is shown
                         // as "85%".
-                        case FormatAxis.YLabelTypes.PercentInt:
+                        case FormatAxis.YLabelTypes.PercentType:
                             if (m_parent_chart.m_y_label_decimals == 1)
                                 lbl = num.ToString("###,###,##0.0") + "%";
                             else if (m_parent_chart.m_y_label_decimals == 0)
@@ -1194,7 +1194,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         
                         // DATA_VALUE is divided by 3600 and rounded to one decimal before
                         // formatting. Example: 5400 becomes 1.5, shown as "1.5" with one decimal.
-                        case FormatAxis.YLabelTypes.Hrs:
+                        case FormatAxis.YLabelTypes.HourType:
                             rounded_num = System.Math.Round(num / 3600, 1);
 
                             if (m_parent_chart.m_y_label_decimals == 1)
@@ -1205,7 +1205,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             break;
                         
                         // Same as above with a divisor of 1800. Example: 5400 becomes 3.0.
-                        case FormatAxis.YLabelTypes.QtrHrs:
+                        case FormatAxis.YLabelTypes.HalfHourType:
                             rounded_num = System.Math.Round(num / 1800, 1);
 
                             if (m_parent_chart.m_y_label_decimals == 1)
@@ -1216,7 +1216,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             break;
                         
                         // Same as above with a divisor of 900. Example: 5400 becomes 6.0.
-                        case FormatAxis.YLabelTypes.SixtHrs:
+                        case FormatAxis.YLabelTypes.QtrHourType:
                             rounded_num = System.Math.Round(num / 900, 1);
 
                             if(m_parent_chart.m_y_label_decimals == 1)
@@ -2567,7 +2567,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             string theColumnPrefixAndName;
             string columnPrefix;
 
-            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.ServiceGrp)
+            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 foreach (BaseReportLayout.ColumnGroupDesc theColumnDesc in sg_perf_data.ColumnGroupList)
                 {
@@ -2616,7 +2616,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     }
                 }
             }
-            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent)
+            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
             {
                 foreach (BaseReportLayout.ColumnGroupDesc theColumnDesc in agent_perf_data.ColumnGroupList)
                 {
@@ -2811,11 +2811,11 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             cboFrontChart.Items.Add("Fields Chart");
 
-            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.ServiceGrp)
+            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 cboFrontChart.Items.Add("Service Groups Chart");
             }
-            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent)
+            else if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
             {
                 cboFrontChart.Items.Add("Agents Chart");
             }

@@ -211,8 +211,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             agent_perf_data = new AgentPerfData(acd_system_type, custom_field_defs_list);
             sg_perf_data = new SGPerfData(acd_system_type, custom_field_defs_list);
-            agent_activity_data = new AgentOrSGActivityData(acd_system_type, custom_field_defs_list, ReportType.AgentActivity);
-            sg_activity_data = new AgentOrSGActivityData(acd_system_type, custom_field_defs_list, ReportType.SGActivity);
+            agent_activity_data = new AgentOrSGActivityData(acd_system_type, custom_field_defs_list, ReportType.HistoricalAgentActivityReport);
+            sg_activity_data = new AgentOrSGActivityData(acd_system_type, custom_field_defs_list, ReportType.HistoricalServiceGroupActivityReport);
             // Life-of-call data gets no custom field definitions, only an empty name array.
             life_of_call_data = new AgentOrSGLifeOfCallData(acd_system_type, new string[0]);
             cisco_call_types_data = new CiscoCallTypesPerfData();
@@ -268,7 +268,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             // report_header_object keep their earlier values.
             if (res != success)
             {
-                if (report_open_mode != ReportOpenMode.NoDataNoCriteria)
+                if (report_open_mode != ReportOpenMode.OpenFromScheduler)
                 {
                     MessageBox.Show("Template not successfully retrieved.  Reason: \n" + err_msg, "Get Template",  MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
@@ -294,8 +294,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             switch (report_open_mode)
             {
-                case ReportOpenMode.DataWithXML:
-                case ReportOpenMode.DataAndCriteria:
+                case ReportOpenMode.OpenFromDialogMode:
+                case ReportOpenMode.OpenFromStandaloneLaunch:
                     {
                         // Both the dataset and an XPathDocument copy are built from the same
                         // RootDataSet subtree.
@@ -311,8 +311,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                         report_dataset_XML = new XPathDocument(reader);
                     }
                     break;
-                case ReportOpenMode.DataNoXML:
-                case ReportOpenMode.NoDataNoCriteria:
+                case ReportOpenMode.OpenFromOTClient:
+                case ReportOpenMode.OpenFromScheduler:
                     {
                         string errMessage = string.Empty;
                         DataRetrieval dataServices = new DataRetrieval();
@@ -331,7 +331,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         // assume it was refreshed.
                         if ((int)returncode != success)
                         {
-                            if (report_open_mode != ReportOpenMode.NoDataNoCriteria)
+                            if (report_open_mode != ReportOpenMode.OpenFromScheduler)
                             {
                                 MessageBox.Show("Report Dataset not successfully retrieved.  Reason: \n" + errMessage, "Get Report Dataset",  MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 return;
@@ -402,8 +402,8 @@ namespace Peltaro.OnTraqReportViewer.Views
             // the controls are set. In the service modes, the data is loaded before column and
             // data groups are derived from it.
             switch (report_open_mode) {
-                case ReportOpenMode.DataWithXML:
-                case ReportOpenMode.DataAndCriteria:
+                case ReportOpenMode.OpenFromDialogMode:
+                case ReportOpenMode.OpenFromStandaloneLaunch:
                     // load criteria from XML
                     m_criteriaView.LoadCriteriaFromXML();
                     // set controls with information from criteria object
@@ -413,8 +413,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // load data from XML
                     LoadReportData();
                     break;
-                case ReportOpenMode.DataNoXML:
-                case ReportOpenMode.NoDataNoCriteria:
+                case ReportOpenMode.OpenFromOTClient:
+                case ReportOpenMode.OpenFromScheduler:
                     // An empty criteria_xml means no stored template, so the criteria start from
                     // defaults and the groups are built from the loaded report data.
                     if (criteria_xml == "")
@@ -433,11 +433,11 @@ namespace Peltaro.OnTraqReportViewer.Views
                         // NoDataNoCriteria refreshes column groups from the performance data.
                         // DataNoXML applies the defaults and override rules in
                         // UpdateCriteriaObjColumnAndDataGrpsFromDefaults.
-                        if (report_open_mode == ReportOpenMode.NoDataNoCriteria)
+                        if (report_open_mode == ReportOpenMode.OpenFromScheduler)
                         {
                             UpdateCriteriaObjColumnGrpsFromPerfData();
                         }
-                        else // is ReportOpenMode.DataNoXML
+                        else // is ReportOpenMode.OpenFromOTClient
                         {
                             UpdateCriteriaObjColumnAndDataGrpsFromDefaults();
                         }
@@ -491,8 +491,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             switch (report_open_mode)
             {
-                case ReportOpenMode.DataWithXML:
-                case ReportOpenMode.DataAndCriteria:
+                case ReportOpenMode.OpenFromDialogMode:
+                case ReportOpenMode.OpenFromStandaloneLaunch:
                     {
                         List<BaseReportLayout.ColumnGroupDesc> col_group_desc_list = new List<BaseReportLayout.ColumnGroupDesc>();
                         foreach (ColumnGroupItem col_group_item in m_criteriaView.CriteriaObject.ColumnGroupList)
@@ -514,7 +514,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         // The category list is built only for LifeOfCall and LOCBinned; it stays
                         // null for every other type. The matching cases below are the only ones
                         // that call ToArray on it.
-                        if (report_type == ReportType.LifeOfCall || report_type == ReportType.LOCBinned)
+                        if (report_type == ReportType.HistoricalAgentLifeOfCallReport || report_type == ReportType.HistoricalServiceGroupLifeOfCallReport)
                         {
                             cat_desc_list = new List<string>();
                             if (m_criteriaView.CriteriaObject.CategoryItemList != null)
@@ -530,38 +530,38 @@ namespace Peltaro.OnTraqReportViewer.Views
                         List<BaseReportLayout.CiscoCallTypeDesc> cct_desc_list = new List<BaseReportLayout.CiscoCallTypeDesc>(100);
                         switch (report_type)
                         {
-                            case ReportType.AgentPerformance: agent_perf_data.LoadAgentPerfData(col_group_desc_list); break;
-                            case ReportType.SGPerformance: sg_perf_data.LoadSGPerfData(col_group_desc_list); break;
-                            case ReportType.AgentActivity: agent_activity_data.LoadActivityData(col_group_desc_list, act_desc_list); break;
-                            case ReportType.SGActivity: sg_activity_data.LoadActivityData(col_group_desc_list, act_desc_list); break;
-                            case ReportType.LifeOfCall: life_of_call_data.LoadLifeOfCallData(act_desc_list, cat_desc_list.ToArray()); break;
-                            case ReportType.LOCBinned: life_of_call_data.LoadLifeOfCallData(act_desc_list, cat_desc_list.ToArray()); break;
-                            case ReportType.CiscoCallTypePerformance: cisco_call_types_data.LoadCallTypesPerfData(cct_desc_list); break;
+                            case ReportType.HistoricalAgentPerformanceReport: agent_perf_data.LoadAgentPerfData(col_group_desc_list); break;
+                            case ReportType.HistoricalServiceGroupPerformanceReport: sg_perf_data.LoadSGPerfData(col_group_desc_list); break;
+                            case ReportType.HistoricalAgentActivityReport: agent_activity_data.LoadActivityData(col_group_desc_list, act_desc_list); break;
+                            case ReportType.HistoricalServiceGroupActivityReport: sg_activity_data.LoadActivityData(col_group_desc_list, act_desc_list); break;
+                            case ReportType.HistoricalAgentLifeOfCallReport: life_of_call_data.LoadLifeOfCallData(act_desc_list, cat_desc_list.ToArray()); break;
+                            case ReportType.HistoricalServiceGroupLifeOfCallReport: life_of_call_data.LoadLifeOfCallData(act_desc_list, cat_desc_list.ToArray()); break;
+                            case ReportType.HistoricalCiscoCallTypesReport: cisco_call_types_data.LoadCallTypesPerfData(cct_desc_list); break;
                         }
                     }
                     break;
-                case ReportOpenMode.DataNoXML:
-                case ReportOpenMode.NoDataNoCriteria:
+                case ReportOpenMode.OpenFromOTClient:
+                case ReportOpenMode.OpenFromScheduler:
                     switch (report_type)
                     {
-                        case ReportType.AgentPerformance: agent_perf_data.LoadAgentPerfData(web_ref_url, logged_on_user_id, object_id); break;
-                        case ReportType.SGPerformance: sg_perf_data.LoadSGPerfData(web_ref_url, logged_on_user_id); break;
-                        case ReportType.AgentActivity: agent_activity_data.LoadActivityData(); break;
-                        case ReportType.SGActivity: sg_activity_data.LoadActivityData(); break;
-                        case ReportType.LifeOfCall: life_of_call_data.LoadLifeOfCallData(); break;
-                        case ReportType.LOCBinned: life_of_call_data.LoadLifeOfCallData(); break;
-                        case ReportType.CiscoCallTypePerformance: cisco_call_types_data.LoadCallTypesPerfData(web_ref_url, object_id); break;
+                        case ReportType.HistoricalAgentPerformanceReport: agent_perf_data.LoadAgentPerfData(web_ref_url, logged_on_user_id, object_id); break;
+                        case ReportType.HistoricalServiceGroupPerformanceReport: sg_perf_data.LoadSGPerfData(web_ref_url, logged_on_user_id); break;
+                        case ReportType.HistoricalAgentActivityReport: agent_activity_data.LoadActivityData(); break;
+                        case ReportType.HistoricalServiceGroupActivityReport: sg_activity_data.LoadActivityData(); break;
+                        case ReportType.HistoricalAgentLifeOfCallReport: life_of_call_data.LoadLifeOfCallData(); break;
+                        case ReportType.HistoricalServiceGroupLifeOfCallReport: life_of_call_data.LoadLifeOfCallData(); break;
+                        case ReportType.HistoricalCiscoCallTypesReport: cisco_call_types_data.LoadCallTypesPerfData(web_ref_url, object_id); break;
                     }
                     break;
             }
             // For these report types, empty or null column and data group lists in the criteria
             // are filled from the loaded data, with every item checked. Lists that already have
             // items are left unchanged.
-            if (report_type == ReportType.AgentActivity ||
-                report_type == ReportType.SGActivity ||
-                report_type == ReportType.LifeOfCall ||
-                report_type == ReportType.LOCBinned ||
-                report_type == ReportType.CiscoCallTypePerformance)
+            if (report_type == ReportType.HistoricalAgentActivityReport ||
+                report_type == ReportType.HistoricalServiceGroupActivityReport ||
+                report_type == ReportType.HistoricalAgentLifeOfCallReport ||
+                report_type == ReportType.HistoricalServiceGroupLifeOfCallReport ||
+                report_type == ReportType.HistoricalCiscoCallTypesReport)
             {
                 // The cast assumes GetReportData returns a BaseReportLayout; a null result would
                 // fail on ColumnGroupList below.
@@ -663,8 +663,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
         public void UpdateCriteriaObjColumnAndDataGrpsFromDefaults()
         {
-            if (report_type == ReportType.AgentPerformance ||
-               report_type == ReportType.SGPerformance)
+            if (report_type == ReportType.HistoricalAgentPerformanceReport ||
+               report_type == ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 // remove any unchecked Column Group items from columngrouplist
                 bool need_to_check = false;
@@ -742,8 +742,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     }
                 }
             }
-            else if (report_type == ReportType.LifeOfCall ||
-                     report_type == ReportType.LOCBinned)
+            else if (report_type == ReportType.HistoricalAgentLifeOfCallReport ||
+                     report_type == ReportType.HistoricalServiceGroupLifeOfCallReport)
             {
                 AgentOrSGLifeOfCallData my_data = (GetReportData() as AgentOrSGLifeOfCallData);
                 // The saved categories are replaced only when the data offers at least one;

@@ -49,8 +49,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             // If this is a Level Agent Perf or LEvel Agent Form report then check for any col group subject areas in criteria list
             // that do not have perf data and remove them
-            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentPerf ||
-                report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentFms)
+            if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 List<int> checked_columns = new List<int>();
                 System.Collections.ArrayList columns_to_remove = new System.Collections.ArrayList();
@@ -384,8 +384,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         private void PrepareForChart(UltraGridCell theCell)
         {
             
-             if (report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentPerf ||
-                report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentFms)
+             if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 try
                 {
@@ -451,8 +451,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         private void PrepareForLifeOfCall(UltraGridCell theCell)
         {
             
-             if (report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentPerf ||
-                report_type == RptViewerTypes.CriteriaTypes.ReportType.LevelAgentFms)
+             if (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 try
                 {

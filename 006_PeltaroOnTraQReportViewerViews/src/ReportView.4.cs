@@ -79,7 +79,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                         this,
                                         m_oDockManager,
                                         report_open_mode,
-                                        OnTraqReportViewer.Common.RptViewerTypes.ChartCreationType.AdHocChart,
+                                        OnTraqReportViewer.Common.RptViewerTypes.ChartCreationType.CreatedFromAdHoc,
                                         bApplyTemplateSettings,
                                         strChartId,
                                         report_type,
@@ -103,11 +103,11 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             // A window is opened only for the two performance report types. A chart for any other
             // report type is still added to all_chartviews, but no window is shown.
-            if (report_type == CriteriaTypes.ReportType.ServiceGroupPerformance)
+            if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
             }
-            else if (report_type == CriteriaTypes.ReportType.AgentPerformance)
+            else if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
             {
                 ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
             }
@@ -141,7 +141,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                         this,
                                         m_oDockManager,
                                         report_open_mode,
-                                        OnTraqReportViewer.Common.RptViewerTypes.ChartCreationType.TemplateChart,
+                                        OnTraqReportViewer.Common.RptViewerTypes.ChartCreationType.CreatedFromTemplate,
                                         true,
                                         strChartId,
                                         report_type,
@@ -164,14 +164,14 @@ namespace Peltaro.OnTraqReportViewer.Views
             }
 
             // don't launch window if it is a template generation report
-            if (report_open_mode != ReportOpenMode.OpenForAdhocTemplateRequest)
+            if (report_open_mode != ReportOpenMode.OpenFromScheduler)
             {
-                if (report_type == CriteriaTypes.ReportType.ServiceGroupPerformance)
+                if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                 {
                     ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
 
                 }
-                else if (report_type == CriteriaTypes.ReportType.AgentPerformance)
+                else if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                 {
                     ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: "+ object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
                 }
@@ -276,8 +276,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     (col.Key == "LEVEL0ID" ||
                     IsColumnInAColumnGroup(col.Key)))
                 {
-                    if (report_type == CriteriaTypes.ReportType.AgentPerformance ||
-                        report_type == CriteriaTypes.ReportType.ServiceGroupPerformance ||
+                    if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport ||
                         report_type == CriteriaTypes.ReportType.ActivityADP)
                     {
                         foreach (UIElement child in parent.ChildElements)
@@ -308,8 +308,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                         {
                             // in the agent and sg performance reports we rotate this text to 
                             // make it appear vertically
-                            if (report_type == CriteriaTypes.ReportType.AgentPerformance ||
-                                report_type == CriteriaTypes.ReportType.ServiceGroupPerformance)
+                            if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                                report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                             {
                                 ((TextUIElementBase)child).Vertical = true;
                                 ((TextUIElementBase)child).Rotated = true;
@@ -464,8 +464,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                 BaseReportLayout ourReportData = GetReportData();
 
                 // setup the level row name column header
-                if (report_type != CriteriaTypes.ReportType.ActivityDetail &&
-                    report_type != CriteriaTypes.ReportType.Detail)
+                if (report_type != CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport &&
+                    report_type != CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport)
                 {
                     GetMultiLevelFirstColumnWidth(band, iMaxLevelNameWidth, ref firstColWidth, performanceBands);
 
@@ -512,10 +512,10 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     // on the detail report you can change the sort order
                     // and it will have no affect on the first column 
-                    if (report_type == CriteriaTypes.ReportType.AgentDetail ||
-                        report_type == CriteriaTypes.ReportType.ServiceGroupDetail ||
-                        report_type == CriteriaTypes.ReportType.Detail ||
-                        report_type == CriteriaTypes.ReportType.ActivityDetail)
+                    if (report_type == CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                        report_type == CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                        report_type == CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {
                         if (column.Key == "ActivityName" ||
                             column.Key == "ServiceGroupName" ||
@@ -545,8 +545,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                                 column.Format = "h:mm:ss tt";
                             }
                         }
-                        if (report_type == CriteriaTypes.ReportType.ServiceGroupDetail ||
-                            report_type == CriteriaTypes.ReportType.AgentDetail)
+                        if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                            report_type == CriteriaTypes.ReportType.HistoricalAgentActivityReport)
                         {
                             // Only these two detail reports hide the sort arrow. Detail and
                             // ActivityDetail still show it, although they get the same alignment.
@@ -565,8 +565,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     column.Header.Appearance.TextTrimming = TextTrimming.None;
                 }
 
-                if (report_type != CriteriaTypes.ReportType.Detail &&
-                    report_type != CriteriaTypes.ReportType.ActivityDetail)
+                if (report_type != CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport &&
+                    report_type != CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                 {
                     if (band.Columns.Exists(sLevelName))
                     {
@@ -629,10 +629,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                 }
 
                 // must be done after all columns and is applied to levels/columns/column groups
-                if (report_type == CriteriaTypes.ReportType.ServiceGroupDetail ||
-                    report_type == CriteriaTypes.ReportType.AgentDetail ||
-                    report_type == CriteriaTypes.ReportType.Detail ||
-                    report_type == CriteriaTypes.ReportType.ActivityDetail)
+                if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                    report_type == CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                    report_type == CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                    report_type == CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                 {
                     // Both branches give three header lines, so every report type gets the same
                     // group header height.
@@ -684,8 +684,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
         void theReportGrid_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs args)
         {            
-            if (report_type == CriteriaTypes.ReportType.AgentPerformance ||
-                report_type == CriteriaTypes.ReportType.ServiceGroupPerformance)
+            if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 Infragistics.Win.UltraWinGrid.CellsCollection collectionCells = args.Row.Cells;
 

@@ -596,7 +596,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                           hideColumns.Add(hideColumn);
 
                           //--Start SWAP
-                          if (currColGrp.ColumnGroupId != 0 && currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TO)
+                          if (currColGrp.ColumnGroupId != 0 && currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TOTAL_COL)
                           {
                             swapColumn = new Group.Column();
                             swapColumn.Name = currCol.Name;
@@ -660,7 +660,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                           try
                           {
                             //Total columns are only applied from the hide list when the previous column group is not Total
-                            if (sSecondToTotalColumnGroup != "Total" || (currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TO))
+                            if (sSecondToTotalColumnGroup != "Total" || (currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TOTAL_COL))
                             {
                               Group.Column newHiddenCol = GetColInHideListByName(hideGroupColumns, currData.GridGroupKeySuffix, currCol.Name);
 
@@ -671,7 +671,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                               }
                             }
 
-                            if (currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TO && swapGroupColumn.Count > 0)
+                            if (currCol.ColContext != BaseReportLayout.DataGroupItem.ColContext.TOTAL_COL && swapGroupColumn.Count > 0)
                             {
                               int iCurPosInGroup = m_criteriaView.GetColPosInGridGrpByBandGroupAndColName(0, sGroupKey, sColumnPrefix + currCol.Name);
                               int iSwapPosInGroup = GetColPosInSwapListByGrpAndColName(swapGroupColumn, currData.GridGroupKeySuffix, currCol.Name);

@@ -59,7 +59,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             e.PrintDocument.DefaultPageSettings.Margins.Bottom = 50;
             // Saved-file reports can resolve "Default Printer" through WMI. Every other report
             // uses _printerName as it stands.
-            if (report_open_mode == ReportOpenMode.OM_OPEN_FROM_FILE)  //if report is opened from saved report file
+            if (report_open_mode == ReportOpenMode.OpenFromDialogMode)  //if report is opened from saved report file
             {
                 if (_printerName == "Default Printer")  //if the default printer is selected
                 {

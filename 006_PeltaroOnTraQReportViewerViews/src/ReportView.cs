@@ -484,25 +484,25 @@ namespace Peltaro.OnTraqReportViewer.Views
             // data object.
             BaseReportLayout data_container = null;
 
-            if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Performance )
+            if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport )
                 data_container = this.sg_perf_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport )
                 data_container = this.agent_perf_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Activity )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport )
                 data_container = this.sg_activity_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Activity )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport )
                 data_container = this.agent_activity_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SGLifeOfCall )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport )
                 data_container = this.life_of_call_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentLifeOfCall )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport )
                 data_container = this.life_of_call_data;
 
-            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.CiscoCallType )
+            else if( report_type == Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport )
                 data_container = this.cisco_call_types_data;
 
             return data_container;
@@ -517,9 +517,9 @@ namespace Peltaro.OnTraqReportViewer.Views
             PopupMenuTool pop_menu = new PopupMenuTool("rptviewPopup");
             ultraToolbarsManager.Tools.Add(pop_menu);
 
-            if(report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance 
+            if(report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport 
                 ||
-                report_type == RptViewerTypes.CriteriaTypes.ReportType.SG_Performance)
+                report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 #region Chart Item in Grid Context Menu
                 ButtonTool chart = new ButtonTool("chart");
@@ -545,9 +545,9 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             pop_menu.Tools.AddTool("print");
 
-            if( (report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance)
+            if( (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                 ||
-                (report_type == RptViewerTypes.CriteriaTypes.ReportType.SG_Performance) )
+                (report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport) )
             {
                 // The print button is at index 1 only when the chart button was added first, and
                 // both conditions test the same two report types, so this separator lands on
@@ -575,11 +575,11 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             pop_menu.Tools.AddTool("open");
 
-            if( this.report_open_mode == OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Client )
+            if( this.report_open_mode == OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromOTClient )
             {
-                if(report_type == RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance 
+                if(report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport 
                     ||
-                    report_type == RptViewerTypes.CriteriaTypes.ReportType.SG_Performance)
+                    report_type == RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                 {
                     #region Life Of Call Item in Grid Context Menu
                     ButtonTool button_lifeOfCall = new ButtonTool("lifeOfCall");
@@ -614,8 +614,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             switch( report_open_mode )
             {
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Service:
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.ServiceInBrowser:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromDialogMode:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch:
                     #region Service
                     // The header and custom states must be read before the name is built and
                     // before the data source and criteria view are created, because those steps
@@ -641,7 +641,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     break;
                     
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Client:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromOTClient:
                     #region Client
 
                     // A live Client run has no saved run time or index, so it is stamped with the
@@ -672,18 +672,18 @@ namespace Peltaro.OnTraqReportViewer.Views
             // exist before LoadReport runs. If it is null, the later calls on it throw.
             this.optionsGroupBoxPanel.Controls.Add(m_criteriaView);
 
-            if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Performance )
+            if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport )
                 this.displayMultiLevelReport(false);
-            else if(report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance)
+            else if(report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                 this.displayMultiLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Activity 
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport 
                       || 
-                     report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Activity )
+                     report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport )
                 this.displayMultiLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentLifeOfCall ||
-                      report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SGLifeOfCall )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                      report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport )
                 this.displaySingleLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.CiscoCallType )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport )
                 this.displayMultiLevelReport(false);
 
 
@@ -709,14 +709,14 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             switch( report_open_mode )
             {
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Service:
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.ServiceInBrowser:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromDialogMode:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch:
 
                     LoadChartsFromXML();
 
                     break;
 
-                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Client:
+                case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromOTClient:
                                     
                     if( this.CriteriaXml != "" )
                     {
@@ -760,8 +760,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                 switch( report_open_mode )
                 {
-                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Service:
-                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.ServiceInBrowser:
+                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromDialogMode:
+                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch:
 
                         #region Setting up the criteria object and the replacement header string
                         // In service modes the data comes from a saved file and is not fetched
@@ -777,7 +777,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                         break;
 
-                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.Client:
+                    case OnTraqReportViewer.Common.RptViewerTypes.ReportOpenMode.OpenFromOTClient:
 
                         // A Client reload fetches fresh data, so the run time, header object and
                         // tab name are all updated and the rename event is raised before the data
@@ -799,19 +799,19 @@ namespace Peltaro.OnTraqReportViewer.Views
                         break;
                 }
 
-                if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Performance )
+                if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport )
                     this.displayMultiLevelReport(true);
-                else if(report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance)
+                else if(report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                     this.displayMultiLevelReport(true);
-                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Activity )
+                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport )
                     this.displayMultiLevelReport(true);
-                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentLifeOfCall)
+                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport)
                     this.displaySingleLevelReport(true);
-                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Activity )
+                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport )
                     this.displayMultiLevelReport(true);
-                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SGLifeOfCall )
+                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport )
                     this.displaySingleLevelReport(true);
-                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.CiscoCallType )
+                else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport )
                     this.displayMultiLevelReport(true);
 
                 BuildRptViewPopupMenu();
@@ -849,7 +849,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                 switch( x )
                 {
-                    case RptViewerTypes.ReportOpenMode.Client:
+                    case RptViewerTypes.ReportOpenMode.OpenFromOTClient:
 
                         // Only Client mode rebuilds charts; service modes leave the existing chart
                         // views as they are. The RemoveChartsForTemplateRefresh and
@@ -889,17 +889,17 @@ namespace Peltaro.OnTraqReportViewer.Views
                 _bLoadError = true;
             }
 
-            if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Performance )
+            if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport )
                 this.displayMultiLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Performance )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport )
                 this.displayMultiLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.Agent_Activity
-                || report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SG_Activity )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport
+                || report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport )
                 this.displayMultiLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.AgentLifeOfCall
-                || report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.SGLifeOfCall )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport
+                || report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport )
                 this.displaySingleLevelReport(false);
-            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.CiscoCallType )
+            else if( report_type == OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport )
                 this.displayMultiLevelReport(false);
 
             // m_criteriaView must already exist here; this method does not create it.

@@ -69,8 +69,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
 				for( int i = 0; i < reports_count; i++ )
 				{
-					ReportView report_view = new ReportView( null, ReportOpenMode.Scheduling, new AgentPerfData( acd_system,custom_state_definitions ), new SGPerfData( acd_system, custom_state_definitions ),
-						new AgentOrSGActivityData( acd_system, custom_state_definitions, CriteriaTypes.ReportType.FilteredAgentActivityData ), new AgentOrSGActivityData( acd_system, custom_state_definitions, CriteriaTypes.ReportType.FilteredServiceGroupActivityData ),
+					ReportView report_view = new ReportView( null, ReportOpenMode.OpenFromScheduler, new AgentPerfData( acd_system,custom_state_definitions ), new SGPerfData( acd_system, custom_state_definitions ),
+						new AgentOrSGActivityData( acd_system, custom_state_definitions, CriteriaTypes.ReportType.HistoricalAgentActivityReport ), new AgentOrSGActivityData( acd_system, custom_state_definitions, CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ),
 						new AgentOrSGLifeOfCallData( acd_system, new string[]{} ), new CiscoCallTypesPerfData() );
 
 					report_view.ObjectId = ObjectIds[i];
@@ -96,7 +96,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 				// empty, and with both empty the reports are built but not sent anywhere.
 				if( ExportFile != "" )
 				{
-					ExportHelper export_helper = new ExportHelper( ReportOpenMode.Scheduling )
+					ExportHelper export_helper = new ExportHelper( ReportOpenMode.OpenFromScheduler )
 					{
 						ExportReportViews = report_arr,
 						ExportFileName = ExportFile

@@ -190,6 +190,15 @@ namespace ReportViewerDataService.OnTraqReportingWebRef {
         
         /// <remarks/>
         CISCO_UCCE,
+
+        /// <remarks/>
+        OPSFF,
+
+        /// <remarks/>
+        Avaya,
+
+        /// <remarks/>
+        Centrex_WWB,
     }
 }
 
