@@ -164,10 +164,10 @@ namespace DrameTix
                         m_log_date = date;
 
                         //  Build the path of the log file.
-                        string log_file_directory =
+                        string log_file_directory = Path.Combine(
                             (Environment.GetFolderPath(
-                                Environment.SpecialFolder.CommonApplicationData)) +
-                                "\\" + "OnTraQ";
+                                Environment.SpecialFolder.CommonApplicationData)),
+                                "OnTraQ");
 
                         //  Create the log file subdirectory if necessary.
                         if (!Directory.Exists(log_file_directory))
@@ -180,7 +180,7 @@ namespace DrameTix
                             String.Format("{0}{1:d4}{2:d2}{3:d2}.log",
                                           m_filePrefix, date.Year, date.Month, date.Day);
 
-                        m_log_file_name = log_file_directory + "\\" + log_file_name;
+                        m_log_file_name = Path.Combine(log_file_directory, log_file_name);
 
                         //  If the log file does not exist,
                         //  delete all previous log files past their
