@@ -190,13 +190,13 @@ namespace ReportViewerDataService.OnTraqReportingWebRef {
         
         /// <remarks/>
         CISCO_UCCE,
-
+        
         /// <remarks/>
         OPSFF,
-
+        
         /// <remarks/>
         Avaya,
-
+        
         /// <remarks/>
         Centrex_WWB,
     }
