@@ -4,17 +4,8 @@ using System.Collections.Generic;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes.ReportViewer;
-using Peltaro.OnTraqReportViewer.DataService.RptViewerDB;
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Interfaces;
-using Peltaro.OnTraqReportViewer.Interfaces.ReportViewer;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes;
-using Peltaro.OnTraqReportViewer.Common.ReportLayouts;
-using Peltaro.OnTraqReportViewer.Common.RptViewerConst;
 using DrameTix;
-using ReportViewerCommon;
 
 namespace Peltaro.OnTraqReportViewer.Views
 {

@@ -12,6 +12,9 @@ using Peltaro.OnTraQReportInterface;
 using Peltaro.OnTraQReportViewer.DataService;
 using ReportViewerDataService.OnTraqReportingWebRef;
 using DrameTix;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes;
+using Criteria = Peltaro.OnTraQReportInterface.Criteria;
+using AcdSystemType = DrameTix.AcdSystemType;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Peltaro.OnTraqReportViewer.Views

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 using Infragistics.Documents.Excel;
 using Infragistics.Documents.Reports.Graphics;
 using Infragistics.Documents.Reports.Report;

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Peltaro.DrameTix;
+using DrameTix;
 using Infragistics.Win.UltraWinDock;
 
 namespace Peltaro.OnTraqReportViewer.Views

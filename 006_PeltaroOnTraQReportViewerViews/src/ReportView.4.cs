@@ -11,13 +11,8 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 
 using DrameTix;
-using OnTraqReportInterface;
 using Peltaro.OnTraqReportViewer.Common;
-using ReportViewerDataService;
-using ReportViewerCommon;
-using ReportViewerCommon.Common;
-using Peltaro.OnTraqReportViewer.Views.Printing;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 
 namespace Peltaro.OnTraqReportViewer.Views
 {

@@ -1,5 +1,5 @@
 using System;
-using Peltaro.DrameTix;
+using DrameTix;
 using Infragistics.Win;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDock;

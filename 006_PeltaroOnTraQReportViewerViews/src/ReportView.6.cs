@@ -15,15 +15,13 @@ using Infragistics.Documents.Reports.Report.Section;
 
 
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
-using Peltaro.OnTraqReportViewer.Common.ReportLogger;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 
 using Peltaro.OnTraQReportInterface;
-using Peltaro.OnTraQReportInterface.Criteria;
-using Peltaro.OnTraQReportInterface.Report;
+using static Peltaro.OnTraQReportInterface.Criteria;
 
 using System.Management;
-using Peltaro.DrameTix;
+using DrameTix;
 
 
 

@@ -6,19 +6,12 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Peltaro.DrameTix;
-using Peltaro.OnTraQReportViewer.BizTasks;
-using Peltaro.OnTraQReportViewer.Data;
+using DrameTix;
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
-using Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
-using Peltaro.OnTraQReportView;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Diagnostics;
-using OnTraQReportInterface;
-using ReportViewerDataService;
 using System.Xml.Serialization;
-using Peltaro.OnTraQReportViewer.Common;
 using System.Management;
 
 namespace Peltaro.OnTraqReportViewer.Views

@@ -317,6 +317,27 @@ namespace Peltaro.OnTraqReportViewer.Views
 		}
 		#endregion
 
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Panel pnlReportGrid;
+        private Infragistics.Win.UltraWinGrid.UltraGrid theReportGrid;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ReportView_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ReportView_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ReportView_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ReportView_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.UltraWinDock.UltraDockManager ultraDockManager;
+        private Infragistics.Win.UltraWinDock.UnpinnedTabArea _ReportViewUnpinnedTabAreaLeft;
+        private Infragistics.Win.UltraWinDock.UnpinnedTabArea _ReportViewUnpinnedTabAreaRight;
+        private Infragistics.Win.UltraWinDock.UnpinnedTabArea _ReportViewUnpinnedTabAreaTop;
+        private Infragistics.Win.UltraWinDock.UnpinnedTabArea _ReportViewUnpinnedTabAreaBottom;
+        private Infragistics.Win.UltraWinDock.AutoHideControl _ReportViewAutoHideControl;
+        private System.Windows.Forms.ImageList rvw_imageList;
+        private Infragistics.Win.Misc.UltraExpandableGroupBox optionsGroupBox;
+        private Infragistics.Win.Misc.UltraExpandableGroupBoxPanel optionsGroupBoxPanel;
+        private System.Windows.Forms.PrintDialog rv_printDialog;
+        private System.Windows.Forms.SaveFileDialog rv_ExportDialog;
+        private System.Windows.Forms.OpenFileDialog rv_openDlg;
+
 
         #region Delegates
 

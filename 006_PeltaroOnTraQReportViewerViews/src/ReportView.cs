@@ -23,12 +23,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
 
 using Peltaro.OnTraQReportViewer.Views;
-using Peltaro.OnTraQReportViewer.Views.Services;
-using Peltaro.OnTraQReportViewer.Common;
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
-using Peltaro.OnTraQReportViewer.Common.ColumnGroups;
-using Peltaro.OnTraqReportViewer.Common.ProgramGroups;
+using static Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
 
 using DrameTix;
 using Peltaro.OnTraQReportInterface;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.BaseReportLayout;
 using Peltaro.OnTraQReportViewer.DataService;
 using DrameTix;
 

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 
-using Peltaro.OnTraQReportInterface.CustomAgentStatesList;
+using static Peltaro.OnTraQReportInterface.CustomAgentStatesList;
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
-using Peltaro.OnTraqReportViewer.Common.BaseReportLayout;
-using Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.BaseReportLayout;
+using static Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
 using Peltaro.OnTraQReportViewer.DataService;
 using DrameTix;
 
