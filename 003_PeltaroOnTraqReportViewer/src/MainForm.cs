@@ -18,9 +18,9 @@ using Infragistics.Win.UltraWinGrid;
 // Peltaro namespaces
 using Peltaro.OnTraqReportViewer.Views;
 using Peltaro.OnTraqReportViewer.Common;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes;
-using Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
+using static Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes;
+using static Peltaro.OnTraqReportViewer.Common.XMLReportNameTables;
 
 namespace Peltaro.OnTraqReportViewer
 {
