@@ -525,6 +525,48 @@ namespace Peltaro.OnTraqReportViewer
         }
 
         /// <summary>
+        /// Closes the chart panes of the report and drops its charts from both lists. Deactivate
+        /// cleanup is bypassed meanwhile, since the lists are cleaned here.
+        /// </summary>
+        private void RemoveChartsForTemplateRefresh(ReportView rv)
+        {
+            this.bByPassDeactivatePane = true;
+            try
+            {
+                ReportChart[] rcReportList = rv.AllChartViews.ToArray();
+                foreach (ReportChart rc in rcReportList)
+                {
+                    DockableControlPane dcpChartPane = this.ultraDockManager.PaneFromControl(rc);
+                    if (dcpChartPane != null && dcpChartPane.Closed == false)
+                        dcpChartPane.Close();
+
+                    this.all_chartviews.Remove(rc);
+                    rv.AllChartViews.Remove(rc);
+                    rv.LastChartIndexUsed--;
+                }
+            }
+            finally
+            {
+                this.bByPassDeactivatePane = false;
+            }
+        }
+
+        /// <summary>
+        /// Activates the dock area that holds the report's pane.
+        /// </summary>
+        private void SetFocusToReportView(ReportView rv)
+        {
+            foreach (DockAreaPane dap in this.ultraDockManager.DockAreas)
+            {
+                if (dap.Panes.Count > 0 && ((DockableControlPane)dap.Panes.GetItem(0)).Control == rv)
+                {
+                    dap.Activate();
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
         /// Every exception is logged. The message box appears unless bShowMessagesOnStatusBarOnly
         /// is true, and the status bar text is always replaced.
         /// </summary>
@@ -1045,7 +1087,9 @@ namespace Peltaro.OnTraqReportViewer
             rv.OtrFileName = filename;
             // Charts the report creates come back through createChartView and dock as panes of
             // this form.
+            rv.ReportNameChanged += new ReportView.ReportNameHandler(this.ChangeReportName);
             rv.ChartViewCreated += new ReportView.ChartViewHandler(this.createChartView);
+            rv.ChartNameChanged += new ReportView.ChartNameHandler(ChangeChartName);
             rv.OpenNewReportViewFromContextMenu += new Views.ReportView.OpenNewViewFromContextMenuHandler(OpenFromReportViewContextMenu);
             rv.LoadReport();
                     
@@ -1092,12 +1136,14 @@ namespace Peltaro.OnTraqReportViewer
             rv.LoggedOnUserId = Program.UserId;
             rv.WebRefUrl = Program.WebRefUrl;
             rv.FormatNameTable = this.format_nametable;
-            // Name-change events are wired only on this path. Reports opened from a file keep
-            // their original tab text.
             rv.ReportNameChanged += new ReportView.ReportNameHandler(this.ChangeReportName);
             rv.ChartViewCreated += new ReportView.ChartViewHandler(this.createChartView);
             rv.ChartNameChanged += new ReportView.ChartNameHandler(ChangeChartName);
             rv.OpenNewReportViewFromContextMenu += new Views.ReportView.OpenNewViewFromContextMenuHandler(OpenFromReportViewContextMenu);
+            // A live report's Save reloads its chart templates: its old chart panes go first,
+            // then its own pane is brought back to the front.
+            rv.RemoveChartsForTemplateRefresh += new ReportView.RemoveChartViewsHandler(this.RemoveChartsForTemplateRefresh);
+            rv.SetFocusToReportView += new ReportView.SetFocusToReportViewHandler(this.SetFocusToReportView);
             rv.LoadReport();
 
             // A client report that fails to load is not shown. File reports are shown regardless.
