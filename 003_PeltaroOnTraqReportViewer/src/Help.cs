@@ -21,7 +21,7 @@ namespace Peltaro.OnTraQReportViewer
             this.txtHelp.ReadOnly = true;
             this.txtHelp.ScrollBars = ScrollBars.Vertical;
             this.txtHelp.Location = new Point(8, 8);
-            this.txtHelp.Size = new Size(464, 300);
+            this.txtHelp.Size = new Size(544, 330);
             this.txtHelp.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.txtHelp.Text =
                 "Starting the viewer" + Environment.NewLine +
@@ -31,7 +31,7 @@ namespace Peltaro.OnTraQReportViewer
                 "      opens the reports saved in that file." + Environment.NewLine +
                 "  OnTraqReportViewer.exe ids%names%formatIds%userId%url" + Environment.NewLine +
                 "      runs the reports from the reporting service at url; several reports are" + Environment.NewLine +
-                "      given as ';' lists, e.g. 4;7%Agents;Groups%12;13%1%http://server/OnTraQReporting.asmx" + Environment.NewLine +
+                "      given as ';' lists, e.g. 4;7%Agents;Groups%12;13%1%http://server/x.asmx" + Environment.NewLine +
                 "  ...%url%F%file  or  ...%url%P%printer  (optionally followed by %V%ids)" + Environment.NewLine +
                 "      runs unattended: exports to the file (F) or prints to the printer (P);" + Environment.NewLine +
                 "      V gives the column group ids to show." + Environment.NewLine +
@@ -51,12 +51,12 @@ namespace Peltaro.OnTraQReportViewer
 
             this.btnOK.Text = "OK";
             this.btnOK.DialogResult = DialogResult.OK;
-            this.btnOK.Location = new Point(397, 316);
+            this.btnOK.Location = new Point(477, 346);
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnOK;
-            this.ClientSize = new Size(480, 348);
+            this.ClientSize = new Size(560, 378);
             this.Controls.Add(this.txtHelp);
             this.Controls.Add(this.btnOK);
             this.MinimizeBox = false;
