@@ -231,15 +231,15 @@ namespace Peltaro.OnTraqReportViewer.Views
                                                         web_ref_url,
                                                         logged_on_user_id,
                                                         report_format_id,
-                                                        ref report_format_desc,
-                                                        ref user_id,
-                                                        ref parent_report_format_id,
-                                                        ref access_level,
-                                                        ref report_type,
-                                                        ref is_default,
-                                                        ref is_folder,
-                                                        ref criteria_xml,
-                                                        ref err_msg); 
+                                                        out report_format_desc,
+                                                        out user_id,
+                                                        out parent_report_format_id,
+                                                        out access_level,
+                                                        out report_type,
+                                                        out is_default,
+                                                        out is_folder,
+                                                        out criteria_xml,
+                                                        out err_msg); 
                 // A fetched template hides the options panel, and a new report opens it. Refresh
                 // repaints the group box at once.
                 if (optionsGroupBox.Expanded)
@@ -320,7 +320,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                                                             report_header_object,
                                                                             m_criteriaView.CriteriaObject,
                                                                             out dataSource,
-                                                                            ref errMessage);
+                                                                            out errMessage);
 
                         int success = 0;
 
