@@ -6,7 +6,7 @@ namespace ReportViewerDataService.OnTraqReportingWebRef {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.dordara.com/")]
     public partial class Criteria {
         
         private int reportFormatIdField;

@@ -6,9 +6,15 @@ using System.Xml;
 using DrameTix;
 using Peltaro.OnTraQReportInterface;
 using ReportViewerDataService.OnTraqReportingWebRef;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 using ReportViewerCommon;
 using OnTraqReportingWebRef = ReportViewerDataService.OnTraqReportingWebRef;
+using HistoricalPerformanceReportRequest = ReportViewerDataService.OnTraqReportingWebRef.HistoricalPerformanceReportRequest;
+using HistoricalPerformanceReportResponse = ReportViewerDataService.OnTraqReportingWebRef.HistoricalPerformanceReportResponse;
+using ReportFormatRequest = ReportViewerDataService.OnTraqReportingWebRef.ReportFormatRequest;
+using AgentSGRequest = ReportViewerDataService.OnTraqReportingWebRef.AgentSGRequest;
+using ANIDNIS_SGRequest = ReportViewerDataService.OnTraqReportingWebRef.ANIDNIS_SGRequest;
+using CustomAgentStatesRequest = ReportViewerDataService.OnTraqReportingWebRef.CustomAgentStatesRequest;
+using CiscoCallTypesRequest = ReportViewerDataService.OnTraqReportingWebRef.CiscoCallTypesRequest;
 using ReportType = Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType;
 
 namespace Peltaro.OnTraQReportViewer.DataService
@@ -18,7 +24,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
         private DrameTix.TraceMessageLog logger = new DrameTix.TraceMessageLog("DataRetrieval");
 
         public enmHistoricalPerfReportReturnCode GetHistoricalPerfReport(string WebRefUrl, int LoggedOnUserId,
-            Peltaro.OnTraQReportInterface.Report _report_in, Peltaro.OnTraQReportInterface.Criteria _criteria_in, out System.Data.DataSet report_ds, ref string ErrorMsg)
+            Peltaro.OnTraQReportInterface.Report _report_in, Peltaro.OnTraQReportInterface.Criteria _criteria_in, out System.Data.DataSet report_ds, out string ErrorMsg)
         {
             OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
             // Timeout is in milliseconds, so 1000000 allows a report run of about 16.7 minutes
@@ -77,8 +83,8 @@ namespace Peltaro.OnTraQReportViewer.DataService
                 ProcessReportRequest.ReportCriteria.ReptDetlOrganizLevel = _criteria_in.ReptDetlOrganizLevel;
             }
             ProcessReportRequest.ReportCriteria.ReptDetlTimeInStateFormat = _criteria_in.ReptDetlTimeInStateFormat;
-            if (_criteria_in.ReportType == (int)ReportType.AGENT_GROUP_REPORT ||
-                _criteria_in.ReportType == (int)ReportType.ALL_SVGRP_ACTIVITY_REPORT)
+            if (_criteria_in.ReportType == (int)ReportType.HistoricalAgentPerformanceReport ||
+                _criteria_in.ReportType == (int)ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 List<OnTraqReportingWebRef.ColumnGroupItem> _trans_clmn_grp_list = new List<ColumnGroupItem>();
                 foreach (Peltaro.OnTraQReportInterface.Criteria.ColumnGroupItem cgi in _criteria_in.ColumnGroupList)
@@ -96,7 +102,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
                 }
                 ProcessReportRequest.ReportCriteria.ColumnGroupList = _trans_clmn_grp_list.ToArray();
             }
-            else if (_criteria_in.ReportType == (int)ReportType.CISCO_CALL_TYPE_ACTIVITY)
+            else if (_criteria_in.ReportType == (int)ReportType.HistoricalCiscoCallTypesReport)
             {
                 //This is the case where we need to send through the calltype list.
                 List<OnTraqReportingWebRef.CiscoCallTypeItem> _trans_call_type_list
@@ -146,8 +152,8 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
                 // Only these four report types also carry a category list; for the rest
                 // CategoryItemList stays unset on the request.
-                if (_criteria_in.ReportType == (int)ReportType.AGENT_ACTIVITY_REPORT ||
-                    _criteria_in.ReportType == (int)ReportType.ALL_SVGRP_CALL_ACTIVITY_REPORT ||
+                if (_criteria_in.ReportType == (int)ReportType.HistoricalAgentActivityReport ||
+                    _criteria_in.ReportType == (int)ReportType.HistoricalServiceGroupActivityReport ||
                     _criteria_in.ReportType == (int)ReportType.INDIVIDUAL_STATE_REPORT ||
                     _criteria_in.ReportType == (int)ReportType.ALL_SVGRP_INDIV_STATE_REPORT)
                 {
@@ -202,9 +208,9 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
             string fileSpecXML, fileSpecXSD;
 
-            // Only SG_PERFORMANCE_REPORT picks the SGPerformance files; every other report type
+            // Only HistoricalServiceGroupPerformanceReport picks the SGPerformance files; every other report type
             // falls back to the AgentPerformance sample.
-            if (_report_type == ReportType.SG_PERFORMANCE_REPORT)
+            if (_report_type == ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 // Paths resolve against the process's current directory, not the assembly folder,
                 // so the files must sit wherever the process was started.
@@ -233,7 +239,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
         }
 
-        public enmReportFormatReturnCode GetReportFormatDataForId(string WebRefUrl, int LoggedOnUserId, int ReportFormatId, ref string report_format_desc, ref int user_id, ref int parent_report_format_id, ref string access_level, ref ReportType report_type, ref string is_default, ref string is_folder, ref string criteriaXml, ref string ErrorMsg)
+        public enmReportFormatReturnCode GetReportFormatDataForId(string WebRefUrl, int LoggedOnUserId, int ReportFormatId, out string report_format_desc, out int user_id, out int parent_report_format_id, out string access_level, out ReportType report_type, out string is_default, out string is_folder, out string criteriaXml, out string ErrorMsg)
         {
             OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
             WSorbcComp.Timeout = 1000000;

@@ -1,7 +1,5 @@
 using DrameTix;
-using Peltaro.OnTraQReportInterface;
 using ReportViewerDataService.OnTraqReportingWebRef;
-using Peltaro.OnTraqReportViewer.Common.RptViewerTypes;
 using ReportViewerCommon;
 using OnTraqReportingWebRef = ReportViewerDataService.OnTraqReportingWebRef;
 
