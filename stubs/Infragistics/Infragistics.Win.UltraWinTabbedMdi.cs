@@ -1,20 +1,47 @@
 // Stand-in for the Infragistics WinForms control suite, which can't be had here.
 // Written only from the calls this program makes; it is not the suite's code.
+// The program makes no MDI child forms of its own: its documents are dock panes with IsMdiChild set, which the
+// dock manager shows as tabs. This manager keeps the MDI parent and its tab settings.
 #pragma warning disable
+using System.ComponentModel;
+using System.Windows.Forms;
+
 namespace Infragistics.Win.UltraWinTabbedMdi {
   public class TabbedMdiTabSettings {
+    private Appearance activeTabAppearance;
+    private Appearance hotTrackTabAppearance;
+    private Appearance selectedTabAppearance;
+    private Appearance tabAppearance;
+
     public TabbedMdiTabSettings() {}
-    public global::Infragistics.Win.Appearance ActiveTabAppearance { get { return default(global::Infragistics.Win.Appearance); } set {} }
-    public global::Infragistics.Win.Appearance HotTrackTabAppearance { get { return default(global::Infragistics.Win.Appearance); } set {} }
-    public global::Infragistics.Win.Appearance SelectedTabAppearance { get { return default(global::Infragistics.Win.Appearance); } set {} }
-    public global::Infragistics.Win.Appearance TabAppearance { get { return default(global::Infragistics.Win.Appearance); } set {} }
+    public Appearance ActiveTabAppearance {
+      get { if (activeTabAppearance == null) activeTabAppearance = new Appearance(); return activeTabAppearance; }
+      set { activeTabAppearance = value; }
+    }
+    public Appearance HotTrackTabAppearance {
+      get { if (hotTrackTabAppearance == null) hotTrackTabAppearance = new Appearance(); return hotTrackTabAppearance; }
+      set { hotTrackTabAppearance = value; }
+    }
+    public Appearance SelectedTabAppearance {
+      get { if (selectedTabAppearance == null) selectedTabAppearance = new Appearance(); return selectedTabAppearance; }
+      set { selectedTabAppearance = value; }
+    }
+    public Appearance TabAppearance {
+      get { if (tabAppearance == null) tabAppearance = new Appearance(); return tabAppearance; }
+      set { tabAppearance = value; }
+    }
   }
-  public class UltraTabbedMdiManager : global::System.ComponentModel.Component {
+  public class UltraTabbedMdiManager : Component, ISupportInitialize {
+    private TabbedMdiTabSettings tabSettings = new TabbedMdiTabSettings();
+
     public UltraTabbedMdiManager() {}
-    public UltraTabbedMdiManager(global::System.ComponentModel.Container a0) {}
-    public global::System.Windows.Forms.Form MdiParent { get { return default(global::System.Windows.Forms.Form); } set {} }
-    public global::Infragistics.Win.UltraWinTabbedMdi.TabbedMdiTabSettings TabSettings { get { return default(global::Infragistics.Win.UltraWinTabbedMdi.TabbedMdiTabSettings); } set {} }
-    public global::Infragistics.Win.UltraWinTabbedMdi.ViewStyle ViewStyle { get { return default(global::Infragistics.Win.UltraWinTabbedMdi.ViewStyle); } set {} }
+    public UltraTabbedMdiManager(Container a0) { a0.Add(this); }
+    public Form MdiParent { get; set; }
+    public TabbedMdiTabSettings TabSettings { get { return tabSettings; } }
+    public ViewStyle ViewStyle { get; set; }
+
+    public void BeginInit() {}
+    public void EndInit() {}
   }
   public enum ViewStyle { Office2003 }
 }
