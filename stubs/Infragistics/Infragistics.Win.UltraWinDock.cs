@@ -54,8 +54,9 @@ namespace Infragistics.Win.UltraWinDock {
     public Control Control {
       get { return control; }
       set {
+        if (control != null && Holder != null && control.Parent == Holder) Holder.Controls.Remove(control);
         control = value;
-        if (Holder != null && control != null) Place();
+        Place();
       }
     }
     public Size Size { get; set; }
@@ -186,23 +187,24 @@ namespace Infragistics.Win.UltraWinDock {
     internal DockAreasCollection(UltraDockManager owner) { this.owner = owner; }
     public IEnumerator<DockAreaPane> GetEnumerator() { return items.GetEnumerator(); }
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
-    // Area keys, and pane keys across all areas, must be new to the manager; otherwise nothing is added
+    // Area keys among the areas, and pane keys among all panes, must be new to the manager; otherwise nothing is added
     // and "Key already exists" is thrown for the parameter Key.
     public virtual void AddRange(DockAreaPane[] a0) {
-      List<string> keys = new List<string>();
+      List<string> areaKeys = new List<string>();
+      List<string> paneKeys = new List<string>();
       foreach (DockAreaPane area in items) {
-        keys.Add(area.Key);
+        areaKeys.Add(area.Key);
         foreach (DockablePaneBase pane in area.Panes.Items)
-          if (pane is DockableControlPane) keys.Add(((DockableControlPane)pane).Key);
+          if (pane is DockableControlPane) paneKeys.Add(((DockableControlPane)pane).Key);
       }
       foreach (DockAreaPane area in a0) {
-        if (area.Key != null && keys.Contains(area.Key)) throw new KeyExistsException();
-        keys.Add(area.Key);
+        if (area.Key != null && areaKeys.Contains(area.Key)) throw new KeyExistsException();
+        areaKeys.Add(area.Key);
         foreach (DockablePaneBase pane in area.Panes.Items) {
           DockableControlPane controlPane = pane as DockableControlPane;
           if (controlPane == null) continue;
-          if (controlPane.Key != null && keys.Contains(controlPane.Key)) throw new KeyExistsException();
-          keys.Add(controlPane.Key);
+          if (controlPane.Key != null && paneKeys.Contains(controlPane.Key)) throw new KeyExistsException();
+          paneKeys.Add(controlPane.Key);
         }
       }
       foreach (DockAreaPane area in a0) {
@@ -213,6 +215,19 @@ namespace Infragistics.Win.UltraWinDock {
             DockableControlPane controlPane = pane as DockableControlPane;
             if (controlPane != null && !controlPane.Closed) owner.ShowPane(controlPane);
           }
+      }
+    }
+  }
+  // A flat button showing a cross.
+  internal class CloseButton : Button {
+    public CloseButton() { FlatStyle = FlatStyle.Flat; }
+    protected override void OnPaint(PaintEventArgs e) {
+      base.OnPaint(e);
+      int m = Math.Min(Width, Height) / 2 - 4;
+      int x = Width / 2, y = Height / 2;
+      using (Pen pen = new Pen(ForeColor, 2)) {
+        e.Graphics.DrawLine(pen, x - m, y - m, x + m, y + m);
+        e.Graphics.DrawLine(pen, x - m, y + m, x + m, y - m);
       }
     }
   }
@@ -350,11 +365,9 @@ namespace Infragistics.Win.UltraWinDock {
           label.ForeColor = SystemColors.ActiveCaptionText;
           label.TextAlign = ContentAlignment.MiddleLeft;
           label.AutoEllipsis = true;
-          Button close = new Button();
-          close.Text = "x";
+          Button close = new CloseButton();
           close.Dock = DockStyle.Right;
           close.Width = 20;
-          close.FlatStyle = FlatStyle.Flat;
           close.Click += delegate { DockableControlPane p = FirstOpen(area); if (p != null) PaneButtonClicked(p); };
           caption.Controls.Add(label);
           caption.Controls.Add(close);
@@ -396,9 +409,7 @@ namespace Infragistics.Win.UltraWinDock {
           DockableControlPane p = PaneFromHolder(documents.SelectedTab);
           if (p != null) ActivatePane(p, false);
         };
-        closeDocument = new Button();
-        closeDocument.Text = "x";
-        closeDocument.FlatStyle = FlatStyle.Flat;
+        closeDocument = new CloseButton();
         closeDocument.Size = new Size(18, 18);
         closeDocument.Click += delegate {
           if (documents.SelectedTab == null) return;
@@ -494,7 +505,13 @@ namespace Infragistics.Win.UltraWinDock {
       TabPage page = pane.Holder as TabPage;
       if (page != null && documents != null) {
         switching = true;
-        try { documents.TabPages.Remove(page); } finally { switching = false; }
+        try {
+          // Another tab is selected first, so that it shows once the page is gone.
+          if (documents.SelectedTab == page && documents.TabCount > 1)
+            documents.SelectedIndex = documents.SelectedIndex > 0 ? documents.SelectedIndex - 1 : 1;
+          documents.TabPages.Remove(page);
+        }
+        finally { switching = false; }
         PlaceDocumentClose();
       }
       else if (area != null && area.Frame != null && area.Closed) {
