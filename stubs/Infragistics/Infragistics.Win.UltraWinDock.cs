@@ -347,7 +347,12 @@ namespace Infragistics.Win.UltraWinDock {
         pane.Holder = frame;
         pane.Place();
         frame.Text = pane.Text;
-        frame.Show();
+        // An owned window shown before its owner would end up beneath it; it waits for the owner.
+        if (frame.Owner != null && !frame.Owner.Visible) {
+          Form pending = frame;
+          frame.Owner.Shown += delegate { if (!area.Closed) pending.Show(); };
+        }
+        else frame.Show();
       }
       else {
         Panel frame = area.Frame as Panel;
