@@ -26,8 +26,7 @@ namespace Infragistics.Win.UltraWinDock {
   }
   public class CancelablePaneButtonEventArgs : EventArgs {
     public CancelablePaneButtonEventArgs() {}
-    internal CancelablePaneButtonEventArgs(DockableControlPane pane, PaneButton button) { Pane = pane; Button = button; }
-    internal DockableControlPane Pane { get; private set; }
+    internal CancelablePaneButtonEventArgs(PaneButton button) { Button = button; }
     public PaneButton Button { get; set; }
     public bool Cancel { get; set; }
   }
@@ -499,7 +498,7 @@ namespace Infragistics.Win.UltraWinDock {
     // A pane's close button: BeforePaneButtonClick for the pane made active, then Close unless cancelled.
     internal void PaneButtonClicked(DockableControlPane pane) {
       ActivatePane(pane, true);
-      CancelablePaneButtonEventArgs e = new CancelablePaneButtonEventArgs(pane, PaneButton.Close);
+      CancelablePaneButtonEventArgs e = new CancelablePaneButtonEventArgs(PaneButton.Close);
       if (BeforePaneButtonClick != null) BeforePaneButtonClick(this, e);
       if (!e.Cancel) pane.Close();
     }
