@@ -586,7 +586,7 @@ namespace Peltaro.OnTraqReportViewer
             }
 
             this.lblStatusBar.Text = "Report Viewer Exception - Please check exception log at: " +
-                                     "\\OnTraQ_logs\\ReportViewer";
+                                     System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "OnTraQ");
         }
 
         private void tlbMainStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -1096,7 +1096,7 @@ namespace Peltaro.OnTraqReportViewer
             OpenView(rv, false);
         }
 
-		public void OpenReportViewWithOTClient()
+		public void OpenReportViewWithOTClient(ReportView life_of_call_of = null)
 		{		
             // Instantiate the name tables if not yet done.
             if (this.format_nametable == null)
@@ -1136,6 +1136,17 @@ namespace Peltaro.OnTraqReportViewer
             rv.LoggedOnUserId = Program.UserId;
             rv.WebRefUrl = Program.WebRefUrl;
             rv.FormatNameTable = this.format_nametable;
+            if (life_of_call_of != null)
+            {
+                // Life of call of the report's object, agent or service group after the report's
+                // type, on a new template; its period is set once the pane is open.
+                rv.ObjectId = life_of_call_of.ObjectId;
+                rv.ObjectName = life_of_call_of.ObjectName;
+                rv.ReportFormatId = 0;
+                rv.ReportFormatDesc = "Life of Call";
+                rv.ReportType = (life_of_call_of.ReportType == ReportType.HistoricalAgentPerformanceReport)
+                                ? ReportType.HistoricalAgentLifeOfCallReport : ReportType.HistoricalServiceGroupLifeOfCallReport;
+            }
             rv.ReportNameChanged += new ReportView.ReportNameHandler(this.ChangeReportName);
             rv.ChartViewCreated += new ReportView.ChartViewHandler(this.createChartView);
             rv.ChartNameChanged += new ReportView.ChartNameHandler(ChangeChartName);
@@ -1144,12 +1155,22 @@ namespace Peltaro.OnTraqReportViewer
             // then its own pane is brought back to the front.
             rv.RemoveChartsForTemplateRefresh += new ReportView.RemoveChartViewsHandler(this.RemoveChartsForTemplateRefresh);
             rv.SetFocusToReportView += new ReportView.SetFocusToReportViewHandler(this.SetFocusToReportView);
+            rv.ShowLifeOfCallForReportView += new ReportView.ShowLifeOfCallForReportViewHandler(this.OpenReportViewWithOTClient);
             rv.LoadReport();
 
             // A client report that fails to load is not shown. File reports are shown regardless.
             if (rv.LoadError == false)
             {
                 OpenView(rv, false);
+                if (life_of_call_of != null)
+                {
+                    // The date range runs over the days of the row's period (its end is exclusive).
+                    rv.CriteriaView.CriteriaObject.DateSelectionType = (int)DateSelectionType.DateRange;
+                    rv.CriteriaView.CriteriaObject.DateRangeStartDate = life_of_call_of.LifeofCallStartDateTime.ToShortDateString();
+                    rv.CriteriaView.CriteriaObject.DateRangeEndDate = life_of_call_of.LifeofCallEndDateTime.AddSeconds(-1).ToShortDateString();
+                    rv.CriteriaView.SetControlsFromCriteriaObject();
+                    rv.ReloadReport();
+                }
             }
         }
         private void OpenView(ReportView view, bool bFloat)
