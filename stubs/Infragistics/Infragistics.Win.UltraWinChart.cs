@@ -1,23 +1,83 @@
 // Stand-in for the Infragistics WinForms control suite, which can't be had here.
 // Written only from the calls this program makes; it is not the suite's code.
+// A plain control that draws, with System.Drawing, the chart its settings describe from the rows
+// of the bound UltraDataSource (drawing: Infragistics.UltraChart.Drawing.cs).
 #pragma warning disable
 namespace Infragistics.Win.UltraWinChart {
-  public class UltraChart : global::System.Windows.Forms.Control {
-    public UltraChart() {}
+  public class UltraChart : global::System.Windows.Forms.Control, global::System.ComponentModel.ISupportInitialize {
+    private global::Infragistics.UltraChart.Shared.Styles.ChartType chartType;
+    // What the last DataBind read, and the message to show instead when it can't be drawn.
+    internal global::Infragistics.Win.UltraWinChart.ChartTable Table;
+    internal global::Infragistics.UltraChart.Shared.Events.ChartDataInvalidEventArgs InvalidData;
+
+    public UltraChart() {
+      SetStyle(global::System.Windows.Forms.ControlStyles.UserPaint | global::System.Windows.Forms.ControlStyles.AllPaintingInWmPaint
+        | global::System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer | global::System.Windows.Forms.ControlStyles.ResizeRedraw, true);
+      BackColor = global::System.Drawing.Color.White;
+      Legend.Owner = this;
+    }
     public event global::Infragistics.UltraChart.Shared.Events.ChartDataInvalidEventHandler InvalidDataReceived;
-    public virtual void PrintChart(global::System.Drawing.Printing.PrinterSettings a0, global::System.Drawing.Printing.PageSettings a1) {}
-    public virtual void RenderPdfFriendlyGraphics(global::System.Drawing.Graphics a0, int a1, int a2) {}
-    public global::Infragistics.UltraChart.Resources.Appearance.ColorAppearance ColorModel { get { return default(global::Infragistics.UltraChart.Resources.Appearance.ColorAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.TitleAppearance TitleLeft { get { return default(global::Infragistics.UltraChart.Resources.Appearance.TitleAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.AxisAppearance Axis { get { return default(global::Infragistics.UltraChart.Resources.Appearance.AxisAppearance); } set {} }
-    public global::System.Collections.Hashtable LabelHash { get { return default(global::System.Collections.Hashtable); } set {} }
-    public global::Infragistics.Win.UltraWinDataSource.UltraDataSource DataSource { get { return default(global::Infragistics.Win.UltraWinDataSource.UltraDataSource); } set {} }
-    public virtual void DataBind() {}
-    public global::Infragistics.UltraChart.Shared.Styles.ChartType ChartType { get { return default(global::Infragistics.UltraChart.Shared.Styles.ChartType); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.LegendAppearance Legend { get { return default(global::Infragistics.UltraChart.Resources.Appearance.LegendAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.BorderAppearance Border { get { return default(global::Infragistics.UltraChart.Resources.Appearance.BorderAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.CompositeChartAppearance CompositeChart { get { return default(global::Infragistics.UltraChart.Resources.Appearance.CompositeChartAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.DataAppearance Data { get { return default(global::Infragistics.UltraChart.Resources.Appearance.DataAppearance); } set {} }
-    public global::Infragistics.UltraChart.Resources.Appearance.TooltipsAppearance Tooltips { get { return default(global::Infragistics.UltraChart.Resources.Appearance.TooltipsAppearance); } set {} }
+
+    // Prints the chart on one page of the given printer, scaled to the page's margins.
+    public virtual void PrintChart(global::System.Drawing.Printing.PrinterSettings a0, global::System.Drawing.Printing.PageSettings a1) {
+      using (global::System.Drawing.Printing.PrintDocument doc = new global::System.Drawing.Printing.PrintDocument()) {
+        if (a0 != null) doc.PrinterSettings = a0;
+        if (a1 != null) {
+          a1.PrinterSettings = doc.PrinterSettings;
+          doc.DefaultPageSettings = a1;
+        }
+        if (!string.IsNullOrEmpty(Name)) doc.DocumentName = Name;
+        doc.PrintPage += delegate(object sender, global::System.Drawing.Printing.PrintPageEventArgs e) {
+          Draw(e.Graphics, e.MarginBounds);
+          e.HasMorePages = false;
+        };
+        doc.Print();
+      }
+    }
+    // Draws the same chart into width x height units of the given graphics (used for the PDF page).
+    public virtual void RenderPdfFriendlyGraphics(global::System.Drawing.Graphics a0, int a1, int a2) {
+      Draw(a0, new global::System.Drawing.Rectangle(0, 0, a1, a2));
+    }
+    public global::Infragistics.UltraChart.Resources.Appearance.ColorAppearance ColorModel { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.ColorAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.TitleAppearance TitleLeft { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.TitleAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.AxisAppearance Axis { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.AxisAppearance();
+    // Label renderers (IRenderLabel) by the key an ItemFormatString names as <KEY>.
+    public global::System.Collections.Hashtable LabelHash { get; set; }
+    public global::Infragistics.Win.UltraWinDataSource.UltraDataSource DataSource { get; set; }
+    // Reads the data source again and redraws: the first column holds the row labels, each
+    // further column is one item on the category axis, each row one series.
+    public virtual void DataBind() {
+      Bind();
+      Invalidate();
+    }
+    public global::Infragistics.UltraChart.Shared.Styles.ChartType ChartType { get { return chartType; } set { chartType = value; Invalidate(); } }
+    public global::Infragistics.UltraChart.Resources.Appearance.LegendAppearance Legend { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.LegendAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.BorderAppearance Border { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.BorderAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.CompositeChartAppearance CompositeChart { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.CompositeChartAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.DataAppearance Data { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.DataAppearance();
+    public global::Infragistics.UltraChart.Resources.Appearance.TooltipsAppearance Tooltips { get; set; } = new global::Infragistics.UltraChart.Resources.Appearance.TooltipsAppearance();
+
+    public void BeginInit() {}
+    public void EndInit() {}
+
+    private void Bind() {
+      Table = global::Infragistics.Win.UltraWinChart.ChartTable.Read(DataSource);
+      InvalidData = null;
+      if (Table.Series.Length < 1 || Table.Items.Length < 1) {
+        global::Infragistics.UltraChart.Shared.Events.ChartDataInvalidEventArgs e = new global::Infragistics.UltraChart.Shared.Events.ChartDataInvalidEventArgs();
+        e.Text = "Not enough rows or columns to draw the chart.";
+        e.LabelStyle = new global::Infragistics.UltraChart.Shared.Styles.LabelStyle { Font = Font, FontColor = ForeColor };
+        if (InvalidDataReceived != null) InvalidDataReceived(this, e);
+        InvalidData = e;
+      }
+    }
+    internal void Draw(global::System.Drawing.Graphics g, global::System.Drawing.Rectangle bounds) {
+      if (Table == null) Bind();
+      new global::Infragistics.Win.UltraWinChart.ChartPainter(this, g, bounds).Draw();
+    }
+    protected override void OnPaint(global::System.Windows.Forms.PaintEventArgs e) {
+      base.OnPaint(e);
+      Draw(e.Graphics, ClientRectangle);
+    }
   }
 }
