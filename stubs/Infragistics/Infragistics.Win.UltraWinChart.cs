@@ -27,8 +27,16 @@ namespace Infragistics.Win.UltraWinChart {
           doc.DefaultPageSettings = a1;
         }
         if (!string.IsNullOrEmpty(Name)) doc.DocumentName = Name;
+        // Drawn into a bitmap at twice the page's resolution first: Mono's printer graphics loses
+        // clipped and laid-out text.
         doc.PrintPage += delegate(object sender, global::System.Drawing.Printing.PrintPageEventArgs e) {
-          Draw(e.Graphics, e.MarginBounds);
+          global::System.Drawing.Rectangle page = e.MarginBounds;
+          using (global::System.Drawing.Bitmap bmp = new global::System.Drawing.Bitmap(page.Width * 2, page.Height * 2))
+          using (global::System.Drawing.Graphics g = global::System.Drawing.Graphics.FromImage(bmp)) {
+            g.ScaleTransform(2, 2);
+            Draw(g, new global::System.Drawing.Rectangle(0, 0, page.Width, page.Height));
+            e.Graphics.DrawImage(bmp, page);
+          }
           e.HasMorePages = false;
         };
         doc.Print();
