@@ -87,12 +87,15 @@ namespace Infragistics.Win.UltraWinDataSource {
       }
     }
   }
-  public class UltraDataRowsCollection {
+  public class UltraDataRowsCollection : IEnumerable {
     private readonly UltraDataSource source;
 
     public UltraDataRowsCollection() {}
     internal UltraDataRowsCollection(UltraDataSource source) { this.source = source; }
     public virtual void Clear() { source.Table.Rows.Clear(); }
+    public IEnumerator GetEnumerator() {
+      foreach (DataRow row in source.Table.Rows) yield return new UltraDataRow(source, row);
+    }
     // Appends a row holding the given cell values in column order (null for none).
     public virtual UltraDataRow Add(bool a0, object[] a1, bool a2) {
       DataRow row = source.Table.NewRow();
