@@ -1,14 +1,150 @@
 // Stand-in for the Infragistics WinForms control suite, which can't be had here.
 // Written only from the calls this program makes; it is not the suite's code.
+// The exporter turns the grid into a table section of the stand-in report (see Infragistics.Documents.Reports.cs).
 #pragma warning disable
 namespace Infragistics.Win.UltraWinGrid.DocumentExport {
+  using System;
+  using System.Collections.Generic;
+  using System.Drawing;
+  using System.Linq;
+  using Infragistics.Documents.Reports.Report;
+  using Infragistics.Documents.Reports.Report.Section;
+  using Infragistics.Win.UltraWinGrid.ExcelExport;
+
   public enum AutoSize { None }
+  /// <summary>
+  /// Exports a grid as a table in a new section of a report: band 0's group and column headers
+  /// (repeated at the top of each page), then the rows, each child band's rows under their
+  /// parent row, moved right by one step per band level. Columns keep the grid's widths (pixels
+  /// read as 1/96 inch), all shrunk together, text too, when they are wider than the page.
+  /// </summary>
   public class UltraGridDocumentExporter {
-    public UltraGridDocumentExporter() {}
-    public global::Infragistics.Win.UltraWinGrid.DocumentExport.AutoSize AutoSize { get { return default(global::Infragistics.Win.UltraWinGrid.DocumentExport.AutoSize); } set {} }
-    public global::Infragistics.Documents.Reports.Report.PageOrientation TargetPaperOrientation { get { return default(global::Infragistics.Documents.Reports.Report.PageOrientation); } set {} }
-    public bool UseFileBuffer { get { return default(bool); } set {} }
-    public global::Infragistics.Documents.Reports.Report.PageMargins Margins { get { return default(global::Infragistics.Documents.Reports.Report.PageMargins); } set {} }
-    public virtual global::Infragistics.Documents.Reports.Report.Section.ISection Export(global::Infragistics.Win.UltraWinGrid.UltraGrid a0, global::Infragistics.Documents.Reports.Report.Report a1) { return default(global::Infragistics.Documents.Reports.Report.Section.ISection); }
+    private const float LevelIndent = 10f;
+    public UltraGridDocumentExporter() { TargetPaperOrientation = PageOrientation.Portrait; }
+    public AutoSize AutoSize { get; set; }
+    public PageOrientation TargetPaperOrientation { get; set; }
+    // The table is built in memory at Export; there is no file buffer to choose.
+    public bool UseFileBuffer { get; set; }
+    public PageMargins Margins { get; set; }
+
+    public virtual ISection Export(UltraGrid grid, Infragistics.Documents.Reports.Report.Report report) {
+      if (grid == null) throw new ArgumentNullException("grid");
+      if (report == null) throw new ArgumentNullException("report");
+      ISection section = report.AddSection();
+      section.PageOrientation = TargetPaperOrientation;
+      if (Margins != null) section.PageMargins = Margins;
+      float available = section.PageSize.Width - section.PageMargins.Left - section.PageMargins.Right;
+
+      UltraGridBand band0 = grid.DisplayLayout.Bands[0];
+      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band0);
+      float total = cols.Sum(c => ColumnWidth(c));
+      float k = total > available && total > 0 ? available / total : 1f;
+
+      TableContent table = new TableContent { FontSize = Math.Max(4f, 8f * k) };
+      table.HeaderRows.AddRange(HeaderRows(grid, band0, 0f, k, available, true));
+      AddRows(table, grid, grid.Rows, band0, 0, k, available);
+      ((Infragistics.Documents.Reports.Report.Section.Section)section).Contents.Add(table);
+      return section;
+    }
+
+    private static float ColumnWidth(UltraGridColumn c) { return c.Width > 0 ? c.Width * 0.75f : 60f; }
+
+    private static Appearance[] HeaderLooks(UltraGrid grid, UltraGridBand band, Appearance own) {
+      return new[] { own, band.Override != null ? band.Override.HeaderAppearance : null,
+                     grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.HeaderAppearance : null };
+    }
+
+    private static List<TableContent.Row> HeaderRows(UltraGrid grid, UltraGridBand band, float x0, float k, float available, bool always) {
+      List<TableContent.Row> rows = new List<TableContent.Row>();
+      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band);
+      if (band.Groups != null && band.Groups.Count > 0 && (always || band.GroupHeadersVisible)) {
+        TableContent.Row row = new TableContent.Row();
+        float x = x0;
+        for (int g = 0; g < band.Groups.Count; g++) {
+          UltraGridGroup group = band.Groups[g];
+          List<UltraGridColumn> gcols = cols.Where(c => group.Columns.Contains(c)).ToList();
+          if (gcols.Count == 0) continue;
+          float w = gcols.Sum(c => ColumnWidth(c)) * k;
+          Appearance[] looks = HeaderLooks(grid, band, group.Header != null ? group.Header.Appearance : null);
+          AddCell(row, group.Header != null ? group.Header.Caption : group.Key, x, w, available, looks, true, Alignment.Center);
+          x += w;
+        }
+        rows.Add(row);
+      }
+      if (always || band.ColHeadersVisible) {
+        TableContent.Row row = new TableContent.Row();
+        float x = x0;
+        foreach (UltraGridColumn c in cols) {
+          float w = ColumnWidth(c) * k;
+          Appearance[] looks = HeaderLooks(grid, band, c.Header != null ? c.Header.Appearance : null);
+          AddCell(row, c.Header != null && c.Header.Caption != null ? c.Header.Caption : c.Key, x, w, available, looks, true, Alignment.Center);
+          x += w;
+        }
+        rows.Add(row);
+      }
+      return rows;
+    }
+
+    private static void AddRows(TableContent table, UltraGrid grid, IEnumerable<UltraGridRow> rows, UltraGridBand band, int level, float k, float available) {
+      if (rows == null || band == null || band.Hidden) return;
+      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band);
+      float x0 = level * LevelIndent * k;
+      foreach (UltraGridRow row in rows) {
+        TableContent.Row tr = new TableContent.Row();
+        float x = x0;
+        foreach (UltraGridColumn c in cols) {
+          float w = ColumnWidth(c) * k;
+          UltraGridCell cell = row.Cells[c.Key];
+          Appearance[] looks = {
+            cell != null ? cell.Appearance : null, c.CellAppearance,
+            band.Override != null ? band.Override.CellAppearance : null, band.Override != null ? band.Override.RowAppearance : null,
+            grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.CellAppearance : null,
+            grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.RowAppearance : null };
+          HAlign? align = UltraGridExcelExporter.TextHAlign(looks);
+          AddCell(tr, CellText(cell, c), x, w, available, looks, false,
+                  align == HAlign.Right ? Alignment.Right : align == HAlign.Center ? Alignment.Center : Alignment.Left);
+          x += w;
+        }
+        table.Rows.Add(tr);
+        if (row.ChildBands != null) {
+          foreach (UltraGridChildBand child in row.ChildBands) {
+            if (child == null || child.Band == null || child.Band.Hidden || child.Rows == null || !child.Rows.Any()) continue;
+            table.Rows.AddRange(HeaderRows(grid, child.Band, (level + 1) * LevelIndent * k, k, available, false));
+            AddRows(table, grid, child.Rows, child.Band, level + 1, k, available);
+          }
+        }
+      }
+    }
+
+    private static string CellText(UltraGridCell cell, UltraGridColumn column) {
+      if (cell == null) return "";
+      if (!string.IsNullOrEmpty(cell.Text)) return cell.Text;
+      object v = cell.Value;
+      if (v == null || v is DBNull) return "";
+      IFormattable f = v as IFormattable;
+      if (f != null && !string.IsNullOrEmpty(column.Format))
+        return f.ToString(column.Format, (IFormatProvider)column.FormatInfo ?? System.Globalization.CultureInfo.CurrentCulture);
+      return v.ToString();
+    }
+
+    // Cells past the right edge of the page are cut there.
+    private static void AddCell(TableContent.Row row, string text, float x, float w, float available, Appearance[] looks, bool header, Alignment align) {
+      if (x >= available) return;
+      w = Math.Min(w, available - x);
+      Color back = UltraGridExcelExporter.BackColor(looks);
+      row.Cells.Add(new TableContent.Cell {
+        Text = text ?? "", X = x, Width = w,
+        // Grid colours may be see-through; on paper they are laid over white.
+        Back = back.IsEmpty ? Color.Empty : OverWhite(back),
+        Bold = header || UltraGridExcelExporter.IsSet(looks, d => d.Bold),
+        Italic = UltraGridExcelExporter.IsSet(looks, d => d.Italic),
+        Align = align });
+    }
+
+    private static Color OverWhite(Color c) {
+      int a = c.A;
+      Func<int, int> mix = v => (v * a + 255 * (255 - a)) / 255;
+      return Color.FromArgb(255, mix(c.R), mix(c.G), mix(c.B));
+    }
   }
 }
