@@ -120,9 +120,10 @@ namespace Infragistics.Documents.Excel {
       } else {
         HSSFWorkbook hw = new HSSFWorkbook();
         hw.CreateInformationProperties();
-        hw.SummaryInformation.Author = documentProperties.Author;
-        hw.SummaryInformation.Title = documentProperties.Title;
-        hw.SummaryInformation.Subject = documentProperties.Subject;
+        // A property left unset must stay out of the summary: the .xls writer fails on a null one.
+        if (documentProperties.Author != null) hw.SummaryInformation.Author = documentProperties.Author;
+        if (documentProperties.Title != null) hw.SummaryInformation.Title = documentProperties.Title;
+        if (documentProperties.Subject != null) hw.SummaryInformation.Subject = documentProperties.Subject;
         wb = hw;
       }
       NpoiWriter writer = new NpoiWriter(wb);
