@@ -23,7 +23,6 @@ namespace Infragistics.Documents.Reports.Graphics {
     public static Font Arial { get { return new Font("Arial", 10f); } }
   }
 }
-namespace Infragistics.Documents.Report.Text { internal class __NsMarker {} }
 namespace Infragistics.Documents.Reports.Report {
   using System;
   using System.Collections.Generic;

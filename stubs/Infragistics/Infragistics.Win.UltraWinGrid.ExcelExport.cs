@@ -2,7 +2,6 @@
 // Written only from the calls this program makes; it is not the suite's code.
 // The exporter writes the grid into a worksheet of the stand-in workbook (see Infragistics.Documents.Excel.cs).
 #pragma warning disable
-namespace Infragistics.Win.UltraWinGrid.Excel { internal class __NsMarker {} }
 namespace Infragistics.Win.UltraWinGrid.ExcelExport {
   using System;
   using System.Collections.Generic;
