@@ -1,0 +1,220 @@
+// Stand-in for the Infragistics WinForms control suite, which can't be had here.
+// Written only from the calls this program makes; it is not the suite's code.
+// Printing the grid: InitializePrint gets the PrintDocument and the page header/footer
+// settings; the rows and columns that show are then printed over as many pages as needed
+// (rows down the pages; columns too wide for a page go on further pages, the fixed
+// columns repeated on each). "<#>" in the header or footer is the page number.
+#pragma warning disable
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid {
+  public class InitializePrintEventArgs : EventArgs {
+    public InitializePrintEventArgs() {}
+  }
+  public delegate void InitializePrintEventHandler(object a0, CancelablePrintEventArgs a1);
+
+  public class CancelablePrintEventArgs : CancelEventArgs {
+    public CancelablePrintEventArgs() {}
+    public LogicalPageLayoutInfo DefaultLogicalPageLayoutInfo { get; set; }
+    public PrintDocument PrintDocument { get; set; }
+  }
+
+  public class LogicalPageLayoutInfo {
+    Appearance headerLook = GridAppearance.Make(), footerLook = GridAppearance.Make();
+    UIElementBorderStyle headerBorder, footerBorder;
+    internal bool headerBorderSet, footerBorderSet;
+    public LogicalPageLayoutInfo() {}
+    public string PageHeader { get; set; }
+    public int PageHeaderHeight { get; set; }
+    public Appearance PageHeaderAppearance { get { return headerLook; } set { headerLook = GridAppearance.Fill(value); } }
+    public UIElementBorderStyle PageHeaderBorderStyle { get { return headerBorder; } set { headerBorder = value; headerBorderSet = true; } }
+    public string PageFooter { get; set; }
+    public int PageFooterHeight { get; set; }
+    public Appearance PageFooterAppearance { get { return footerLook; } set { footerLook = GridAppearance.Fill(value); } }
+    public UIElementBorderStyle PageFooterBorderStyle { get { return footerBorder; } set { footerBorder = value; footerBorderSet = true; } }
+    public ClippingOverride ClippingOverride { get; set; }
+  }
+
+  internal class GridPrinter {
+    readonly UltraGrid grid;
+    readonly PrintDocument doc;
+    readonly LogicalPageLayoutInfo info;
+    List<List<int>> chunks;
+    int rowStart, chunk, page;
+
+    internal GridPrinter(UltraGrid grid, PrintDocument doc, LogicalPageLayoutInfo info) {
+      this.grid = grid;
+      this.doc = doc;
+      this.info = info ?? new LogicalPageLayoutInfo();
+    }
+
+    internal void Print() {
+      doc.BeginPrint += Begin;
+      doc.PrintPage += PrintPage;
+      try { doc.Print(); }
+      finally { doc.BeginPrint -= Begin; doc.PrintPage -= PrintPage; }
+    }
+
+    void Begin(object sender, PrintEventArgs e) { chunks = null; rowStart = 0; chunk = 0; page = 0; }
+
+    int FrozenCount {
+      get { int n = 0; foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen) break; n++; } return n; }
+    }
+
+    /// <summary>Splits the columns into sets that fit the page width; the frozen columns start every set.</summary>
+    List<List<int>> MakeChunks(int width) {
+      List<List<int>> list = new List<List<int>>();
+      int n = grid.shownColumns.Count, frozen = FrozenCount, frozenWidth = 0;
+      for (int i = 0; i < frozen; i++) frozenWidth += grid.shownColumns[i].Width;
+      List<int> current = null;
+      int used = 0;
+      for (int i = frozen; i < n || current == null; i++) {
+        int w = i < n ? grid.shownColumns[i].Width : 0;
+        if (current == null || (used + w > width && used > frozenWidth)) {
+          current = new List<int>();
+          for (int f = 0; f < frozen; f++) current.Add(f);
+          used = frozenWidth;
+          list.Add(current);
+        }
+        if (i < n) { current.Add(i); used += w; }
+      }
+      return list;
+    }
+
+    void PrintPage(object sender, PrintPageEventArgs e) {
+      Graphics g = e.Graphics;
+      Rectangle m = e.MarginBounds;
+      if (chunks == null) chunks = MakeChunks(m.Width);
+      page++;
+      int top = m.Top, bottom = m.Bottom;
+
+      Font headerFont = grid.FontOf(grid.Font, info.PageHeaderAppearance);
+      Font footerFont = grid.FontOf(grid.Font, info.PageFooterAppearance);
+      if (!string.IsNullOrEmpty(info.PageHeader)) {
+        int h = Math.Max(info.PageHeaderHeight, headerFont.Height + 4);
+        Band(g, new Rectangle(m.Left, top, m.Width, h), info.PageHeader, headerFont, info.PageHeaderAppearance, info.headerBorderSet, info.PageHeaderBorderStyle);
+        top += h + 4;
+      }
+      if (!string.IsNullOrEmpty(info.PageFooter)) {
+        int h = Math.Max(info.PageFooterHeight, footerFont.Height + 4);
+        Band(g, new Rectangle(m.Left, bottom - h, m.Width, h), info.PageFooter, footerFont, info.PageFooterAppearance, info.footerBorderSet, info.PageFooterBorderStyle);
+        bottom -= h + 4;
+      }
+
+      List<int> cols = chunks[chunk];
+      int[] lefts = new int[cols.Count];
+      int x = m.Left;
+      for (int i = 0; i < cols.Count; i++) { lefts[i] = x; x += grid.shownColumns[cols[i]].Width; }
+
+      int groupH = grid.header.groupRowHeight, colH = grid.header.columnRowHeight;
+      if (groupH > 0) {
+        for (int i = 0; i < cols.Count; ) {
+          UltraGridGroup grp = grid.shownColumns[cols[i]].group;
+          int j = i;
+          while (j + 1 < cols.Count && grid.shownColumns[cols[j + 1]].group == grp && cols[j + 1] == cols[j] + 1) j++;
+          if (grp != null) {
+            Rectangle r = new Rectangle(lefts[i], top, lefts[j] + grid.shownColumns[cols[j]].Width - lefts[i], groupH);
+            HeaderCell(g, r, grp.Header.Caption, grid.FontOf(grid.Font, grid.DisplayLayout.Override.HeaderAppearance, grp.Header.Appearance), grp.Header.Appearance, false, true);
+          }
+          i = j + 1;
+        }
+        top += groupH;
+      }
+      if (colH > 0) {
+        for (int i = 0; i < cols.Count; i++) {
+          UltraGridColumn c = grid.shownColumns[cols[i]];
+          GridHeaderElement h;
+          bool rotated = grid.headerElements.TryGetValue(c, out h) && h.TextRotated;
+          HeaderCell(g, new Rectangle(lefts[i], top, c.Width, colH), c.Header.Caption,
+            grid.FontOf(grid.Font, grid.DisplayLayout.Override.HeaderAppearance, c.Header.Appearance), c.Header.Appearance, rotated, false);
+        }
+        top += colH;
+      }
+
+      int rowH = grid.body.RowTemplate.Height;
+      int index = rowStart;
+      while (index < grid.shownRows.Count && (top + rowH <= bottom || index == rowStart)) {
+        PrintRow(g, grid.shownRows[index], cols, lefts, top, rowH);
+        top += rowH;
+        index++;
+      }
+
+      if (chunk + 1 < chunks.Count) chunk++;
+      else { chunk = 0; rowStart = index; }
+      e.HasMorePages = rowStart < grid.shownRows.Count;
+    }
+
+    void PrintRow(Graphics g, UltraGridRow row, List<int> cols, int[] lefts, int y, int h) {
+      Appearance[] looks = grid.RowLooks(row);
+      Color back = UltraGrid.BackOf(Color.White, looks);
+      Color fore = UltraGrid.ForeOf(Color.Black, looks);
+      for (int i = 0; i < cols.Count; i++) {
+        UltraGridColumn col = grid.shownColumns[cols[i]];
+        Rectangle r = new Rectangle(lefts[i], y, col.Width, h);
+        UltraGridCell cell = grid.CellFor(row, col);
+        Appearance own = cell != null && cell.HasAppearance ? cell.Appearance : null;
+        using (SolidBrush b = new SolidBrush(own != null && !own.BackColor.IsEmpty ? own.BackColor : back)) g.FillRectangle(b, r);
+        g.DrawRectangle(Pens.Silver, r);
+        if (cell == null) continue;
+        Rectangle t = Rectangle.Inflate(r, -2, 0);
+        if (cols[i] == 0) {
+          int indent = grid.Indent(row) + (row.Band.childBands.Count > 0 ? 12 : 0);
+          t = new Rectangle(t.X + indent, t.Y, Math.Max(0, t.Width - indent), t.Height);
+        }
+        HorizontalAlignment a = UltraGrid.AlignOf(HorizontalAlignment.Left, grid.DisplayLayout.Override.CellAppearance, col.CellAppearance);
+        using (StringFormat f = Format(a, StringAlignment.Center, false))
+        using (SolidBrush b = new SolidBrush(own != null && !own.ForeColor.IsEmpty ? own.ForeColor : fore))
+          g.DrawString(cell.Text, grid.FontOf(grid.Font, looks[0], looks[1], looks[2], own), b, t, f);
+      }
+    }
+
+    void HeaderCell(Graphics g, Rectangle r, string caption, Font font, Appearance look, bool rotated, bool group) {
+      Appearance general = grid.DisplayLayout.Override.HeaderAppearance;
+      using (SolidBrush b = new SolidBrush(UltraGrid.BackOf(Color.Gainsboro, general, look))) g.FillRectangle(b, r);
+      g.DrawRectangle(Pens.Gray, r);
+      using (SolidBrush fore = new SolidBrush(UltraGrid.ForeOf(Color.Black, general, look))) {
+        Rectangle t = Rectangle.Inflate(r, -2, -2);
+        if (rotated) {
+          GraphicsState state = g.Save();
+          g.IntersectClip(r);
+          g.TranslateTransform(t.X + (t.Width - font.Height) / 2f, t.Bottom);
+          g.RotateTransform(-90);
+          g.DrawString((caption ?? "").Replace("\n", " ").Trim(), font, fore, new PointF(0, 0));
+          g.Restore(state);
+          return;
+        }
+        HorizontalAlignment a = UltraGrid.AlignOf(group ? HorizontalAlignment.Center : HorizontalAlignment.Left, general, look);
+        using (StringFormat f = Format(a, group ? StringAlignment.Center : StringAlignment.Far, true))
+          g.DrawString(caption ?? string.Empty, font, fore, t, f);
+      }
+    }
+
+    void Band(Graphics g, Rectangle r, string text, Font font, Appearance look, bool bordered, UIElementBorderStyle style) {
+      if (bordered) {
+        using (Pen pen = new Pen(Color.Black, style == UIElementBorderStyle.ThickError3D ? 2 : 1)) {
+          if (style == UIElementBorderStyle.Dotted) pen.DashStyle = DashStyle.Dot;
+          g.DrawRectangle(pen, r);
+        }
+      }
+      HorizontalAlignment a = UltraGrid.AlignOf(HorizontalAlignment.Left, look);
+      using (StringFormat f = Format(a, StringAlignment.Center, false))
+      using (SolidBrush b = new SolidBrush(UltraGrid.ForeOf(Color.Black, look)))
+        g.DrawString(text.Replace("<#>", page.ToString()), font, b, Rectangle.Inflate(r, -4, 0), f);
+    }
+
+    static StringFormat Format(HorizontalAlignment a, StringAlignment vertical, bool wrap) {
+      StringFormat f = new StringFormat();
+      f.Alignment = a == HorizontalAlignment.Right ? StringAlignment.Far : a == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
+      f.LineAlignment = vertical;
+      f.Trimming = StringTrimming.EllipsisCharacter;
+      if (!wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+      return f;
+    }
+  }
+}
