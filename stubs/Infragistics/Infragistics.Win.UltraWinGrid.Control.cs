@@ -433,11 +433,15 @@ namespace Infragistics.Win.UltraWinGrid {
       ShowCellToolTips = false;
     }
 
+    internal int RowHeight = 20;
+
     internal void Fill() {
       SuspendLayout();
       Rows.Clear();
       Columns.Clear();
       Font baseFont = grid.FontOf(grid.Font, grid.DisplayLayout.Appearance);
+      // Mono leaves the text out of a cell less than 6 pixels taller than its font.
+      RowHeight = Math.Max(grid.DisplayLayout.Override.MinRowHeight, baseFont.Height + 6);
       bool frozen = true;
       foreach (UltraGridColumn c in grid.shownColumns) {
         DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
@@ -450,8 +454,6 @@ namespace Infragistics.Win.UltraWinGrid {
         Columns.Add(dc);
         if (frozen) dc.Frozen = true;
       }
-      int minHeight = grid.DisplayLayout.Override.MinRowHeight;
-      RowTemplate.Height = Math.Max(minHeight, baseFont.Height + 4);
       if (Columns.Count > 0) {
         foreach (UltraGridRow row in grid.shownRows) {
           object[] values = new object[grid.shownColumns.Count];
@@ -462,6 +464,7 @@ namespace Infragistics.Win.UltraWinGrid {
           int r = Rows.Add(values);
           DataGridViewRow gr = Rows[r];
           gr.Tag = row;
+          gr.Height = RowHeight;
           Appearance[] looks = grid.RowLooks(row);
           gr.DefaultCellStyle.BackColor = UltraGrid.BackOf(SystemColors.Window, looks);
           gr.DefaultCellStyle.ForeColor = UltraGrid.ForeOf(SystemColors.WindowText, looks);
@@ -494,7 +497,7 @@ namespace Infragistics.Win.UltraWinGrid {
       bool box = row.Band.childBands.Count > 0;
       if (indent == 0 && !box) return;
       bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-      e.PaintBackground(e.ClipBounds, selected);
+      e.PaintBackground(e.CellBounds, selected);
       Rectangle r = e.CellBounds;
       if (box) {
         Rectangle b = new Rectangle(r.X + indent + 2, r.Y + (r.Height - 9) / 2, 8, 8);

@@ -137,7 +137,7 @@ namespace Infragistics.Win.UltraWinGrid {
         top += colH;
       }
 
-      int rowH = grid.body.RowTemplate.Height;
+      int rowH = grid.body.RowHeight;
       int index = rowStart;
       while (index < grid.shownRows.Count && (top + rowH <= bottom || index == rowStart)) {
         PrintRow(g, grid.shownRows[index], cols, lefts, top, rowH);
