@@ -30,6 +30,8 @@ namespace Infragistics.Win.UltraWinGrid {
     internal readonly List<KeyValuePair<string, bool>> sortKeys = new List<KeyValuePair<string, bool>>();
     internal readonly Dictionary<object, GridHeaderElement> headerElements = new Dictionary<object, GridHeaderElement>();
     readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+    readonly Timer lookTimer = new Timer();
+    string shownLook;
 
     public UltraGrid() {
       layout = new UltraGridLayout(this);
@@ -40,6 +42,11 @@ namespace Infragistics.Win.UltraWinGrid {
       header.Dock = DockStyle.Top;
       Controls.Add(body);
       Controls.Add(header);
+      // Fonts set on the layout's appearances (the View menu's font sizes) carry no change
+      // notice, so the grid looks for a change while it shows.
+      lookTimer.Interval = 400;
+      lookTimer.Tick += delegate { if (Visible && layout.bands.Count > 0 && LookKey() != shownLook) LayoutChanged(); };
+      lookTimer.Start();
       body.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + body.Left, e.Y + body.Top, e.Delta)); };
     }
 
@@ -178,8 +185,14 @@ namespace Infragistics.Win.UltraWinGrid {
 
     internal UltraGridBand Band0 { get { return layout.bands.Count > 0 ? layout.bands[0] : null; } }
 
+    string LookKey() {
+      Font cells = FontOf(Font, layout.Appearance), headers = FontOf(Font, layout.Override.HeaderAppearance);
+      return cells.Name + cells.SizeInPoints + cells.Style + "|" + headers.Name + headers.SizeInPoints + headers.Style;
+    }
+
     internal void ApplyLayout() {
       dirty = false;
+      shownLook = LookKey();
       UltraGridBand band0 = Band0;
       shownColumns = band0 == null ? new List<UltraGridColumn>() : band0.VisibleColumns();
       shownRows = new List<UltraGridRow>();
@@ -408,7 +421,7 @@ namespace Infragistics.Win.UltraWinGrid {
     }
 
     protected override void Dispose(bool disposing) {
-      if (disposing) foreach (Font f in fonts.Values) f.Dispose();
+      if (disposing) { lookTimer.Dispose(); foreach (Font f in fonts.Values) f.Dispose(); }
       base.Dispose(disposing);
     }
   }
@@ -480,6 +493,7 @@ namespace Infragistics.Win.UltraWinGrid {
         }
       }
       ResumeLayout();
+      ClearSelection();
     }
 
     internal static DataGridViewContentAlignment Align(HorizontalAlignment h) {
@@ -536,6 +550,11 @@ namespace Infragistics.Win.UltraWinGrid {
       if (e.RowIndex < 0) return;
       UltraGridRow row = Rows[e.RowIndex].Tag as UltraGridRow;
       if (row != null && row.HasChildRows) grid.ToggleExpanded(row);
+    }
+
+    protected override void OnPaint(PaintEventArgs e) {
+      base.OnPaint(e);
+      grid.header.Invalidate();
     }
 
     protected override void OnScroll(ScrollEventArgs e) {

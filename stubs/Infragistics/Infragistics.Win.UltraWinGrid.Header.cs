@@ -85,21 +85,30 @@ namespace Infragistics.Win.UltraWinGrid {
 
     // ---- geometry ----
 
+    /// <summary>Leading columns that stay in place while the body scrolls.</summary>
     int FrozenCount {
-      get { int n = 0; foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen) break; n++; } return n; }
+      get {
+        int n = 0;
+        foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen || !c.Displayed) break; n++; }
+        return n;
+      }
     }
 
-    /// <summary>Screen x of each shown column's left edge (scrolled columns move, frozen ones stay).</summary>
+    /// <summary>X of each shown column's left edge, as the body has placed its columns (scrolled or not).</summary>
     int[] Lefts(out int frozenWidth) {
-      int n = grid.shownColumns.Count, frozen = FrozenCount, x = 0;
-      int scroll = grid.body.HorizontalScrollingOffset;
+      int n = grid.shownColumns.Count, frozen = FrozenCount, firstShown = -1;
       int[] lefts = new int[n];
-      frozenWidth = 0;
-      for (int i = 0; i < n; i++) {
-        lefts[i] = i < frozen ? x : x - scroll;
-        x += Width(i);
-        if (i < frozen) frozenWidth = x;
+      bool[] known = new bool[n];
+      for (int i = 0; i < n && i < grid.body.Columns.Count; i++) {
+        if (!grid.body.Columns[i].Displayed) continue;
+        lefts[i] = grid.body.GetColumnDisplayRectangle(i, false).X + grid.body.Left - Left;
+        known[i] = true;
+        if (firstShown < 0) firstShown = i;
       }
+      if (firstShown < 0) { firstShown = 0; known[0] = n > 0; }
+      for (int i = firstShown - 1; i >= 0; i--) if (!known[i]) lefts[i] = lefts[i + 1] - Width(i);
+      for (int i = firstShown + 1; i < n; i++) if (!known[i]) lefts[i] = lefts[i - 1] + Width(i - 1);
+      frozenWidth = frozen > 0 ? lefts[frozen - 1] + Width(frozen - 1) : 0;
       return lefts;
     }
 
