@@ -120,6 +120,7 @@ namespace Infragistics.Win.UltraWinGrid {
         col.Key = dc.ColumnName;
         col.band = band;
         col.dataColumn = dc;
+        col.index = band.Columns.list.Count;
         band.Columns.list.Add(col);
         band.order.Add(col);
       }
@@ -193,6 +194,7 @@ namespace Infragistics.Win.UltraWinGrid {
     internal void ApplyLayout() {
       dirty = false;
       shownLook = LookKey();
+      columnMaps.Clear();
       UltraGridBand band0 = Band0;
       shownColumns = band0 == null ? new List<UltraGridColumn>() : band0.VisibleColumns();
       shownRows = new List<UltraGridRow>();
@@ -225,9 +227,16 @@ namespace Infragistics.Win.UltraWinGrid {
     /// <summary>The cell of the row for a shown (band 0) column, matched by key in the row's band.</summary>
     internal UltraGridCell CellFor(UltraGridRow row, UltraGridColumn shown) {
       if (row.Band == shown.band) return row.Cells[shown];
-      int i = row.Band.Columns.IndexOf(shown.Key);
-      return i < 0 ? null : row.Cells[row.Band.Columns[i]];
+      Dictionary<UltraGridColumn, UltraGridColumn> map;
+      if (!columnMaps.TryGetValue(row.Band, out map)) columnMaps[row.Band] = map = new Dictionary<UltraGridColumn, UltraGridColumn>();
+      UltraGridColumn own;
+      if (!map.TryGetValue(shown, out own)) {
+        int i = row.Band.Columns.IndexOf(shown.Key);
+        map[shown] = own = i < 0 ? null : row.Band.Columns[i];
+      }
+      return own == null ? null : row.Cells[own];
     }
+    readonly Dictionary<UltraGridBand, Dictionary<UltraGridColumn, UltraGridColumn>> columnMaps = new Dictionary<UltraGridBand, Dictionary<UltraGridColumn, UltraGridColumn>>();
 
     void BuildHeaderElements() {
       headerElements.Clear();
@@ -444,13 +453,37 @@ namespace Infragistics.Win.UltraWinGrid {
       BackgroundColor = SystemColors.Window;
       GridColor = Color.Silver;
       ShowCellToolTips = false;
+      VirtualMode = true;
+    }
+
+    internal UltraGridRow RowAt(int index) { return index >= 0 && index < grid.shownRows.Count ? grid.shownRows[index] : null; }
+
+    protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e) {
+      base.OnCellValueNeeded(e);
+      UltraGridRow row = RowAt(e.RowIndex);
+      if (row == null || e.ColumnIndex < 0 || e.ColumnIndex >= grid.shownColumns.Count) return;
+      UltraGridCell cell = grid.CellFor(row, grid.shownColumns[e.ColumnIndex]);
+      e.Value = cell == null ? string.Empty : cell.Text;
+    }
+
+    // The row's looks (layout, override, band), then those the program set on the cell (e.g. in InitializeRow).
+    protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e) {
+      base.OnCellFormatting(e);
+      UltraGridRow row = RowAt(e.RowIndex);
+      if (row == null || e.ColumnIndex < 0 || e.ColumnIndex >= grid.shownColumns.Count) return;
+      Appearance[] looks = grid.RowLooks(row);
+      UltraGridCell cell = grid.CellFor(row, grid.shownColumns[e.ColumnIndex]);
+      Appearance own = cell != null && cell.HasAppearance ? cell.Appearance : null;
+      e.CellStyle.BackColor = UltraGrid.BackOf(SystemColors.Window, looks[0], looks[1], looks[2], own);
+      e.CellStyle.ForeColor = UltraGrid.ForeOf(SystemColors.WindowText, looks[0], looks[1], looks[2], own);
+      e.CellStyle.Font = grid.FontOf(grid.Font, looks[0], looks[1], looks[2], own);
     }
 
     internal int RowHeight = 20;
 
     internal void Fill() {
       SuspendLayout();
-      Rows.Clear();
+      RowCount = 0;
       Columns.Clear();
       Font baseFont = grid.FontOf(grid.Font, grid.DisplayLayout.Appearance);
       // Mono leaves the text out of a cell less than 6 pixels taller than its font.
@@ -467,31 +500,9 @@ namespace Infragistics.Win.UltraWinGrid {
         Columns.Add(dc);
         if (frozen) dc.Frozen = true;
       }
-      if (Columns.Count > 0) {
-        foreach (UltraGridRow row in grid.shownRows) {
-          object[] values = new object[grid.shownColumns.Count];
-          for (int i = 0; i < values.Length; i++) {
-            UltraGridCell cell = grid.CellFor(row, grid.shownColumns[i]);
-            values[i] = cell == null ? string.Empty : cell.Text;
-          }
-          int r = Rows.Add(values);
-          DataGridViewRow gr = Rows[r];
-          gr.Tag = row;
-          gr.Height = RowHeight;
-          Appearance[] looks = grid.RowLooks(row);
-          gr.DefaultCellStyle.BackColor = UltraGrid.BackOf(SystemColors.Window, looks);
-          gr.DefaultCellStyle.ForeColor = UltraGrid.ForeOf(SystemColors.WindowText, looks);
-          gr.DefaultCellStyle.Font = grid.FontOf(grid.Font, looks);
-          for (int i = 0; i < values.Length; i++) {
-            UltraGridCell cell = grid.CellFor(row, grid.shownColumns[i]);
-            if (cell == null || !cell.HasAppearance) continue;
-            DataGridViewCellStyle s = gr.Cells[i].Style;
-            s.Font = grid.FontOf(grid.Font, looks[0], looks[1], looks[2], cell.Appearance);
-            if (!cell.Appearance.BackColor.IsEmpty) s.BackColor = cell.Appearance.BackColor;
-            if (!cell.Appearance.ForeColor.IsEmpty) s.ForeColor = cell.Appearance.ForeColor;
-          }
-        }
-      }
+      // Virtual mode: values and looks are given per cell as they show (OnCellValueNeeded, OnCellFormatting).
+      RowTemplate.Height = RowHeight;
+      RowCount = Columns.Count > 0 ? grid.shownRows.Count : 0;
       ResumeLayout();
       ClearSelection();
     }
@@ -505,7 +516,7 @@ namespace Infragistics.Win.UltraWinGrid {
     protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e) {
       base.OnCellPainting(e);
       if (e.Handled || e.RowIndex < 0 || e.ColumnIndex != 0) return;
-      UltraGridRow row = Rows[e.RowIndex].Tag as UltraGridRow;
+      UltraGridRow row = RowAt(e.RowIndex);
       if (row == null) return;
       int indent = grid.Indent(row);
       bool box = row.Band.childBands.Count > 0;
@@ -539,7 +550,7 @@ namespace Infragistics.Win.UltraWinGrid {
     protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e) {
       base.OnCellMouseClick(e);
       if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex != 0) return;
-      UltraGridRow row = Rows[e.RowIndex].Tag as UltraGridRow;
+      UltraGridRow row = RowAt(e.RowIndex);
       if (row == null || !row.HasChildRows) return;
       int indent = grid.Indent(row);
       if (e.X >= indent && e.X <= indent + 14) grid.ToggleExpanded(row);
@@ -548,7 +559,7 @@ namespace Infragistics.Win.UltraWinGrid {
     protected override void OnCellDoubleClick(DataGridViewCellEventArgs e) {
       base.OnCellDoubleClick(e);
       if (e.RowIndex < 0) return;
-      UltraGridRow row = Rows[e.RowIndex].Tag as UltraGridRow;
+      UltraGridRow row = RowAt(e.RowIndex);
       if (row != null && row.HasChildRows) grid.ToggleExpanded(row);
     }
 
@@ -583,7 +594,7 @@ namespace Infragistics.Win.UltraWinGrid {
       Point p = new Point(point.X - grid.body.Left, point.Y - grid.body.Top);
       DataGridView.HitTestInfo info = grid.body.HitTest(p.X, p.Y);
       if (info.Type != DataGridViewHitTestType.Cell || info.RowIndex < 0 || info.ColumnIndex < 0) return null;
-      UltraGridRow row = grid.body.Rows[info.RowIndex].Tag as UltraGridRow;
+      UltraGridRow row = grid.body.RowAt(info.RowIndex);
       if (row == null) return null;
       UltraGridCell cell = grid.CellFor(row, grid.shownColumns[info.ColumnIndex]);
       return cell == null ? null : new GridTextElement(null, cell);

@@ -252,6 +252,7 @@ namespace Infragistics.Win.UltraWinGrid {
     internal UltraGridBand band;
     internal UltraGridGroup group;
     internal DataColumn dataColumn;
+    internal int index = -1;
     public UltraGridColumn() { header = new ColumnHeader(); header.Column = this; }
     public IComparer SortComparer { get; set; }
     public string Key { get; set; }
@@ -445,7 +446,7 @@ namespace Infragistics.Win.UltraWinGrid {
       get { int i = row.Band.Columns.IndexOf(a0); if (i < 0) throw GridKeys.NotFound(); return List[i]; }
       set {}
     }
-    internal UltraGridCell this[UltraGridColumn column] { get { int i = row.Band.Columns.list.IndexOf(column); return i < 0 ? null : List[i]; } }
+    internal UltraGridCell this[UltraGridColumn column] { get { int i = column.band == row.Band ? column.index : -1; return i < 0 ? null : List[i]; } }
     internal bool Created { get { return list != null; } }
   }
 
