@@ -277,7 +277,11 @@ namespace Infragistics.Win.UltraWinGrid {
       return f;
     }
 
+    // Without a Default member the enum's zero value is what an unset flag reads, so it counts as unset.
+    static readonly bool flagHasDefault = Enum.IsDefined(typeof(DefaultableBoolean), "Default");
+
     static FontStyle Flag(DefaultableBoolean b, FontStyle style, FontStyle bit) {
+      if (!flagHasDefault && Convert.ToInt32(b) == 0) return style;
       string s = b.ToString();
       if (s == "True") return style | bit;
       if (s == "False") return style & ~bit;
