@@ -414,9 +414,7 @@ namespace Infragistics.Win.UltraWinGrid {
 
     internal void ToggleExpanded(UltraGridRow row) {
       row.Expanded = !row.Expanded;
-      int first = body.FirstDisplayedScrollingRowIndex;
       ApplyLayout();
-      if (first >= 0 && first < body.Rows.Count) body.FirstDisplayedScrollingRowIndex = first;
     }
 
     // ---- printing ----
@@ -486,6 +484,8 @@ namespace Infragistics.Win.UltraWinGrid {
     internal int RowHeight = 20;
 
     internal void Fill() {
+      // The rows are filled again; the top row that showed stays on top.
+      int top = RowCount > 0 ? FirstDisplayedScrollingRowIndex : -1;
       SuspendLayout();
       RowCount = 0;
       Columns.Clear();
@@ -509,6 +509,7 @@ namespace Infragistics.Win.UltraWinGrid {
       RowCount = Columns.Count > 0 ? grid.shownRows.Count : 0;
       ResumeLayout();
       ClearSelection();
+      if (top > 0 && top < RowCount) FirstDisplayedScrollingRowIndex = top;
     }
 
     internal static DataGridViewContentAlignment Align(HorizontalAlignment h) {
