@@ -87,11 +87,28 @@ namespace Infragistics.Win.UltraWinGrid {
       return list;
     }
 
+    // A page is drawn into a bitmap at this many pixels per printer unit (1/100 inch), then onto
+    // the page: Mono's printing leaves out text drawn into a rectangle and misplaces other text.
+    const int Scale = 2;
+
     void PrintPage(object sender, PrintPageEventArgs e) {
-      Graphics g = e.Graphics;
       Rectangle m = e.MarginBounds;
       if (chunks == null) chunks = MakeChunks(m.Width);
       page++;
+      using (Bitmap bmp = new Bitmap(Math.Max(1, m.Width * Scale), Math.Max(1, m.Height * Scale))) {
+        bmp.SetResolution(100 * Scale, 100 * Scale);
+        using (Graphics g = Graphics.FromImage(bmp)) {
+          g.Clear(Color.White);
+          g.ScaleTransform(Scale, Scale);
+          g.TranslateTransform(-m.X, -m.Y);
+          DrawPage(g, m);
+        }
+        e.Graphics.DrawImage(bmp, m);
+      }
+      e.HasMorePages = rowStart < grid.shownRows.Count;
+    }
+
+    void DrawPage(Graphics g, Rectangle m) {
       int top = m.Top, bottom = m.Bottom;
 
       Font headerFont = grid.FontOf(grid.Font, info.PageHeaderAppearance);
@@ -147,7 +164,6 @@ namespace Infragistics.Win.UltraWinGrid {
 
       if (chunk + 1 < chunks.Count) chunk++;
       else { chunk = 0; rowStart = index; }
-      e.HasMorePages = rowStart < grid.shownRows.Count;
     }
 
     void PrintRow(Graphics g, UltraGridRow row, List<int> cols, int[] lefts, int y, int h) {
