@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid {
@@ -642,37 +641,18 @@ namespace Infragistics.Win.UltraWinGrid {
   }
 
   /// <summary>
-  /// Joins the grid's elements and calls the creation filter. UIElement, UIElementsCollection and
-  /// IUIElementCreationFilter belong to the Infragistics.Win part of this stand-in, which names no
-  /// member to add a child or on the filter interface, so they are reached by name here.
+  /// Joins the grid's elements and calls the creation filter.
   /// </summary>
   internal static class GridElementGlue {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
     internal static void Create(IUIElementCreationFilter filter, UIElement parent, UIElement child) {
-      bool skip = false;
-      if (filter != null) {
-        MethodInfo before = filter.GetType().GetMethod("BeforeCreateChildElements", new Type[] { typeof(UIElement) });
-        if (before != null) skip = Equals(before.Invoke(filter, new object[] { parent }), true);
-      }
+      bool skip = filter != null && filter.BeforeCreateChildElements(parent);
       if (!skip) AddChild(parent, child);
-      if (filter != null) {
-        MethodInfo after = filter.GetType().GetMethod("AfterCreateChildElements", new Type[] { typeof(UIElement) });
-        if (after != null) after.Invoke(filter, new object[] { parent });
-      }
+      if (filter != null) filter.AfterCreateChildElements(parent);
     }
 
     internal static void AddChild(UIElement parent, UIElement child) {
       child.Parent = parent;
-      if (parent.ChildElements == null) parent.ChildElements = new UIElementsCollection();
-      UIElementsCollection kids = parent.ChildElements;
-      if (kids == null) return;
-      MethodInfo add = typeof(UIElementsCollection).GetMethod("Add", Any, null, new Type[] { typeof(UIElement) }, null);
-      if (add != null) { add.Invoke(kids, new object[] { child }); return; }
-      foreach (FieldInfo f in typeof(UIElementsCollection).GetFields(Any)) {
-        IList list = f.GetValue(kids) as IList;
-        if (list != null) { list.Add(child); return; }
-      }
+      parent.ChildElements.Add(child);
     }
   }
 }
