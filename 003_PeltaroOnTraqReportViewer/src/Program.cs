@@ -211,13 +211,9 @@ namespace Peltaro.OnTraqReportViewer
                                     {
                                         iDsString = argData[8];
                                     }
-                                    // With no ids, every report gets 0 (no override): the scheduler
-                                    // reads one entry per report.
-                                    if (iDsString.Length == 0)
-                                    {
-                                        _overrideColGrpIDs = new int[_objectIdArgs.Length];
-                                    }
-                                    else
+                                    // With no ids, the override array keeps its single default
+                                    // element of 0.
+                                    if (iDsString.Length > 0)
                                     {
                                         if (iDsString.Contains(";"))
                                         {
