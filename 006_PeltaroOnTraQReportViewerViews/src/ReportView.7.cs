@@ -60,7 +60,9 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // a file; every other path passes the stored name straight through. If no
                     // printer has Default = true, the enumerator's Current after a failed MoveNext
                     // is not a usable object, so this line is the point that fails.
-                    string printerName = GetPrinter("Default = true").ToString();
+                    string printerName;
+                    try { printerName = GetPrinter("Default = true").ToString(); }
+                    catch (NotImplementedException) { printerName = new System.Drawing.Printing.PrinterSettings().PrinterName; } // no WMI under Mono
                     //this is because the return value contains some unwanted double quotes and 2 additional backslashes.
                     if (printerName.Contains(@""""))
                     {

@@ -28,7 +28,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
 		/// <summary>
 		/// The object, name and format arrays are paired by index, and only as many reports as the
-		/// shortest of the three are built. OverrideColGrpIds must hold at least that many entries.
+		/// shortest of the three are built. A report past the end of OverrideColGrpIds gets no override.
 		/// Any failure is logged and the constructor returns without output.
 		/// </summary>
 		public SchedulerContainer( int[] ObjectIds, string[] ObjectNames, int[] ReportFormatIds, int[] OverrideColGrpIds, int UserId, string WebrefUrl, string ExportFile, string PrinterName )
@@ -76,7 +76,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 					report_view.ObjectId = ObjectIds[i];
 					report_view.ObjectName = ObjectNames[i];
 					report_view.ReportFormatId = ReportFormatIds[i];
-					report_view.OverrideColGrpID = OverrideColGrpIds[i];
+					report_view.OverrideColGrpID = i < OverrideColGrpIds.Length ? OverrideColGrpIds[i] : 0;
 					report_view.LoggedOnUserId = UserId;
 					report_view.WebRefUrl = WebrefUrl;
 					report_view.FormatNameTable = format_nametable;
