@@ -6,6 +6,7 @@ using System.Xml.XPath;
 using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic; 
+using System.Linq;
 using System.Drawing;
 using Peltaro.OnTraqReportViewer.Common;
 using Peltaro.OnTraQReportInterface;
@@ -96,7 +97,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     bool retVal = true;
                     if (m_criteria_object.ReportType == 2 ||   // Service Group Performance
                         m_criteria_object.ReportType == 11)    // ANI/DNIS
-                        retVal = this.columnsGroupList.CheckedItems.Contains(colGrpName); 
+                        retVal = this.columnsGroupList.CheckedItems.Cast<Criteria.ColumnGroupItem>().Any(item => item.Name == colGrpName); // the rows hold ColumnGroupItems, not names
                     return retVal;                     
                 }
 
