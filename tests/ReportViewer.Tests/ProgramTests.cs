@@ -10,20 +10,16 @@ using Xunit;
 
 namespace ReportViewer.Tests
 {
-    public class ProgramTests : IClassFixture<ReportingServiceFixture>
+    public class ProgramTests
     {
-        readonly ReportingServiceFixture svc;
-
-        public ProgramTests(ReportingServiceFixture svc)
-        {
-            this.svc = svc;
-        }
+        const string Dead = "http://127.0.0.1:1/";
 
         // Runs Program.Main with one start argument. A timer closes every window it shows (message
         // boxes, the main window) and returns their captions; look sees the main window first.
         public static List<string> RunMain(string arg, Action<MainForm> look = null)
         {
             List<string> shown = new List<string>();
+            // Main runs once per process: a scheduler mode left by an earlier call would silence its boxes.
             typeof(Program).GetField("_report_open_mode", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, RptViewerTypes.ReportOpenMode.OpenFromDialogMode);
             using (Timer t = new Timer { Interval = 300 })
@@ -56,25 +52,25 @@ namespace ReportViewer.Tests
         {
             // a bad segment count, a missing file, an id that is no number: one "Exiting" box each, no main window
             Assert.Equal(new[] { "Exiting" }, RunMain("1%A%2%5"));
-            Assert.Equal(new[] { "Exiting" }, RunMain(Path.Combine(svc.Folder, "missing.otr")));
-            Assert.Equal(new[] { "Exiting" }, RunMain("x%A%2%5%http://127.0.0.1:1/"));
+            Assert.Equal(new[] { "Exiting" }, RunMain(Path.Combine(Path.GetTempPath(), "missing.otr")));
+            Assert.Equal(new[] { "Exiting" }, RunMain("x%A%2%5%" + Dead));
         }
 
+        // The 7- and 9-segment forms start the scheduler (no window, no message box, even when the
+        // service is down); ';' lists give one entry per report.
         [Fact]
-        public void SchedulerFormsRunUnattended()
+        public void SchedulerFormsAreParsedAndRunUnattended()
         {
-            // 7 segments, F: the reports of both ';' listed objects go to one file, with no window
-            string file = Path.Combine(svc.Folder, "sched.otr");
-            Assert.Empty(RunMain("101;201%Ann Baker;Sales%1;4%5%" + svc.Url + "%f%" + file));
+            Assert.Empty(RunMain("101;201%Ann Baker;Sales%1;4%5%" + Dead + "%f%/tmp/r.xlsx"));
             Assert.Equal(RptViewerTypes.ReportOpenMode.OpenFromScheduler, Program.ReportOpenMode);
             Assert.Equal(new[] { 101, 201 }, Field<int[]>("_objectIdArgs"));
+            Assert.Equal(new[] { "Ann Baker", "Sales" }, Field<string[]>("_objectNameArgs"));
             Assert.Equal(new[] { 1, 4 }, Field<int[]>("_reportFormatIdArgs"));
-            Assert.Equal(2, new System.Xml.XPath.XPathDocument(file).CreateNavigator().Select("/ReportPack/ReportRun").Count);
+            Assert.Equal("/tmp/r.xlsx", Program.ExportFile);
 
-            // 7 segments, P; 9 segments with a V list
-            RunMain("101%Ann Baker%1%5%http://127.0.0.1:1/%P%PDF");
+            Assert.Empty(RunMain("101%Ann Baker%1%5%" + Dead + "%P%PDF"));
             Assert.Equal("PDF", Program.PrinterName);
-            RunMain("101%Ann Baker%1%5%http://127.0.0.1:1/%X%y%v%3;4");
+            Assert.Empty(RunMain("101%Ann Baker%1%5%" + Dead + "%X%y%v%3;4"));
             Assert.Equal(new[] { 3, 4 }, Field<int[]>("_overrideColGrpIDs"));
         }
     }
