@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
+using Peltaro.OnTraqReportViewer.Common;
+using Peltaro.OnTraqReportViewer.Views;
+using Xunit;
+using AcdSystemType = DrameTix.AcdSystemType;
+using ReportType = Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType;
+
+namespace ReportViewer.Tests
+{
+    // A live report (object viewer mode) against the reporting-service stand-in, driven through
+    // its criteria panel the way a user does. Message boxes are answered by Dialogs.
+    public class LiveReportTests : IClassFixture<ReportingServiceFixture>
+    {
+        readonly ReportingServiceFixture svc;
+        readonly List<string> tabNames = new List<string>();
+
+        public LiveReportTests(ReportingServiceFixture svc)
+        {
+            this.svc = svc;
+        }
+
+        // Answers every message box the program shows (Yes, else OK) and keeps its text;
+        // other dialogs are handed to onDialog.
+        class Dialogs : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            public Action<Form> OnDialog;
+            readonly Timer timer = new Timer { Interval = 100 };
+
+            public Dialogs()
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        Type t = f.GetType();
+                        if (t.Name == "MessageBoxForm")
+                        {
+                            Texts.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            MessageBoxButtons b = (MessageBoxButtons)t.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        }
+                        else if (f.Modal && OnDialog != null)
+                            OnDialog(f);
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        ReportView Open(int objectId, string objectName, int formatId)
+        {
+            List<BaseReportLayout.CustomFieldDef> fields = new List<BaseReportLayout.CustomFieldDef>();
+            AcdSystemType acd = AcdSystemType.HIPATH_4000;
+            ReportView rv = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromOTClient,
+                new AgentPerfData(acd, fields), new SGPerfData(acd, fields),
+                new AgentOrSGActivityData(acd, fields, ReportType.HistoricalAgentActivityReport),
+                new AgentOrSGActivityData(acd, fields, ReportType.HistoricalServiceGroupActivityReport),
+                new AgentOrSGLifeOfCallData(acd, new string[0]), new CiscoCallTypesPerfData());
+            rv.ObjectId = objectId;
+            rv.ObjectName = objectName;
+            rv.ReportFormatId = formatId;
+            rv.LoggedOnUserId = 7;
+            rv.WebRefUrl = svc.Url;
+            rv.FormatNameTable = new XMLReportNameTables.ReportFormatNameTable();
+            rv.ReportNameChanged += n => tabNames.Add(n);
+            rv.RemoveChartsForTemplateRefresh += v => { };
+            rv.SetFocusToReportView += v => { };
+            rv.LoadReport();
+            Form host = new Form { Size = new System.Drawing.Size(1200, 900) };
+            rv.Dock = DockStyle.Fill;
+            host.Controls.Add(rv);
+            host.Show();
+            return rv;
+        }
+
+        static T Ctl<T>(ReportView rv, string name) where T : Control
+        {
+            return (T)rv.CriteriaView.Controls.Find(name, true).Single();
+        }
+
+        static void Click(ReportView rv, string handler)
+        {
+            typeof(CriteriaView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rv.CriteriaView, new object[] { null, EventArgs.Empty });
+        }
+
+        static DataSet Data(ReportView rv)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(new StringReader(rv.ReportDatasetXML.CreateNavigator().OuterXml));
+            return ds;
+        }
+
+        static void SetRange(ReportView rv, string start, string end)
+        {
+            Ctl<RadioButton>(rv, "dateRange").Checked = true;
+            Ctl<DateTimePicker>(rv, "startDate").Value = DateTime.Parse(start, System.Globalization.CultureInfo.InvariantCulture);
+            Ctl<DateTimePicker>(rv, "enddate").Value = DateTime.Parse(end, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void DisplayRerunsTheReportForTheEditedCriteriaAndRefusesBadOnes()
+        {
+            ReportView rv = Open(100, "Team North", 1);
+            using (Dialogs d = new Dialogs())
+            {
+                SetRange(rv, "06/02/2026", "06/02/2026");
+                Ctl<CheckBox>(rv, "showQtrHour").Checked = false;
+                Ctl<CheckBox>(rv, "showHour").Checked = false;
+                Click(rv, "submitRptOptionsBtn_Click");
+                Assert.Empty(d.Texts);
+                DataSet ds = Data(rv);
+                Assert.Equal(new[] { "6/2/2026" }, ds.Tables["LEVEL0PerfDate"].Rows.Cast<DataRow>().Select(r => (string)r["DateHourQtrHour"]).Distinct());
+                Assert.Null(ds.Tables["LEVEL0Hour"]);
+                Assert.StartsWith("Team North - Default - ", tabNames.Last());
+
+                SetRange(rv, "06/03/2026", "06/02/2026");
+                Click(rv, "submitRptOptionsBtn_Click");
+                SetRange(rv, "06/01/2026", "06/02/2026");
+                Ctl<CheckBox>(rv, "showDayTotal").Checked = false;
+                Click(rv, "submitRptOptionsBtn_Click");
+                Assert.Equal(new[] { "End Date must be greater than or equal Start Date to be a valid range.",
+                    "At least one detail must be selected.\nChoose Quarter Hour, Hour, Day, and/or Week/Month detail." }, d.Texts);
+                Assert.Equal(new[] { "6/2/2026" }, Data(rv).Tables["LEVEL0PerfDate"].Rows.Cast<DataRow>().Select(r => (string)r["DateHourQtrHour"]).Distinct());
+            }
+        }
+
+        [Fact]
+        public void SaveAsAddsATemplateThatReopensWithItsSettingsAndRefusesBadOrTakenNames()
+        {
+            ReportView rv = Open(100, "Team North", 1);
+            using (Dialogs d = new Dialogs())
+            {
+                TextBox name = Ctl<TextBox>(rv, "criteriaNameText");
+                foreach (string bad in new[] { "Default", " ", "New Historical Report", "A-B" })
+                {
+                    name.Text = bad;
+                    Click(rv, "saveCriteriaBtn_Click");
+                }
+                Assert.Equal(new[] { "Default templates are not updatable.  If you wish to create a new template with these settings, change the name and click Save again.",
+                    "Would you like to add a new Report template?\nWarning - If you answer No, this Save action will be cancelled and template name reset.", "Template name required.  Please try again.",
+                    "Would you like to add a new Report template?\nWarning - If you answer No, this Save action will be cancelled and template name reset.", "Change template name from default name before saving.  Please try again.",
+                    "Would you like to add a new Report template?\nWarning - If you answer No, this Save action will be cancelled and template name reset.", "Template name cannot contain hyphen (-).  Please try again." }, d.Texts);
+                d.Texts.Clear();
+
+                SetRange(rv, "06/01/2026", "06/01/2026");
+                UltraGridColumn col = rv.ReportGrid.DisplayLayout.Bands[0].Columns["TotCallsRec"];
+                col.Width = 123;
+                name.Text = "Team Day";
+                Click(rv, "saveCriteriaBtn_Click");
+                Assert.Equal("Template successfully added.", d.Texts.Last());
+                Assert.Equal(8, rv.ReportFormatId);
+                Assert.StartsWith("Team North - Team Day - ", tabNames.Last());
+            }
+
+            ReportView again = Open(101, "Ann Baker", 8);
+            Assert.Equal("Team Day", again.ReportFormatDesc);
+            Assert.Equal(new DateTime(2026, 6, 1), Ctl<DateTimePicker>(again, "startDate").Value.Date);
+            Assert.Equal(123, again.ReportGrid.DisplayLayout.Bands[0].Columns["TotCallsRec"].Width);
+            Assert.Contains("<ReportFormatId>8</ReportFormatId>", again.CriteriaXml);
+            using (Dialogs d = new Dialogs())
+            {
+                // Saved for everyone: an update asks first. The same name on Save As is taken.
+                Click(again, "saveCriteriaBtn_Click");
+                ReportView other = Open(100, "Team North", 1);
+                Ctl<TextBox>(other, "criteriaNameText").Text = "Team Day";
+                Click(other, "saveCriteriaBtn_Click");
+                Assert.Equal(new[] { "OK to update this shared Report template?", "Template successfully updated.",
+                    "Would you like to add a new Report template?\nWarning - If you answer No, this Save action will be cancelled and template name reset.",
+                    "Template already exists with the name: Team Day" }, d.Texts);
+                Assert.Equal(1, other.ReportFormatId);
+            }
+        }
+    }
+}
