@@ -96,7 +96,13 @@ namespace Peltaro.OnTraqReportViewer.Views
                     bool retVal = true;
                     if (m_criteria_object.ReportType == 2 ||   // Service Group Performance
                         m_criteria_object.ReportType == 11)    // ANI/DNIS
-                        retVal = this.columnsGroupList.CheckedItems.Contains(colGrpName); 
+                    {
+                        // The rows are ColumnGroupItem objects, so they are matched by their name.
+                        retVal = false;
+                        foreach (object item in this.columnsGroupList.CheckedItems)
+                            if (item.ToString() == colGrpName)
+                                retVal = true;
+                    }
                     return retVal;                     
                 }
 
