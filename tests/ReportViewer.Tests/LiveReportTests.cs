@@ -184,5 +184,28 @@ namespace ReportViewer.Tests
                 Assert.Equal(1, other.ReportFormatId);
             }
         }
+
+        [Fact]
+        public void CallTypesPickedInThePickerAreTheOnesTheNextDisplayReports()
+        {
+            ReportView rv = Open(1, "Switch 1", 7);
+            using (Dialogs d = new Dialogs())
+            {
+                d.OnDialog = f =>
+                {
+                    CheckedListBox list = f.Controls.OfType<CheckedListBox>().Single();
+                    for (int i = 0; i < list.Items.Count; i++)
+                        list.SetItemChecked(i, (string)list.Items[i] == "Orders");
+                    f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                };
+                Click(rv, "btnCallTypesSelect_Click");
+                CheckedListBox shown = Ctl<CheckedListBox>(rv, "columnsGroupList");
+                Assert.Equal(new[] { "Orders" }, shown.CheckedItems.Cast<object>().Select(o => o.ToString()));
+                SetRange(rv, "06/01/2026", "06/02/2026");
+                Click(rv, "submitRptOptionsBtn_Click");
+                Assert.Empty(d.Texts);
+                Assert.Equal(new[] { "Orders" }, Data(rv).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["LevelName"]));
+            }
+        }
     }
 }
