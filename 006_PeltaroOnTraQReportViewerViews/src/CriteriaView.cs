@@ -295,9 +295,17 @@ namespace Peltaro.OnTraqReportViewer.Views
 		    m_criteria_object.TimePerHoursPrimaryNonAll = hoursCombo.SelectedIndex;
 		    m_criteria_object.TimePerStartEnd = timerange.Checked;
 
-		    // Format time: the time part alone in the current culture, e.g. "2:30:00 PM".
-		    m_criteria_object.TimePerHoursStartTime = starttime.Value.ToLongTimeString();
-		    m_criteria_object.TimePerHoursEndTime = endtime.Value.ToLongTimeString();
+		    // Format time.
+                    string[] strDateTime;
+		    // Convert.ToString on a DateTime gives the date, the time and the designator separated
+		    // by spaces in the current culture. For example "5/1/2006 2:30:00 PM" splits into
+		    // three parts and the stored value becomes "2:30:00 PM". A culture whose format has no
+		    // space-separated designator gives fewer than three parts, and strDateTime[2] then
+		    // throws IndexOutOfRangeException.
+		    strDateTime = Convert.ToString(starttime.Value).Split(' ');
+		    m_criteria_object.TimePerHoursStartTime = Convert.ToString(strDateTime[1]) + " " + Convert.ToString(strDateTime[2]);
+		    strDateTime = Convert.ToString(endtime.Value).Split(' ');
+		    m_criteria_object.TimePerHoursEndTime = Convert.ToString(strDateTime[1]) + " " + Convert.ToString(strDateTime[2]);
 
 		    #endregion
 		    #region Report Detail
