@@ -3012,6 +3012,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // enddate
                     // 
                     this.enddate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+                    this.enddate.CustomFormat = "M/d/yyyy";
                     this.enddate.Location = new System.Drawing.Point(58, 135);
                     this.enddate.Name = "enddate";
                     this.enddate.Size = new System.Drawing.Size(86, 20);
@@ -3030,6 +3031,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // startDate
                     // 
                     this.startDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+                    this.startDate.CustomFormat = "M/d/yyyy";
                     this.startDate.Location = new System.Drawing.Point(58, 112);
                     this.startDate.Name = "startDate";
                     this.startDate.Size = new System.Drawing.Size(86, 20);
