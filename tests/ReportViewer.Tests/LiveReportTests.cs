@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDock;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Peltaro.OnTraqReportViewer.Common;
 using Peltaro.OnTraqReportViewer.Views;
@@ -206,6 +209,83 @@ namespace ReportViewer.Tests
                 Assert.Empty(d.Texts);
                 Assert.Equal(new[] { "Orders" }, Data(rv).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["LevelName"]));
             }
+        }
+
+        static void UserDoes(ReportView rv, string gridMethod, params object[] args)
+        {
+            typeof(UltraGrid).GetMethod(gridMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rv.ReportGrid, args);
+        }
+
+        static string[] Keys(UltraGridGroup g)
+        {
+            return g.Columns.Where(c => !c.Hidden).Select(c => c.Key).ToArray();
+        }
+
+        [Fact]
+        public void ColumnChoicesMovesAndWidthsGoToEveryBandLastAcrossDisplayAndAreSaved()
+        {
+            ReportView rv = Open(100, "Team North", 1);
+            using (Dialogs d = new Dialogs())
+            {
+                SetRange(rv, "06/01/2026", "06/01/2026");
+                Click(rv, "submitRptOptionsBtn_Click");
+                UltraGridBand[] bands = Enumerable.Range(0, rv.ReportGrid.DisplayLayout.Bands.Count).Select(i => rv.ReportGrid.DisplayLayout.Bands[i]).ToArray();
+                UltraGridGroup calls = bands[0].Groups["TotalCalls"];
+                string[] shown = Keys(calls);
+
+                // Right-click on the group header: the picker hides the second column.
+                Point at = Enumerable.Range(0, 400).SelectMany(x => Enumerable.Range(0, 60).Select(y => new Point(3 * x, y)))
+                    .First(p => { UIElement e = rv.ReportGrid.DisplayLayout.UIElement.ElementFromPoint(p); return e != null && e.GetContext(typeof(GroupHeader)) == calls.Header; });
+                d.OnDialog = f =>
+                {
+                    f.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, false);
+                    f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                };
+                typeof(ReportView).GetMethod("theReportGrid_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(rv, new object[] { rv.ReportGrid, new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0) });
+                // The user widens the first column and moves the third one in front of it.
+                UserDoes(rv, "UserSizedColumn", calls.Columns[shown[0]], 123);
+                UserDoes(rv, "UserMovedColumn", calls.Columns[shown[2]], calls.Columns[shown[0]], false);
+                string[] expected = new[] { shown[2], shown[0] }.Concat(shown.Skip(3)).ToArray();
+                foreach (UltraGridBand b in bands.Where(b => b.Groups.Cast<UltraGridGroup>().Any(g => g.Key == "TotalCalls")))
+                {
+                    Assert.Equal(expected, Keys(b.Groups["TotalCalls"]));
+                    Assert.Equal(123, b.Columns[shown[0]].Width);
+                }
+
+                Click(rv, "submitRptOptionsBtn_Click");
+                Assert.Equal(expected, Keys(rv.ReportGrid.DisplayLayout.Bands[0].Groups["TotalCalls"]));
+                Ctl<TextBox>(rv, "criteriaNameText").Text = "Team Columns";
+                Click(rv, "saveCriteriaBtn_Click");
+                Assert.Equal("Template successfully added.", d.Texts.Last());
+
+                ReportView again = Open(100, "Team North", rv.ReportFormatId);
+                UltraGridGroup reopened = again.ReportGrid.DisplayLayout.Bands[0].Groups["TotalCalls"];
+                Assert.Equal(expected, Keys(reopened));
+                Assert.Equal(123, reopened.Columns[shown[0]].Width);
+            }
+        }
+
+        static IEnumerable<UltraGridRow> AllRows(IEnumerable<UltraGridRow> rows)
+        {
+            return rows.SelectMany(r => new[] { r }.Concat(r.ChildBands == null ? new UltraGridRow[0] : r.ChildBands.SelectMany(c => AllRows(c.Rows))));
+        }
+
+        [Fact]
+        public void DurationColumnsSortByTime()
+        {
+            ReportView rv = Open(201, "Sales", 5);
+            SetRange(rv, "06/01/2026", "06/02/2026");
+            Click(rv, "submitRptOptionsBtn_Click");
+            DataTable detail = ((DataSet)rv.ReportGrid.DataSource).Tables["LEVEL0ActivityDetail"];
+            detail.Rows[0]["Duration"] = "10:00:00";
+            detail.Rows[1]["Duration"] = "9:59:59";
+            UltraGridCell[] cells = AllRows(rv.ReportGrid.Rows).SelectMany(r => r.Cells).Where(c => c.Column.Key == "Duration").ToArray();
+            UltraGridCell ten = cells.Single(c => c.Text == "10:00:00"), nine = cells.Single(c => c.Text == "9:59:59");
+            IComparer byTime = ten.Column.SortComparer;
+            Assert.IsType<DurationStrComparer>(byTime);
+            Assert.True(byTime.Compare(ten, nine) > 0 && byTime.Compare(nine, ten) < 0 && byTime.Compare(ten, ten) == 0);
+            Assert.True(string.CompareOrdinal(ten.Text, nine.Text) < 0);
         }
     }
 }
