@@ -244,10 +244,13 @@ namespace ReportViewer.Tests
                 UserDoes(rv, "UserSizedColumn", calls.Columns[shown[0]], 123);
                 UserDoes(rv, "UserMovedColumn", calls.Columns[shown[2]], calls.Columns[shown[0]], false);
                 string[] expected = new[] { shown[2], shown[0] }.Concat(shown.Skip(3)).ToArray();
+                // ... and drags the Time group in front of the Calls group.
+                UserDoes(rv, "UserMovedGroup", bands[0].Groups["TotalTime"], calls, false);
                 foreach (UltraGridBand b in bands.Where(b => b.Groups.Cast<UltraGridGroup>().Any(g => g.Key == "TotalCalls")))
                 {
                     Assert.Equal(expected, Keys(b.Groups["TotalCalls"]));
                     Assert.Equal(123, b.Columns[shown[0]].Width);
+                    Assert.True(b.Groups["TotalTime"].Header.VisiblePosition < b.Groups["TotalCalls"].Header.VisiblePosition);
                 }
 
                 Click(rv, "submitRptOptionsBtn_Click");
