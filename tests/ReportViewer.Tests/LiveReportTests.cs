@@ -117,18 +117,22 @@ namespace ReportViewer.Tests
         [Fact]
         public void DisplayRerunsTheReportForTheEditedCriteriaAndRefusesBadOnes()
         {
-            ReportView rv = Open(100, "Team North", 1);
+            ReportView rv = Open(101, "Ann Baker", 1);
             using (Dialogs d = new Dialogs())
             {
                 SetRange(rv, "06/02/2026", "06/02/2026");
                 Ctl<CheckBox>(rv, "showQtrHour").Checked = false;
                 Ctl<CheckBox>(rv, "showHour").Checked = false;
+                CheckedListBox groups = Ctl<CheckedListBox>(rv, "columnsGroupList");
+                groups.SetItemChecked(groups.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("Sales"), true);
                 Click(rv, "submitRptOptionsBtn_Click");
                 Assert.Empty(d.Texts);
                 DataSet ds = Data(rv);
                 Assert.Equal(new[] { "6/2/2026" }, ds.Tables["LEVEL0PerfDate"].Rows.Cast<DataRow>().Select(r => (string)r["DateHourQtrHour"]).Distinct());
                 Assert.Null(ds.Tables["LEVEL0Hour"]);
-                Assert.StartsWith("Team North - Default - ", tabNames.Last());
+                Assert.True(ds.Tables["LEVEL0"].Columns.Contains("SalesCallsRec"));
+                Assert.Contains("SalesCallsRec", rv.ReportGrid.DisplayLayout.Bands[0].Groups["SalesCalls"].Columns.Select(c => c.Key));
+                Assert.StartsWith("Ann Baker - Default - ", tabNames.Last());
 
                 SetRange(rv, "06/03/2026", "06/02/2026");
                 Click(rv, "submitRptOptionsBtn_Click");
