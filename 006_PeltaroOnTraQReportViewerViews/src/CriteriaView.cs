@@ -2423,12 +2423,13 @@ namespace Peltaro.OnTraqReportViewer.Views
                                             }
                                         }
                                     }
+                                    // Rows are shown and read back by the activity's name.
                                     if (reload_row)
                                     {
                                         if (aDesc.Activity == (int)CallActivity.NONE)
-                                            columnsGroupList.Items.Add(aDesc, false);// set unchecked All list items
+                                            columnsGroupList.Items.Add(aDesc.Name, false);// set unchecked All list items
                                         else
-                                            columnsGroupList.Items.Add(aDesc, true);// set checked All list items
+                                            columnsGroupList.Items.Add(aDesc.Name, true);// set checked All list items
                                      }
                                 }
                             }

@@ -142,6 +142,20 @@ namespace ReportViewer.Tests
                 Assert.Equal(new[] { "End Date must be greater than or equal Start Date to be a valid range.",
                     "At least one detail must be selected.\nChoose Quarter Hour, Hour, Day, and/or Week/Month detail." }, d.Texts);
                 Assert.Equal(new[] { "6/2/2026" }, Data(rv).Tables["LEVEL0PerfDate"].Rows.Cast<DataRow>().Select(r => (string)r["DateHourQtrHour"]).Distinct());
+
+                // An activity report: unticking the Alarms category leaves the system events.
+                ReportView act = Open(201, "Sales", 5);
+                CheckedListBox categories = Ctl<CheckedListBox>(act, "dataGroupsList");
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 20, 0);
+                typeof(CriteriaView).GetMethod("dataGroupsList_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(act.CriteriaView, new object[] { categories, click });
+                categories.SetItemChecked(categories.Items.IndexOf("Alarms"), false);
+                typeof(CriteriaView).GetMethod("dataGroupsList_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(act.CriteriaView, new object[] { categories, click });
+                Assert.Contains("Database Connection Lost", Ctl<CheckedListBox>(act, "columnsGroupList").CheckedItems.Cast<object>().Select(o => o.ToString()));
+                SetRange(act, "06/01/2026", "06/02/2026");
+                Click(act, "submitRptOptionsBtn_Click");
+                Assert.Equal(new[] { "SERVER_LOST_CONNECTION_TO_SWITCH", "SERVER_LOST_CONNECTION_TO_SWITCH" },
+                    Data(act).Tables["LEVEL0ActivityDetail"].Rows.Cast<DataRow>().Select(r => (string)r["ActivityName"]));
+                Assert.Empty(d.Texts.Skip(2));
             }
         }
 
