@@ -2418,12 +2418,13 @@ namespace Peltaro.OnTraqReportViewer.Views
                                             }
                                         }
                                     }
+                                    // Rows are shown and read back by the activity's name.
                                     if (reload_row)
                                     {
                                         if (aDesc.Activity == (int)CallActivity.NONE)
-                                            columnsGroupList.Items.Add(aDesc, false);// set unchecked All list items
+                                            columnsGroupList.Items.Add(aDesc.Name, false);// set unchecked All list items
                                         else
-                                            columnsGroupList.Items.Add(aDesc, true);// set checked All list items
+                                            columnsGroupList.Items.Add(aDesc.Name, true);// set checked All list items
                                      }
                                 }
                             }
@@ -3007,6 +3008,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // enddate
                     // 
                     this.enddate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+                    this.enddate.CustomFormat = "M/d/yyyy";
                     this.enddate.Location = new System.Drawing.Point(58, 135);
                     this.enddate.Name = "enddate";
                     this.enddate.Size = new System.Drawing.Size(86, 20);
@@ -3025,6 +3027,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // startDate
                     // 
                     this.startDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+                    this.startDate.CustomFormat = "M/d/yyyy";
                     this.startDate.Location = new System.Drawing.Point(58, 112);
                     this.startDate.Name = "startDate";
                     this.startDate.Size = new System.Drawing.Size(86, 20);
