@@ -3498,6 +3498,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.fieldsFields.Size = new System.Drawing.Size(258, 79);
             this.fieldsFields.Sorted = true;
             this.fieldsFields.TabIndex = 7;
+            this.fieldsFields.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.fieldsFields_ItemCheck);
             // 
             // fieldsObject
             // 
@@ -3511,6 +3512,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.fieldsObject.Size = new System.Drawing.Size(258, 21);
             this.fieldsObject.Sorted = true;
             this.fieldsObject.TabIndex = 5;
+            this.fieldsObject.SelectedIndexChanged += new System.EventHandler(this.fieldsObject_SelectedIndexChanged);
             // 
             // label10
             // 
@@ -3560,6 +3562,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.objectsField.Size = new System.Drawing.Size(261, 21);
             this.objectsField.Sorted = true;
             this.objectsField.TabIndex = 5;
+            this.objectsField.SelectedIndexChanged += new System.EventHandler(this.objectsField_SelectedIndexChanged);
             // 
             // label13
             // 
