@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Peltaro.OnTraqReportViewer.Common;
+using Peltaro.OnTraqReportViewer.Views;
+using Peltaro.OnTraQReportViewer.DataService;
+using Xunit;
+using Xunit.Abstractions;
+using Criteria = Peltaro.OnTraQReportInterface.Criteria;
+
+namespace ReportViewer.Tests
+{
+    public class ChartTests : IClassFixture<ReportingServiceFixture>
+    {
+        readonly ReportingServiceFixture svc;
+        readonly ITestOutputHelper output;
+
+        public ChartTests(ReportingServiceFixture svc, ITestOutputHelper output)
+        {
+            this.svc = svc;
+            this.output = output;
+        }
+
+        // A live report as MainForm opens one; the charts it docks are collected.
+        ReportView Open(int objectId, string objectName, int formatId, List<ReportChart> charts)
+        {
+            List<BaseReportLayout.CustomFieldDef> custom = new List<BaseReportLayout.CustomFieldDef>();
+            DrameTix.AcdSystemType acd = DrameTix.AcdSystemType.Avaya;
+            ReportView rv = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromOTClient,
+                new AgentPerfData(acd, custom), new SGPerfData(acd, custom),
+                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport),
+                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
+                new AgentOrSGLifeOfCallData(acd, new string[] { }), new CiscoCallTypesPerfData());
+            rv.ObjectId = objectId;
+            rv.ObjectName = objectName;
+            rv.ReportFormatId = formatId;
+            rv.LoggedOnUserId = 7;
+            rv.WebRefUrl = svc.Url;
+            rv.FormatNameTable = new XMLReportNameTables.ReportFormatNameTable();
+            rv.ChartViewCreated += (view, key, caption, tab, tip, image, point, index, floating) => charts.Add((ReportChart)view);
+            rv.LoadReport();
+            return rv;
+        }
+
+        // A saved format over the data's two days, written as the program writes a template:
+        // the criteria of a default report, then the chart templates.
+        int SaveFormat(string name, params ChartTemplate[] templates)
+        {
+            Criteria c = Open(100, "Team North", 1, new List<ReportChart>()).CriteriaView.CriteriaObject;
+            c.DateSelectionType = 3;
+            c.DateRangeStartDate = "6/1/2026";
+            c.DateRangeEndDate = "6/2/2026";
+            StringWriter sw = new StringWriter();
+            using (XmlWriter w = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                w.WriteStartElement("CriteriaAndChartTemplates");
+                new XmlSerializer(typeof(Criteria)).Serialize(w, c);
+                foreach (ChartTemplate t in templates)
+                    new XmlSerializer(typeof(ChartTemplate)).Serialize(w, t);
+                w.WriteEndElement();
+            }
+            int id = -1;
+            string err = null;
+            new DataUpdate().AddReportFormatData(svc.Url, 7, ref id, name + " " + Guid.NewGuid().ToString("N"), 7, 0, "P", 2, "0", "0", sw.ToString(), ref err);
+            return id;
+        }
+
+        static void Dump(ITestOutputHelper o, RowsCollection rows, string indent)
+        {
+            foreach (UltraGridRow r in rows)
+            {
+                o.WriteLine(indent + r.Cells["LevelName"].Value + " | " + r.Cells["DateHourQtrHour"].Value + " | " + r.Cells["DetailType"].Value + " | " + r.Cells["StartDateTime"].Value + " | " + r.Cells["TotCallsRec"].Value);
+                if (r.ChildBands != null)
+                    foreach (UltraGridChildBand b in r.ChildBands) Dump(o, b.Rows, indent + "  ");
+            }
+        }
+
+        // Right-click on a grid cell, then "Chart Data..." in the report's menu.
+        static void ChartData(ReportView rv, UltraGridCell cell)
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(ReportView).GetMethod("PrepareForChart", f).Invoke(rv, new object[] { cell });
+            typeof(ReportView).GetMethod("ultraToolbarsManager_ToolClick", f).Invoke(rv, new object[] { null, new ToolClickEventArgs { Tool = new ButtonTool("chart") } });
+        }
+
+        // The chart's bound rows: label, then the value per period.
+        static List<string> Plotted(ReportChart chart)
+        {
+            List<string> rows = new List<string>();
+            foreach (DataRowView r in ((IListSource)chart.theChart.DataSource).GetList())
+                rows.Add(string.Join(" ", r.Row.ItemArray.Select(v => v.ToString())));
+            return rows;
+        }
+
+        // The first row under this one whose column holds the text.
+        static UltraGridRow Child(UltraGridRow row, string column, string text)
+        {
+            return row.ChildBands.Cast<UltraGridChildBand>().SelectMany(b => b.Rows).First(r => r.Cells[column].Value.ToString() == text);
+        }
+
+        // The grid's quarter-hour values of a day row, in time order.
+        static string QuarterHours(UltraGridRow day, string column)
+        {
+            return string.Join(" ", day.ChildBands.Cast<UltraGridChildBand>().SelectMany(b => b.Rows)
+                .SelectMany(h => h.ChildBands.Cast<UltraGridChildBand>().SelectMany(b => b.Rows))
+                .Select(q => q.Cells[column].Value.ToString()));
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        static void Apply(ReportChart chart)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(chart, "btnApply"), new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ChartDataOnAValueCellChartsThatAgentsFieldOverTheDay()
+        {
+            List<ReportChart> charts = new List<ReportChart>();
+            ReportView rv = Open(100, "Team North", SaveFormat("Two days"), charts);
+            UltraGridRow day = Child(Child(rv.ReportGrid.Rows.First(), "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026");
+
+            ChartData(rv, day.Cells["TotCallsRec"]);
+
+            ReportChart chart = Assert.Single(charts);
+            Assert.Same(chart, Assert.Single(rv.AllChartViews));
+            Assert.Equal("Chart 1", chart.ChartTemplate.TemplateName);
+            Assert.Equal(new[] { "Total Calls Received " + QuarterHours(day, "TotCallsRec") }, Plotted(chart));
+        }
+
+        [Fact]
+        public void ApplyChartsTheObjectAndTheFieldChosenInTheOptions()
+        {
+            List<ReportChart> charts = new List<ReportChart>();
+            ReportView rv = Open(100, "Team North", SaveFormat("Two days"), charts);
+            UltraGridRow team = rv.ReportGrid.Rows.First();
+            ChartData(rv, Child(Child(team, "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
+            ReportChart chart = charts[0];
+
+            // Fields chart: another agent.
+            ComboBox fieldsObject = Find<ComboBox>(chart, "fieldsObject");
+            fieldsObject.SelectedIndex = fieldsObject.FindStringExact("Carl Dunn");
+            Apply(chart);
+            Assert.Equal(new[] { "Total Calls Received " + QuarterHours(Child(Child(team, "LevelName", "Carl Dunn"), "DateHourQtrHour", "6/1/2026"), "TotCallsRec") }, Plotted(chart));
+
+            // Objects chart: another field, for two agents.
+            UltraTabControl tabs = Find<UltraTabControl>(chart, "tabChartTypes");
+            tabs.SelectedTab = tabs.Tabs[1];
+            ComboBox objectsField = Find<ComboBox>(chart, "objectsField");
+            objectsField.SelectedIndex = objectsField.FindStringExact("Total Calls Answered");
+            CheckedListBox objects = Find<CheckedListBox>(chart, "objectsObjects");
+            objects.SetItemChecked(objects.FindStringExact("Eve Fox"), true);
+            Apply(chart);
+            Assert.Equal(new[] { "Ann Baker", "Eve Fox" }.Select(a => a + " " + QuarterHours(Child(Child(team, "LevelName", a), "DateHourQtrHour", "6/1/2026"), "TotCallsAnswered")), Plotted(chart));
+        }
+    }
+}
