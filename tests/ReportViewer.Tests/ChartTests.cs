@@ -9,6 +9,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Xml.XPath;
+using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -17,7 +19,6 @@ using Peltaro.OnTraqReportViewer.Common;
 using Peltaro.OnTraqReportViewer.Views;
 using Peltaro.OnTraQReportViewer.DataService;
 using Xunit;
-using Xunit.Abstractions;
 using Criteria = Peltaro.OnTraQReportInterface.Criteria;
 
 namespace ReportViewer.Tests
@@ -25,12 +26,10 @@ namespace ReportViewer.Tests
     public class ChartTests : IClassFixture<ReportingServiceFixture>
     {
         readonly ReportingServiceFixture svc;
-        readonly ITestOutputHelper output;
 
-        public ChartTests(ReportingServiceFixture svc, ITestOutputHelper output)
+        public ChartTests(ReportingServiceFixture svc)
         {
             this.svc = svc;
-            this.output = output;
         }
 
         // A live report as MainForm opens one; the charts it docks are collected.
@@ -75,16 +74,6 @@ namespace ReportViewer.Tests
             string err = null;
             new DataUpdate().AddReportFormatData(svc.Url, 7, ref id, name + " " + Guid.NewGuid().ToString("N"), 7, 0, "P", 2, "0", "0", sw.ToString(), ref err);
             return id;
-        }
-
-        static void Dump(ITestOutputHelper o, RowsCollection rows, string indent)
-        {
-            foreach (UltraGridRow r in rows)
-            {
-                o.WriteLine(indent + r.Cells["LevelName"].Value + " | " + r.Cells["DateHourQtrHour"].Value + " | " + r.Cells["DetailType"].Value + " | " + r.Cells["StartDateTime"].Value + " | " + r.Cells["TotCallsRec"].Value);
-                if (r.ChildBands != null)
-                    foreach (UltraGridChildBand b in r.ChildBands) Dump(o, b.Rows, indent + "  ");
-            }
         }
 
         // Right-click on a grid cell, then "Chart Data..." in the report's menu.
@@ -167,6 +156,70 @@ namespace ReportViewer.Tests
             objects.SetItemChecked(objects.FindStringExact("Eve Fox"), true);
             Apply(chart);
             Assert.Equal(new[] { "Ann Baker", "Eve Fox" }.Select(a => a + " " + QuarterHours(Child(Child(team, "LevelName", a), "DateHourQtrHour", "6/1/2026"), "TotCallsAnswered")), Plotted(chart));
+        }
+
+        static string Hours(UltraGridRow day, string column)
+        {
+            return string.Join(" ", day.ChildBands.Cast<UltraGridChildBand>().SelectMany(b => b.Rows).Select(h => h.Cells[column].Value.ToString()));
+        }
+
+        static void AssertRestored(ReportChart chart, string plotted)
+        {
+            Assert.Equal("Calls by hour", chart.ChartTemplate.TemplateName);
+            Assert.Equal(ChartType.ColumnChart, chart.theChart.ChartType);
+            Assert.Equal("Calls", chart.theChart.TitleLeft.Text);
+            Assert.Equal(AxisRangeType.Custom, chart.theChart.Axis.Y.RangeType);
+            Assert.Equal(50, chart.theChart.Axis.Y.RangeMax);
+            Assert.Equal(new[] { plotted }, Plotted(chart));
+        }
+
+        [Fact]
+        public void ChartsSavedInATemplateOrAReportPackComeBackWithTheirSettings()
+        {
+            // A chart made from a cell, set to hourly columns, saved with a Y axis format.
+            List<ReportChart> charts = new List<ReportChart>();
+            ReportView rv = Open(100, "Team North", SaveFormat("Two days"), charts);
+            ChartData(rv, Child(Child(rv.ReportGrid.Rows.First(), "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
+            Find<ComboBox>(charts[0], "style").SelectedIndex = (int)ReportChart.ChartingStyle.ColumnStyle;
+            Find<ComboBox>(charts[0], "cboAdHocFrequency").SelectedIndex = 1;
+            charts[0].ChartTemplate.TemplateName = "Calls by hour";
+            charts[0].LoadChartTemplateObjectFromControls();
+            ChartTemplate t = charts[0].ChartTemplate;
+            t.ChartCreateType = 1;
+            t.ChartTitle = "Calls";
+            t.YAutoScale = "0";
+            t.YLabelMinScale = 0;
+            t.YLabelMaxScale = 50;
+
+            // The template's chart: the report's top object over the report's dates.
+            charts.Clear();
+            rv = Open(100, "Team North", SaveFormat("With chart", t), charts);
+            UltraGridRow team = rv.ReportGrid.Rows.First();
+            string plotted = "Total Calls Received " + Hours(Child(team, "DateHourQtrHour", "6/1/2026"), "TotCallsRec") + " " + Hours(Child(team, "DateHourQtrHour", "6/2/2026"), "TotCallsRec");
+            AssertRestored(Assert.Single(charts), plotted);
+
+            // Exported with its report to a report pack and opened from there.
+            string otr = Path.Combine(svc.Folder, "pack.otr");
+            ExportHelper export = new ExportHelper(RptViewerTypes.ReportOpenMode.OpenFromOTClient);
+            export.ExportReportViews = new BindingList<ReportView> { rv };
+            export.ExportFileName = otr;
+            Assert.True(export.ExportToFile());
+            charts.Clear();
+            List<BaseReportLayout.CustomFieldDef> custom = new List<BaseReportLayout.CustomFieldDef>();
+            DrameTix.AcdSystemType acd = DrameTix.AcdSystemType.Avaya;
+            ReportView file = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromDialogMode,
+                new AgentPerfData(acd, custom), new SGPerfData(acd, custom),
+                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport),
+                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
+                new AgentOrSGLifeOfCallData(acd, new string[] { }), new CiscoCallTypesPerfData());
+            XPathNodeIterator run = new XPathDocument(otr).CreateNavigator().Select("/ReportPack/ReportRun");
+            run.MoveNext();
+            file.ReportRunXPathDoc = new XPathDocument(((XPathNavigator)new SerializableXPathNavigator(run.Current)).ReadSubtree());
+            file.HeaderNameTable = new XMLReportNameTables.ReportHeaderNameTable();
+            file.OtrFileName = otr;
+            file.ChartViewCreated += (view, key, caption, tab, tip, image, point, index, floating) => charts.Add((ReportChart)view);
+            file.LoadReport();
+            AssertRestored(Assert.Single(charts), plotted);
         }
     }
 }
