@@ -112,9 +112,36 @@ namespace ReportViewer.Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        // Raises a control's event as the user's click or key would.
+        static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
         static void Apply(ReportChart chart)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(chart, "btnApply"), new object[] { EventArgs.Empty });
+            Raise(Find<Button>(chart, "btnApply"), "OnClick", EventArgs.Empty);
+        }
+
+        // The user's part in the next modal window that matches.
+        static void WhenShown<T>(Func<T, bool> match, Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        ReportChart ChartOfAnnsCalls(List<ReportChart> charts, out ReportView rv)
+        {
+            rv = Open(100, "Team North", SaveFormat("Two days"), charts);
+            ChartData(rv, Child(Child(rv.ReportGrid.Rows.First(), "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
+            return charts.Last();
         }
 
         [Fact]
@@ -220,6 +247,64 @@ namespace ReportViewer.Tests
             file.ChartViewCreated += (view, key, caption, tab, tip, image, point, index, floating) => charts.Add((ReportChart)view);
             file.LoadReport();
             AssertRestored(Assert.Single(charts), plotted);
+        }
+
+        [Fact]
+        public void FormatYAxisValidatesTheScaleThenRestylesTheChartAndItsTemplate()
+        {
+            ReportView rv;
+            ReportChart chart = ChartOfAnnsCalls(new List<ReportChart>(), out rv);
+            string refused = null;
+            WhenShown<FormatAxis>(d => d.Text == "Format Y Axis", d =>
+            {
+                Find<TextBox>(d, "txtTitle").Text = "Calls";
+                Find<CheckBox>(d, "ckbAutoScale").Checked = false;
+                Find<TextBox>(d, "txtMinScale").Text = "10";
+                Find<TextBox>(d, "txtMaxScale").Text = "5";
+                if (d.FormatSelectionsValid(ref refused)) refused = "accepted";
+                Find<TextBox>(d, "txtMinScale").Text = "10";
+                Find<TextBox>(d, "txtMaxScale").Text = "40";
+                Find<Button>(d, "btnOK").PerformClick();
+            });
+
+            Raise(Find<Button>(chart, "btnYAxis"), "OnClick", EventArgs.Empty);
+
+            Assert.Equal("Minimum value must not be greater than Maximum if Use Min/Max is selected.", refused);
+            Assert.Equal("Calls", chart.theChart.TitleLeft.Text);
+            Assert.Equal(AxisRangeType.Custom, chart.theChart.Axis.Y.RangeType);
+            Assert.Equal(new[] { 10.0, 40.0 }, new[] { chart.theChart.Axis.Y.RangeMin, chart.theChart.Axis.Y.RangeMax });
+            chart.LoadChartTemplateObjectFromControls();
+            Assert.Equal("Calls 0 10 40", chart.ChartTemplate.ChartTitle + " " + chart.ChartTemplate.YAutoScale + " " + chart.ChartTemplate.YLabelMinScale + " " + chart.ChartTemplate.YLabelMaxScale);
+        }
+
+        [Fact]
+        public void RenamingAChartTemplateNeedsANameUniqueInTheReport()
+        {
+            List<ReportChart> charts = new List<ReportChart>();
+            ReportView rv;
+            ReportChart first = ChartOfAnnsCalls(charts, out rv);
+            ChartData(rv, Child(Child(rv.ReportGrid.Rows.First(), "LevelName", "Eve Fox"), "DateHourQtrHour", "6/2/2026").Cells["TotCallsRec"]);
+            ReportChart second = charts[1];
+            List<string> renamed = new List<string>();
+            rv.ChartNameChanged += (key, now, before) => renamed.Add(key + " " + now + " " + before);
+
+            TextBox name = Find<TextBox>(first, "txtTemplateName");
+            KeyPressEventArgs hyphen = new KeyPressEventArgs('-');
+            Raise(name, "OnKeyPress", hyphen);
+            Assert.True(hyphen.Handled);
+            name.Text = "Ann calls";
+            Raise(name, "OnKeyUp", new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { first.ChartViewKey + " Ann calls Chart 1" }, renamed);
+            Assert.Equal("Ann calls", first.ChartTemplate.TemplateName);
+
+            // The same name on the report's other chart is refused with a message.
+            bool warned = false;
+            WhenShown<Form>(f => f.Text == "Change Chart Template Name", f => { warned = true; f.Close(); });
+            Find<TextBox>(second, "txtTemplateName").Text = "Ann calls";
+            Raise(Find<TextBox>(second, "txtTemplateName"), "OnLeave", EventArgs.Empty);
+            Assert.True(warned);
+            Assert.Equal("Chart 2", second.ChartTemplate.TemplateName);
+            Assert.Single(renamed);
         }
     }
 }
