@@ -168,11 +168,15 @@ namespace ReportViewer.Tests
             ChartData(rv, Child(Child(team, "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
             ReportChart chart = charts[0];
 
-            // Fields chart: another agent.
+            // Fields chart: another agent, a second field (mirrored in the template's list).
             ComboBox fieldsObject = Find<ComboBox>(chart, "fieldsObject");
             fieldsObject.SelectedIndex = fieldsObject.FindStringExact("Carl Dunn");
+            CheckedListBox fields = Find<CheckedListBox>(chart, "fieldsFields");
+            fields.SetItemChecked(fields.FindStringExact("Total Calls Answered"), true);
             Apply(chart);
-            Assert.Equal(new[] { "Total Calls Received " + QuarterHours(Child(Child(team, "LevelName", "Carl Dunn"), "DateHourQtrHour", "6/1/2026"), "TotCallsRec") }, Plotted(chart));
+            UltraGridRow carl = Child(Child(team, "LevelName", "Carl Dunn"), "DateHourQtrHour", "6/1/2026");
+            Assert.Equal(new[] { "Total Calls Received " + QuarterHours(carl, "TotCallsRec"), "Total Calls Answered " + QuarterHours(carl, "TotCallsAnswered") }, Plotted(chart));
+            Assert.Equal(fields.CheckedItems.Cast<string>(), Find<CheckedListBox>(chart, "listbxFieldsToChart").CheckedItems.Cast<string>());
 
             // Objects chart: another field, for two agents.
             UltraTabControl tabs = Find<UltraTabControl>(chart, "tabChartTypes");
