@@ -124,7 +124,7 @@ namespace ReportViewer.Tests
         }
 
         // The user's part in the next modal window that matches.
-        static void WhenShown<T>(Func<T, bool> match, Action<T> act) where T : Form
+        static Timer WhenShown<T>(Func<T, bool> match, Action<T> act) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -135,6 +135,7 @@ namespace ReportViewer.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         ReportChart ChartOfAnnsCalls(List<ReportChart> charts, out ReportView rv)
@@ -157,6 +158,16 @@ namespace ReportViewer.Tests
             Assert.Same(chart, Assert.Single(rv.AllChartViews));
             Assert.Equal("Chart 1", chart.ChartTemplate.TemplateName);
             Assert.Equal(new[] { "Total Calls Received " + QuarterHours(day, "TotCallsRec") }, Plotted(chart));
+
+            // The team's summary row: its days over the range (no error message on the way).
+            UltraGridRow team = rv.ReportGrid.Rows.First();
+            string error = null;
+            Timer guard = WhenShown<Form>(f => true, f => { error = f.Text; f.Close(); });
+            ChartData(rv, team.Cells["TotCallsRec"]);
+            guard.Stop();
+            Assert.Null(error);
+            Assert.Equal("Chart 2", charts[1].ChartTemplate.TemplateName);
+            Assert.Equal(new[] { "Total Calls Received " + string.Join(" ", new[] { "6/1/2026", "6/2/2026" }.Select(d => Child(team, "DateHourQtrHour", d).Cells["TotCallsRec"].Value)) }, Plotted(charts[1]));
         }
 
         [Fact]
