@@ -1953,12 +1953,17 @@ namespace Peltaro.OnTraqReportViewer.Views
         }
 
         /// <summary>
-        /// Depth-first: each row is added before its own child bands are walked.
+        /// Depth-first: each row is added before its own child bands are walked. Rows of other
+        /// objects are passed over.
         /// </summary>
         private void TraverseAllRows(RowsCollection rows, ref ChartData chart_data)
         {
             foreach (UltraGridRow theRow in rows)
             {
+                // The rows of an object below this one (and all under them) hold that object's
+                // values, which the first-found cell per period would otherwise take.
+                if (theRow.Cells["LevelName"].Value.ToString() != "")
+                    continue;
                 CreateChartDataFromRow(theRow, ref chart_data);
                 if (theRow.ChildBands != null)
                 {
@@ -3498,6 +3503,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.fieldsFields.Size = new System.Drawing.Size(258, 79);
             this.fieldsFields.Sorted = true;
             this.fieldsFields.TabIndex = 7;
+            this.fieldsFields.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.fieldsFields_ItemCheck);
             // 
             // fieldsObject
             // 
@@ -3511,6 +3517,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.fieldsObject.Size = new System.Drawing.Size(258, 21);
             this.fieldsObject.Sorted = true;
             this.fieldsObject.TabIndex = 5;
+            this.fieldsObject.SelectedIndexChanged += new System.EventHandler(this.fieldsObject_SelectedIndexChanged);
             // 
             // label10
             // 
@@ -3560,6 +3567,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.objectsField.Size = new System.Drawing.Size(261, 21);
             this.objectsField.Sorted = true;
             this.objectsField.TabIndex = 5;
+            this.objectsField.SelectedIndexChanged += new System.EventHandler(this.objectsField_SelectedIndexChanged);
             // 
             // label13
             // 
