@@ -62,5 +62,24 @@ namespace ReportViewer.Tests
             Assert.Equal(RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch, Program.ReportOpenMode);
             Assert.Equal("pack.otr - 1", rv.ReportName.Substring(0, 12));
         }
+
+        // Life of Call on a 1 June row of an agent's report: the agent's calls of that day, in a new pane.
+        [Fact]
+        public void LifeOfCallOpensTheAgentsCallsOfTheRowsDay()
+        {
+            ReportView loc = null;
+            ProgramTests.RunMain("101%Ann Baker%1%5%" + svc.Url, f =>
+            {
+                ReportView rv = Field<BindingList<ReportView>>(f, "all_reportviews")[0];
+                // what right-clicking the row sets
+                typeof(ReportView).GetField("m_lifeofcallStartDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(rv, "6/1/2026 12:00:00 AM");
+                typeof(ReportView).GetField("m_lifeofcallEndDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(rv, "6/2/2026 12:00:00 AM");
+                f.OpenReportViewWithOTClient(rv);
+                loc = Field<BindingList<ReportView>>(f, "all_reportviews")[1];
+            });
+            Assert.Equal(RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport, loc.ReportType);
+            Assert.Equal("6/1/2026", loc.CriteriaView.CriteriaObject.DateRangeEndDate);
+            Assert.Equal(3, loc.ReportDatasetXML.CreateNavigator().Select("//LEVEL0").Count);
+        }
     }
 }
