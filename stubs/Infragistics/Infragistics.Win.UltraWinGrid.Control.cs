@@ -478,6 +478,9 @@ namespace Infragistics.Win.UltraWinGrid {
       e.CellStyle.BackColor = UltraGrid.BackOf(SystemColors.Window, looks[0], looks[1], looks[2], own);
       e.CellStyle.ForeColor = UltraGrid.ForeOf(SystemColors.WindowText, looks[0], looks[1], looks[2], own);
       e.CellStyle.Font = grid.FontOf(grid.Font, looks[0], looks[1], looks[2], own);
+      // A report row is not shown as selected: it keeps its own colours.
+      e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
+      e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
     }
 
     internal int RowHeight = 20;
