@@ -216,8 +216,9 @@ namespace ReportViewer.Tests
                         list.SetItemChecked(i, (string)list.Items[i] == "Orders");
                     f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 };
-                Click(rv, "btnCallTypesSelect_Click");
                 CheckedListBox shown = Ctl<CheckedListBox>(rv, "columnsGroupList");
+                Assert.Equal(new[] { "(Clear Call Types)" }, shown.CheckedItems.Cast<object>().Select(o => o.ToString()));
+                Click(rv, "btnCallTypesSelect_Click");
                 Assert.Equal(new[] { "Orders" }, shown.CheckedItems.Cast<object>().Select(o => o.ToString()));
                 SetRange(rv, "06/01/2026", "06/02/2026");
                 Click(rv, "submitRptOptionsBtn_Click");
