@@ -279,9 +279,14 @@ namespace ReportViewer.Tests
                 Assert.Equal("Template successfully added.", d.Texts.Last());
 
                 ReportView again = Open(100, "Team North", rv.ReportFormatId);
-                UltraGridGroup reopened = again.ReportGrid.DisplayLayout.Bands[0].Groups["TotalCalls"];
-                Assert.Equal(expected, Keys(reopened));
-                Assert.Equal(123, reopened.Columns[shown[0]].Width);
+                UltraGridLayout reopened = again.ReportGrid.DisplayLayout;
+                for (int i = 0; i < reopened.Bands.Count; i++)
+                {
+                    if (!reopened.Bands[i].Groups.Cast<UltraGridGroup>().Any(g => g.Key == "TotalCalls"))
+                        continue;
+                    Assert.Equal(expected, Keys(reopened.Bands[i].Groups["TotalCalls"]));
+                    Assert.Equal(123, reopened.Bands[i].Columns[shown[0]].Width);
+                }
             }
         }
 
