@@ -20,18 +20,24 @@ namespace ReportViewer.Tests
 {
     // A live report (object viewer mode) against the reporting-service stand-in, driven through
     // its criteria panel the way a user does. Message boxes are answered by Dialogs.
-    public class LiveReportTests : IClassFixture<ReportingServiceFixture>
+    public class LiveReportTests : IClassFixture<ReportingServiceFixture>, IDisposable
     {
         readonly ReportingServiceFixture svc;
         readonly List<string> tabNames = new List<string>();
+        readonly List<Form> hosts = new List<Form>();
 
         public LiveReportTests(ReportingServiceFixture svc)
         {
             this.svc = svc;
         }
 
+        public void Dispose()
+        {
+            hosts.ForEach(f => f.Dispose());
+        }
+
         // Answers every message box the program shows (Yes, else OK) and keeps its text;
-        // other dialogs are handed to onDialog.
+        // other dialogs are handed to OnDialog.
         class Dialogs : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
@@ -83,7 +89,8 @@ namespace ReportViewer.Tests
             rv.RemoveChartsForTemplateRefresh += v => { };
             rv.SetFocusToReportView += v => { };
             rv.LoadReport();
-            Form host = new Form { Size = new System.Drawing.Size(1200, 900) };
+            Form host = new Form { Size = new Size(1200, 900) };
+            hosts.Add(host);
             rv.Dock = DockStyle.Fill;
             host.Controls.Add(rv);
             host.Show();
