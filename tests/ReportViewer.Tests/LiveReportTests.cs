@@ -305,10 +305,11 @@ namespace ReportViewer.Tests
         [Fact]
         public void DurationColumnsSortByTime()
         {
-            ReportView rv = Open(201, "Sales", 5);
+            // A life-of-call report, whose columns the user sorts by a header click.
+            ReportView rv = Open(102, "Carl Dunn", 3);
             SetRange(rv, "06/01/2026", "06/02/2026");
             Click(rv, "submitRptOptionsBtn_Click");
-            DataTable detail = ((DataSet)rv.ReportGrid.DataSource).Tables["LEVEL0ActivityDetail"];
+            DataTable detail = ((DataSet)rv.ReportGrid.DataSource).Tables[0];
             detail.Rows[0]["Duration"] = "10:00:00";
             detail.Rows[1]["Duration"] = "9:59:59";
             UltraGridCell[] cells = AllRows(rv.ReportGrid.Rows).SelectMany(r => r.Cells).Where(c => c.Column.Key == "Duration").ToArray();
