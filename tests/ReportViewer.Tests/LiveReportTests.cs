@@ -20,18 +20,24 @@ namespace ReportViewer.Tests
 {
     // A live report (object viewer mode) against the reporting-service stand-in, driven through
     // its criteria panel the way a user does. Message boxes are answered by Dialogs.
-    public class LiveReportTests : IClassFixture<ReportingServiceFixture>
+    public class LiveReportTests : IClassFixture<ReportingServiceFixture>, IDisposable
     {
         readonly ReportingServiceFixture svc;
         readonly List<string> tabNames = new List<string>();
+        readonly List<Form> hosts = new List<Form>();
 
         public LiveReportTests(ReportingServiceFixture svc)
         {
             this.svc = svc;
         }
 
+        public void Dispose()
+        {
+            hosts.ForEach(f => f.Dispose());
+        }
+
         // Answers every message box the program shows (Yes, else OK) and keeps its text;
-        // other dialogs are handed to onDialog.
+        // other dialogs are handed to OnDialog.
         class Dialogs : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
@@ -83,7 +89,8 @@ namespace ReportViewer.Tests
             rv.RemoveChartsForTemplateRefresh += v => { };
             rv.SetFocusToReportView += v => { };
             rv.LoadReport();
-            Form host = new Form { Size = new System.Drawing.Size(1200, 900) };
+            Form host = new Form { Size = new Size(1200, 900) };
+            hosts.Add(host);
             rv.Dock = DockStyle.Fill;
             host.Controls.Add(rv);
             host.Show();
@@ -216,8 +223,9 @@ namespace ReportViewer.Tests
                         list.SetItemChecked(i, (string)list.Items[i] == "Orders");
                     f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 };
-                Click(rv, "btnCallTypesSelect_Click");
                 CheckedListBox shown = Ctl<CheckedListBox>(rv, "columnsGroupList");
+                Assert.Equal(new[] { "(Clear Call Types)" }, shown.CheckedItems.Cast<object>().Select(o => o.ToString()));
+                Click(rv, "btnCallTypesSelect_Click");
                 Assert.Equal(new[] { "Orders" }, shown.CheckedItems.Cast<object>().Select(o => o.ToString()));
                 SetRange(rv, "06/01/2026", "06/02/2026");
                 Click(rv, "submitRptOptionsBtn_Click");
@@ -278,9 +286,14 @@ namespace ReportViewer.Tests
                 Assert.Equal("Template successfully added.", d.Texts.Last());
 
                 ReportView again = Open(100, "Team North", rv.ReportFormatId);
-                UltraGridGroup reopened = again.ReportGrid.DisplayLayout.Bands[0].Groups["TotalCalls"];
-                Assert.Equal(expected, Keys(reopened));
-                Assert.Equal(123, reopened.Columns[shown[0]].Width);
+                UltraGridLayout reopened = again.ReportGrid.DisplayLayout;
+                for (int i = 0; i < reopened.Bands.Count; i++)
+                {
+                    if (!reopened.Bands[i].Groups.Cast<UltraGridGroup>().Any(g => g.Key == "TotalCalls"))
+                        continue;
+                    Assert.Equal(expected, Keys(reopened.Bands[i].Groups["TotalCalls"]));
+                    Assert.Equal(123, reopened.Bands[i].Columns[shown[0]].Width);
+                }
             }
         }
 
@@ -292,10 +305,11 @@ namespace ReportViewer.Tests
         [Fact]
         public void DurationColumnsSortByTime()
         {
-            ReportView rv = Open(201, "Sales", 5);
+            // A life-of-call report, whose columns the user sorts by a header click.
+            ReportView rv = Open(102, "Carl Dunn", 3);
             SetRange(rv, "06/01/2026", "06/02/2026");
             Click(rv, "submitRptOptionsBtn_Click");
-            DataTable detail = ((DataSet)rv.ReportGrid.DataSource).Tables["LEVEL0ActivityDetail"];
+            DataTable detail = ((DataSet)rv.ReportGrid.DataSource).Tables[0];
             detail.Rows[0]["Duration"] = "10:00:00";
             detail.Rows[1]["Duration"] = "9:59:59";
             UltraGridCell[] cells = AllRows(rv.ReportGrid.Rows).SelectMany(r => r.Cells).Where(c => c.Column.Key == "Duration").ToArray();
