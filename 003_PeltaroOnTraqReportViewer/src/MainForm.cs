@@ -525,8 +525,9 @@ namespace Peltaro.OnTraqReportViewer
         }
 
         /// <summary>
-        /// Closes the chart panes of the report and drops its charts from both lists. Deactivate
-        /// cleanup is bypassed meanwhile, since the lists are cleaned here.
+        /// Closes the panes of the report's charts that came from its template (the report reloads
+        /// those from the template) and drops them from both lists; charts made since stay, to be
+        /// saved. Deactivate cleanup is bypassed meanwhile, since the lists are cleaned here.
         /// </summary>
         private void RemoveChartsForTemplateRefresh(ReportView rv)
         {
@@ -536,6 +537,8 @@ namespace Peltaro.OnTraqReportViewer
                 ReportChart[] rcReportList = rv.AllChartViews.ToArray();
                 foreach (ReportChart rc in rcReportList)
                 {
+                    if (rc.ChartCreateType != ChartCreationType.CreatedFromTemplate)
+                        continue;
                     DockableControlPane dcpChartPane = this.ultraDockManager.PaneFromControl(rc);
                     if (dcpChartPane != null && dcpChartPane.Closed == false)
                         dcpChartPane.Close();

@@ -3616,6 +3616,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             this.tabChartTypes.SharedControlsPage = this.ultraTabSharedControlsPage2;
             this.tabChartTypes.Size = new System.Drawing.Size(368, 153);
             this.tabChartTypes.TabIndex = 17;
+            this.tabChartTypes.SelectedIndexChanged += new System.EventHandler(this.tabChartTypes_SelectedIndexChanged);
             ultraTab1.TabPage = this.ultraTabPageControl1;
             ultraTab1.Text = "Fields Chart";
             ultraTab2.TabPage = this.ultraTabPageControl2;

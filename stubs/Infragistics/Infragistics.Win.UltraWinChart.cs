@@ -15,6 +15,13 @@ namespace Infragistics.Win.UltraWinChart {
         | global::System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer | global::System.Windows.Forms.ControlStyles.ResizeRedraw, true);
       BackColor = global::System.Drawing.Color.White;
       Legend.Owner = this;
+      // The settings objects give no change notice (axis, title, fonts): the chart redraws from them
+      // twice a second while it shows.
+      global::System.Windows.Forms.Timer redraw = new global::System.Windows.Forms.Timer();
+      redraw.Interval = 500;
+      redraw.Tick += delegate { if (Visible) Invalidate(); };
+      HandleCreated += delegate { redraw.Start(); };
+      HandleDestroyed += delegate { redraw.Stop(); };
     }
     public event global::Infragistics.UltraChart.Shared.Events.ChartDataInvalidEventHandler InvalidDataReceived;
 

@@ -313,7 +313,7 @@ namespace Infragistics.Win.UltraWinDock {
         TabPage page = pane.Holder as TabPage;
         if (page == null) {
           page = new TabPage();
-          page.Enter += delegate { ActivatePane(pane, false); };
+          page.Enter += delegate { if (!switching) ActivatePane(pane, false); };
           pane.Holder = page;
         }
         pane.Place();

@@ -55,6 +55,11 @@ namespace Infragistics.Win.UltraWinTabControl {
       tabs.ShowToolTips = true;
       Controls.Add(tabs);
     }
+    // Raised when another tab is selected.
+    public event System.EventHandler SelectedIndexChanged {
+      add { tabs.SelectedIndexChanged += value; }
+      remove { tabs.SelectedIndexChanged -= value; }
+    }
     public UltraTabsCollection Tabs { get { return tabsCollection; } }
     public UltraTab SelectedTab {
       get {
