@@ -3,21 +3,24 @@
 // LEVELn{PerfMonth|PerfWeek}, LEVELnPerfDate, LEVELnHour, LEVELnQtrHour under each level
 // (relation name = parent table + child table); activity reports LEVEL0 -> LEVEL0ActivityDate ->
 // LEVEL0ActivityDetail; life of call a single LEVEL0 table. Column keys = prefix + the layouts'
-// column names (prefix "Tot"/group name + data group suffix; none for the "All" layouts).
+// column names (prefix "Tot"/group name + data group suffix; none for the "All" layouts); the
+// performance columns are every column of the report's 004 layout for the column group, in its order.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using Peltaro.OnTraqReportViewer.Common;
 using ReportViewerDataService.OnTraqReportingWebRef;
 
 namespace ReportingService
 {
     public class ReportBuilder
     {
-        // name=expression over the QtrStat measures. Leading '!': Total group only. Kind marks:
-        // none = sum (a/b: fraction), '#' = rounded a/b seconds per call, '@' = time in state,
-        // '%' = a/b in percent, '^' = maximum, '~' = the object's a/b over its parent's.
+        // name=expression over the QtrStat measures of the layout columns that have them; the others
+        // come from Expr. Leading '!' (Total group only) is told by the layout's column context.
+        // Kind marks: none = sum (a/b: fraction), '#' = rounded a/b seconds per call, '@' = time in
+        // state, '%' = a/b in percent, '^' = maximum, '~' = the object's a/b over its parent's.
         static readonly string[] AgentSpec = {
             "CallsRec=Rec", "CallsAnswered=Answered", "CallsPercAnswered=Answered/Rec", "CallsUnanswered=Unanswered",
             "CallsPercUnanswered=Unanswered/Rec", "CallsDisconnect=Disconnect", "CallsPercDisconnect=Disconnect/Rec",
@@ -52,6 +55,7 @@ namespace ReportingService
         static readonly string[] LifeOfCallCols = { "StartDate", "StartTime", "EndDate", "EndTime", "Duration", "ServiceGroupName", "AgentName", "ActivityName", "ConnectedNumber", "CallingNumber", "CalledNumber", "WrapUp" };
 
         class Stat { public int Obj, Group, Secs; public DateTime Start; public DataRow Row; }
+        class Col { public int Group; public string Key, Expr; }
 
         static readonly CultureInfo En = new CultureInfo("en-US");
         readonly Service svc;
@@ -61,6 +65,7 @@ namespace ReportingService
         readonly DataSet ds = new DataSet("RootDataSet");
         readonly List<string> bands = new List<string>();
         readonly List<KeyValuePair<string, int>> groups = new List<KeyValuePair<string, int>>();
+        readonly List<Col> columns = new List<Col>();
         string[] spec;
         DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
         int nextId;
@@ -86,6 +91,7 @@ namespace ReportingService
                 groups.Add(new KeyValuePair<string, int>(type == 90 ? "" : "Tot", -1));
                 if (type != 90 && crit.ColumnGroupList != null)
                     foreach (ColumnGroupItem cg in crit.ColumnGroupList) groups.Add(new KeyValuePair<string, int>(cg.Name, cg.ID));
+                Columns();
                 List<Stat> stats = Stats();
                 Table("LEVEL0", null, null);
                 IEnumerable<DataRow> roots = type != 90 ? new[] { svc.Object(header.ObjectId) }
@@ -186,14 +192,12 @@ namespace ReportingService
             t.Columns.Add("DetailType", typeof(string));
             t.Columns.Add("StartDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
             t.Columns.Add("DataSeconds", typeof(int));
-            foreach (KeyValuePair<string, int> g in groups)
-                foreach (string s in spec)
-                {
-                    if (s.StartsWith("!") && g.Value != -1) continue;
-                    string expr = s.Substring(s.IndexOf('=') + 1);
-                    Type ct = expr[0] == '@' ? typeof(string) : "%~".IndexOf(expr[0]) >= 0 || (expr.Contains("/") && expr[0] != '#') ? typeof(double) : typeof(int);
-                    t.Columns.Add(g.Key + s.TrimStart('!').Substring(0, s.TrimStart('!').IndexOf('=')), ct);
-                }
+            foreach (Col c in columns)
+            {
+                string expr = c.Expr;
+                Type ct = expr[0] == '@' ? typeof(string) : "%~".IndexOf(expr[0]) >= 0 || (expr.Contains("/") && expr[0] != '#') ? typeof(double) : typeof(int);
+                t.Columns.Add(c.Key, ct);
+            }
             foreach (string c in extra)
                 if (c.EndsWith("Date") || c.EndsWith("Time"))
                     t.Columns.Add(c, typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
@@ -276,12 +280,50 @@ namespace ReportingService
             {
                 List<Stat> own = rows.Where(s => g.Value == -1 || s.Group == g.Value).ToList();
                 List<Stat> par = parentRows.Where(s => g.Value == -1 || s.Group == g.Value).ToList();
-                foreach (string s in spec)
-                {
-                    if (s.StartsWith("!") && g.Value != -1) continue;
-                    string col = g.Key + s.TrimStart('!').Substring(0, s.TrimStart('!').IndexOf('='));
-                    r[col] = Value(s.Substring(s.IndexOf('=') + 1), own, par);
-                }
+                foreach (Col c in columns.Where(c => c.Group == g.Value))
+                    r[c.Key] = Value(c.Expr, own, par);
+            }
+        }
+
+        // The columns of the report type's layout for the account's ACD system and custom states,
+        // per column group (layout id 0 for the Total/All group), each once.
+        void Columns()
+        {
+            DataRow obj = svc.Object(header.ObjectId);
+            int account = obj == null ? -1 : Service.Int(obj, "AccountId");
+            DataRow acc = svc.Rows("Account").Cast<DataRow>().FirstOrDefault(r => Service.Int(r, "AccountId") == account) ?? svc.Rows("Account")[0];
+            DrameTix.AcdSystemType acd = (DrameTix.AcdSystemType)Enum.Parse(typeof(DrameTix.AcdSystemType), (string)acc["AcdSystem"]);
+            List<BaseReportLayout.CustomFieldDef> defs = svc.Rows("CustomState").Cast<DataRow>().Where(r => Service.Int(r, "AccountId") == Service.Int(acc, "AccountId"))
+                .Select(r => new BaseReportLayout.CustomFieldDef { StateNumber = Service.Int(r, "Number"), StateName = (string)r["Name"],
+                    State = (DrameTix.AgentState)Enum.Parse(typeof(DrameTix.AgentState), (string)r["Type"], true),
+                    ReportCategory = (DrameTix.CustomCategory)Enum.Parse(typeof(DrameTix.CustomCategory), (string)r["ReportCategory"], true),
+                    DisplayCategory = (DrameTix.CustomDisplayCategory)Enum.Parse(typeof(DrameTix.CustomDisplayCategory), (string)r["DisplayCategory"], true),
+                    StateDefault = bool.Parse((string)r["IsDefault"]) }).ToList();
+            BaseReportLayout layout = type == 2 ? new AgentPerfReportLayout(acd, defs) : type == 11 ? (BaseReportLayout)new ServiceGroupPerfReportLayout(acd, defs) : new CiscoCallTypesReportLayout();
+            Dictionary<string, string> known = spec.ToDictionary(s => s.TrimStart('!').Substring(0, s.TrimStart('!').IndexOf('=')), s => s.Substring(s.IndexOf('=') + 1));
+            HashSet<string> keys = new HashSet<string>();
+            foreach (KeyValuePair<string, int> g in groups)
+                foreach (BaseReportLayout.DataGroupItem dg in layout.DataGroupItemList)
+                    foreach (BaseReportLayout.DataGroupItem.DataGroupColumn dc in dg.DataGroupColItemList)
+                    {
+                        string name = (dg.GridGroupKeySuffix ?? "") + dc.Name, expr;
+                        if (!dc.IsValidForColumnGroup(g.Value == -1 ? 0 : g.Value) || !keys.Add(g.Key + name)) continue;
+                        columns.Add(new Col { Group = g.Value, Key = g.Key + name, Expr = known.TryGetValue(name, out expr) ? expr : Expr(dg.GridGroupKeySuffix ?? "", dc.Name) });
+                    }
+        }
+
+        // Expression of a layout column the spec lacks, from its name: the quantity of the same name
+        // (seconds for the time groups), a "Perc" one over the group's base.
+        static string Expr(string group, string name)
+        {
+            bool perc = name.Contains("Perc");
+            string q = name.Replace("Perc", "");
+            switch (group)
+            {
+                case "Time": return perc ? "~" + q + "Secs/Answered" : "#" + q + "Secs/Answered";
+                case "ACD": return perc ? q + "Secs/LoginSecs" : "@" + q + "Secs";
+                case "SvcLevel": return perc ? "%" + q + "/Answered" : name.StartsWith("Max") ? "^" + q : "#" + q + "Secs/Answered";
+                default: return perc ? q + "/Rec" : q;
             }
         }
 

@@ -261,7 +261,8 @@ namespace ReportViewer.Tests
                     .First(p => { UIElement e = rv.ReportGrid.DisplayLayout.UIElement.ElementFromPoint(p); return e != null && e.GetContext(typeof(GroupHeader)) == calls.Header; });
                 d.OnDialog = f =>
                 {
-                    f.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, false);
+                    CheckedListBox list = f.Controls.OfType<CheckedListBox>().Single();
+                    list.SetItemChecked(list.CheckedIndices[1], false);
                     f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 };
                 typeof(ReportView).GetMethod("theReportGrid_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
