@@ -77,7 +77,7 @@ namespace ReportViewer.Tests
         }
 
         // Right-click on a grid cell, then "Chart Data..." in the report's menu.
-        static void ChartData(ReportView rv, UltraGridCell cell)
+        internal static void ChartData(ReportView rv, UltraGridCell cell)
         {
             BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(ReportView).GetMethod("PrepareForChart", f).Invoke(rv, new object[] { cell });
@@ -94,7 +94,7 @@ namespace ReportViewer.Tests
         }
 
         // The first row under this one whose column holds the text.
-        static UltraGridRow Child(UltraGridRow row, string column, string text)
+        internal static UltraGridRow Child(UltraGridRow row, string column, string text)
         {
             return row.ChildBands.Cast<UltraGridChildBand>().SelectMany(b => b.Rows).First(r => r.Cells[column].Value.ToString() == text);
         }

@@ -38,7 +38,7 @@ namespace ReportViewer.Tests
 
         // Answers every message box the program shows (Yes, else OK) and keeps its text;
         // other dialogs are handed to OnDialog.
-        class Dialogs : IDisposable
+        internal class Dialogs : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
             public Action<Form> OnDialog;
@@ -97,12 +97,12 @@ namespace ReportViewer.Tests
             return rv;
         }
 
-        static T Ctl<T>(ReportView rv, string name) where T : Control
+        internal static T Ctl<T>(ReportView rv, string name) where T : Control
         {
             return (T)rv.CriteriaView.Controls.Find(name, true).Single();
         }
 
-        static void Click(ReportView rv, string handler)
+        internal static void Click(ReportView rv, string handler)
         {
             typeof(CriteriaView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rv.CriteriaView, new object[] { null, EventArgs.Empty });
         }
@@ -114,7 +114,7 @@ namespace ReportViewer.Tests
             return ds;
         }
 
-        static void SetRange(ReportView rv, string start, string end)
+        internal static void SetRange(ReportView rv, string start, string end)
         {
             Ctl<RadioButton>(rv, "dateRange").Checked = true;
             Ctl<DateTimePicker>(rv, "startDate").Value = DateTime.Parse(start, System.Globalization.CultureInfo.InvariantCulture);

@@ -1,6 +1,9 @@
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
 using Infragistics.Win.UltraWinDock;
 using Peltaro.OnTraqReportViewer;
 using Peltaro.OnTraqReportViewer.Common;
@@ -80,6 +83,37 @@ namespace ReportViewer.Tests
             Assert.Equal(RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport, loc.ReportType);
             Assert.Equal("6/1/2026", loc.CriteriaView.CriteriaObject.DateRangeEndDate);
             Assert.Equal(3, loc.ReportDatasetXML.CreateNavigator().Select("//LEVEL0").Count);
+        }
+
+        // Save As of a live report after a chart was made from a cell: the chart's template is
+        // written with the new format and its pane stays open.
+        [Fact]
+        public void SaveAsKeepsTheChartMadeSinceTheTemplateLoaded()
+        {
+            string saved = null, added = null;
+            bool paneOpen = false;
+            ProgramTests.RunMain("100%Team North%1%5%" + svc.Url, f =>
+            {
+                if (added != null) return;
+                ReportView rv = Field<BindingList<ReportView>>(f, "all_reportviews")[0];
+                using (LiveReportTests.Dialogs d = new LiveReportTests.Dialogs())
+                {
+                    LiveReportTests.SetRange(rv, "06/01/2026", "06/02/2026");
+                    LiveReportTests.Click(rv, "submitRptOptionsBtn_Click");
+                    ChartTests.ChartData(rv, ChartTests.Child(ChartTests.Child(rv.ReportGrid.Rows.First(), "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
+                    ReportChart chart = Field<BindingList<ReportChart>>(f, "all_chartviews").Single();
+                    LiveReportTests.Ctl<TextBox>(rv, "criteriaNameText").Text = "Team Chart";
+                    LiveReportTests.Click(rv, "saveCriteriaBtn_Click");
+                    added = d.Texts.LastOrDefault() ?? "";
+                    DockableControlPane pane = Field<UltraDockManager>(f, "ultraDockManager").PaneFromControl(chart);
+                    paneOpen = pane != null && !pane.Closed;
+                    saved = XDocument.Load(Path.Combine(svc.Folder, "ReportFormats.xml")).Root.Elements("ReportFormat")
+                        .Single(e => (int)e.Element("ReportFormatId") == rv.ReportFormatId).Element("ReportFormatXml").Value;
+                }
+            });
+            Assert.Equal("Template successfully added.", added);
+            Assert.Contains("<ChartTemplate", saved);
+            Assert.True(paneOpen);
         }
     }
 }
