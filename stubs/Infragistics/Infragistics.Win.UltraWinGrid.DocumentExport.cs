@@ -15,7 +15,8 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
   /// <summary>
   /// Exports a grid as a table in a new section of a report: band 0's group and column headers
   /// (repeated at the top of each page), then the rows, each child band's rows under their
-  /// parent row, moved right by one step per band level. Columns keep the grid's widths (pixels
+  /// parent row, its first cell's text moved right by one step per band level. Every row is laid
+  /// under band 0's columns as the grid shows them, a child band's cells matched by key. Columns keep the grid's widths (pixels
   /// read as 1/96 inch), all shrunk together, text too, when they are wider than the page.
   /// </summary>
   public class UltraGridDocumentExporter {
@@ -36,7 +37,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       float available = section.PageSize.Width - section.PageMargins.Left - section.PageMargins.Right;
 
       UltraGridBand band0 = grid.DisplayLayout.Bands[0];
-      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band0);
+      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(grid);
       float total = cols.Sum(c => ColumnWidth(c));
       float k = total > available && total > 0 ? available / total : 1f;
 
@@ -56,17 +57,17 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
 
     private static List<TableContent.Row> HeaderRows(UltraGrid grid, UltraGridBand band, float x0, float k, float available, bool always) {
       List<TableContent.Row> rows = new List<TableContent.Row>();
-      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band);
+      List<UltraGridColumn> shown = UltraGridExcelExporter.VisibleColumns(grid), cols = UltraGridExcelExporter.BandColumns(grid, band);
       if (band.Groups != null && band.Groups.Count > 0 && (always || band.GroupHeadersVisible)) {
         TableContent.Row row = new TableContent.Row();
         float x = x0;
-        for (int g = 0; g < band.Groups.Count; g++) {
-          UltraGridGroup group = band.Groups[g];
-          List<UltraGridColumn> gcols = cols.Where(c => group.Columns.Contains(c)).ToList();
-          if (gcols.Count == 0) continue;
-          float w = gcols.Sum(c => ColumnWidth(c)) * k;
-          Appearance[] looks = HeaderLooks(grid, band, group.Header != null ? group.Header.Appearance : null);
-          AddCell(row, group.Header != null ? group.Header.Caption : group.Key, x, w, available, looks, true, Alignment.Center);
+        // One header over each run of neighbouring columns of the same group.
+        for (int i = 0, j; i < cols.Count; i = j) {
+          UltraGridGroup group = cols[i] != null ? cols[i].group : null;
+          for (j = i + 1; j < cols.Count && (cols[j] != null ? cols[j].group : null) == group; j++) {}
+          float w = shown.Skip(i).Take(j - i).Sum(c => ColumnWidth(c)) * k;
+          Appearance[] looks = HeaderLooks(grid, band, group != null && group.Header != null ? group.Header.Appearance : null);
+          AddCell(row, group == null ? "" : group.Header != null ? group.Header.Caption : group.Key, x, w, available, looks, true, Alignment.Center);
           x += w;
         }
         rows.Add(row);
@@ -74,10 +75,11 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       if (always || band.ColHeadersVisible) {
         TableContent.Row row = new TableContent.Row();
         float x = x0;
-        foreach (UltraGridColumn c in cols) {
-          float w = ColumnWidth(c) * k;
-          Appearance[] looks = HeaderLooks(grid, band, c.Header != null ? c.Header.Appearance : null);
-          AddCell(row, c.Header != null && c.Header.Caption != null ? c.Header.Caption : c.Key, x, w, available, looks, true, Alignment.Center);
+        for (int i = 0; i < cols.Count; i++) {
+          UltraGridColumn c = cols[i];
+          float w = ColumnWidth(shown[i]) * k;
+          Appearance[] looks = HeaderLooks(grid, band, c != null && c.Header != null ? c.Header.Appearance : null);
+          AddCell(row, c == null ? "" : c.Header != null && c.Header.Caption != null ? c.Header.Caption : c.Key, x, w, available, looks, true, Alignment.Center);
           x += w;
         }
         rows.Add(row);
@@ -87,21 +89,25 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
 
     private static void AddRows(TableContent table, UltraGrid grid, IEnumerable<UltraGridRow> rows, UltraGridBand band, int level, float k, float available) {
       if (rows == null || band == null || band.Hidden) return;
-      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(band);
-      float x0 = level * LevelIndent * k;
+      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(grid);
+      float indent = level * LevelIndent * k;
       foreach (UltraGridRow row in rows) {
         TableContent.Row tr = new TableContent.Row();
-        float x = x0;
-        foreach (UltraGridColumn c in cols) {
-          float w = ColumnWidth(c) * k;
-          UltraGridCell cell = row.Cells[c.Key];
+        float x = 0f;
+        foreach (UltraGridColumn shown in cols) {
+          float w = ColumnWidth(shown) * k;
+          UltraGridCell cell = grid.CellFor(row, shown);
+          if (cell == null) { x += w; continue; }
+          UltraGridColumn c = cell.Column;
+          // As in the grid, a child row's level shows as an indent inside its first cell.
+          float dx = shown == cols[0] ? Math.Min(indent, w) : 0f;
           Appearance[] looks = {
             cell != null ? cell.Appearance : null, c.CellAppearance,
             band.Override != null ? band.Override.CellAppearance : null, band.Override != null ? band.Override.RowAppearance : null,
             grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.CellAppearance : null,
             grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.RowAppearance : null };
           HAlign? align = UltraGridExcelExporter.TextHAlign(looks);
-          AddCell(tr, CellText(cell, c), x, w, available, looks, false,
+          AddCell(tr, CellText(cell, c), x + dx, w - dx, available, looks, false,
                   align == HAlign.Right ? Alignment.Right : align == HAlign.Center ? Alignment.Center : Alignment.Left);
           x += w;
         }
@@ -109,7 +115,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
         if (row.ChildBands != null) {
           foreach (UltraGridChildBand child in row.ChildBands) {
             if (child == null || child.Band == null || child.Band.Hidden || child.Rows == null || !child.Rows.Any()) continue;
-            table.Rows.AddRange(HeaderRows(grid, child.Band, (level + 1) * LevelIndent * k, k, available, false));
+            table.Rows.AddRange(HeaderRows(grid, child.Band, 0f, k, available, false));
             AddRows(table, grid, child.Rows, child.Band, level + 1, k, available);
           }
         }

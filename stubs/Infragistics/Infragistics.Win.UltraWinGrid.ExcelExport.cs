@@ -43,8 +43,8 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport {
   /// row of a child band is written under its parent, its cells moved right by one column per
   /// band level and its OutlineLevel set to that level; a child band shows its own headers first
   /// when its ColHeadersVisible is set. Hidden columns and hidden bands are left out. Columns
-  /// follow the groups in order, and within a group (or a band with no groups) their header's
-  /// VisiblePosition.
+  /// are laid out as the grid shows them: band 0's shown columns, and a child band's cells
+  /// under them matched by key.
   /// </summary>
   public class UltraGridExcelExporter : System.ComponentModel.Component {
     public UltraGridExcelExporter() {}
@@ -63,38 +63,31 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport {
         ExportEnding(this, new ExportEndingEventArgs { CurrentWorksheet = worksheet, CurrentRowIndex = rowIndex });
     }
 
-    internal static List<UltraGridColumn> VisibleColumns(UltraGridBand band) {
-      List<UltraGridColumn> cols = new List<UltraGridColumn>();
-      if (band.Groups != null && band.Groups.Count > 0) {
-        for (int g = 0; g < band.Groups.Count; g++)
-          cols.AddRange(OrderColumns(band.Groups[g].Columns));
-      } else {
-        cols.AddRange(OrderColumns(band.Columns));
-      }
-      return cols;
+    /// <summary>The columns the grid shows (band 0's), left to right; every band's rows are laid under them.</summary>
+    internal static List<UltraGridColumn> VisibleColumns(UltraGrid grid) {
+      grid.EnsureLayout();
+      return grid.shownColumns;
     }
 
-    private static IEnumerable<UltraGridColumn> OrderColumns(IEnumerable<UltraGridColumn> columns) {
-      // OrderBy is a stable sort: columns with equal positions keep their collection order.
-      return columns.Where(c => c != null && !c.Hidden).OrderBy(c => c.Header != null ? c.Header.VisiblePosition : 0).ToList();
+    /// <summary>The band's own column under each shown column, matched by key as the grid does (null where it has none).</summary>
+    internal static List<UltraGridColumn> BandColumns(UltraGrid grid, UltraGridBand band) {
+      return VisibleColumns(grid).Select(c => c.band == band ? c : band.Columns.Exists(c.Key) ? band.Columns[c.Key] : null).ToList();
     }
 
     private void WriteHeaders(UltraGrid grid, Worksheet ws, UltraGridBand band, int level, bool always, ref int rowIndex) {
-      List<UltraGridColumn> cols = VisibleColumns(band);
+      List<UltraGridColumn> cols = BandColumns(grid, band);
       if (band.Groups != null && band.Groups.Count > 0 && (always || band.GroupHeadersVisible)) {
-        int col = level;
-        for (int g = 0; g < band.Groups.Count; g++) {
-          UltraGridGroup group = band.Groups[g];
-          int count = OrderColumns(group.Columns).Count();
-          if (count == 0) continue;
-          for (int i = 0; i < count; i++) {
-            WorksheetCell cell = ws.Rows[rowIndex].Cells[col + i];
-            if (i == 0) cell.Value = group.Header != null ? group.Header.Caption : group.Key;
-            Appearance[] looks = { group.Header != null ? group.Header.Appearance : null, BandOverride(band, o => o.HeaderAppearance), LayoutOverride(grid, o => o.HeaderAppearance) };
+        // One merged header over each run of neighbouring columns of the same group.
+        for (int i = 0, j; i < cols.Count; i = j) {
+          UltraGridGroup group = cols[i] != null ? cols[i].group : null;
+          for (j = i + 1; j < cols.Count && (cols[j] != null ? cols[j].group : null) == group; j++) {}
+          for (int n = i; n < j; n++) {
+            WorksheetCell cell = ws.Rows[rowIndex].Cells[level + n];
+            if (n == i && group != null) cell.Value = group.Header != null ? group.Header.Caption : group.Key;
+            Appearance[] looks = { group != null && group.Header != null ? group.Header.Appearance : null, BandOverride(band, o => o.HeaderAppearance), LayoutOverride(grid, o => o.HeaderAppearance) };
             FormatHeader(cell, looks);
           }
-          ws.MergeCells(rowIndex, col, col + count - 1);
-          col += count;
+          ws.MergeCells(rowIndex, level + i, level + j - 1);
         }
         rowIndex++;
       }
@@ -102,8 +95,8 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport {
         int col = level;
         foreach (UltraGridColumn column in cols) {
           WorksheetCell cell = ws.Rows[rowIndex].Cells[col++];
-          cell.Value = column.Header != null && column.Header.Caption != null ? column.Header.Caption : column.Key;
-          Appearance[] looks = { column.Header != null ? column.Header.Appearance : null, BandOverride(band, o => o.HeaderAppearance), LayoutOverride(grid, o => o.HeaderAppearance) };
+          if (column != null) cell.Value = column.Header != null && column.Header.Caption != null ? column.Header.Caption : column.Key;
+          Appearance[] looks = { column != null && column.Header != null ? column.Header.Appearance : null, BandOverride(band, o => o.HeaderAppearance), LayoutOverride(grid, o => o.HeaderAppearance) };
           FormatHeader(cell, looks);
         }
         rowIndex++;
@@ -112,7 +105,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport {
 
     private void WriteRows(UltraGrid grid, Worksheet ws, IEnumerable<UltraGridRow> rows, UltraGridBand band, int level, ref int rowIndex) {
       if (rows == null || band == null || band.Hidden) return;
-      List<UltraGridColumn> cols = VisibleColumns(band);
+      List<UltraGridColumn> cols = VisibleColumns(grid);
       foreach (UltraGridRow row in rows) {
         RowExportingEventArgs re = new RowExportingEventArgs { CurrentWorksheet = ws, CurrentRowIndex = rowIndex, CurrentColumnIndex = level, GridRow = row };
         if (RowExporting != null) RowExporting(this, re);
@@ -120,15 +113,18 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport {
         WorksheetRow wsRow = ws.Rows[rowIndex];
         wsRow.OutlineLevel = level;
         int colIndex = level;
-        foreach (UltraGridColumn column in cols) {
-          UltraGridCell gridCell = row.Cells[column.Key];
-          object value = gridCell != null ? gridCell.Value : null;
-          if (value is DBNull) value = null;
-          WorksheetCell cell = wsRow.Cells[colIndex];
-          cell.Value = value;
-          FormatCell(cell, grid, band, column, gridCell, value);
-          if (CellExported != null)
-            CellExported(this, new CellExportedEventArgs { CurrentWorksheet = ws, CurrentRowIndex = rowIndex, CurrentColumnIndex = colIndex, GridColumn = column, GridRow = row, Value = value });
+        foreach (UltraGridColumn shown in cols) {
+          UltraGridCell gridCell = grid.CellFor(row, shown);
+          if (gridCell != null) {
+            UltraGridColumn column = gridCell.Column;
+            object value = gridCell.Value;
+            if (value is DBNull) value = null;
+            WorksheetCell cell = wsRow.Cells[colIndex];
+            cell.Value = value;
+            FormatCell(cell, grid, band, column, gridCell, value);
+            if (CellExported != null)
+              CellExported(this, new CellExportedEventArgs { CurrentWorksheet = ws, CurrentRowIndex = rowIndex, CurrentColumnIndex = colIndex, GridColumn = column, GridRow = row, Value = value });
+          }
           colIndex++;
         }
         rowIndex++;

@@ -108,8 +108,9 @@ namespace ReportViewer.Tests
             return output;
         }
 
-        // Row 2 (after the group and column header rows) of the sheet: the report's first level.
-        static void AssertSheet(IWorkbook book, string sheet, double received)
+        // Row 2 (after the group and column header rows) of the sheet: the report's first level;
+        // row 3, its first child row, has its cells under band 0's headers by key, as the grid shows them.
+        static void AssertSheet(IWorkbook book, string sheet, double received, double childXfer)
         {
             ISheet s = book.GetSheet(sheet);
             Assert.NotNull(s);
@@ -117,6 +118,7 @@ namespace ReportViewer.Tests
             int col = header.Cells.First(c => c.StringCellValue == "Received").ColumnIndex;
             Assert.Equal("Ann Baker", level0.GetCell(0).StringCellValue);
             Assert.Equal(received, level0.GetCell(col).NumericCellValue);
+            Assert.Equal(childXfer, s.GetRow(3).GetCell(header.Cells.First(c => c.StringCellValue == "% Transfers").ColumnIndex).NumericCellValue, 4);
         }
 
         [Fact]
@@ -125,17 +127,18 @@ namespace ReportViewer.Tests
             ReportView rv = LiveView();
             string dir = svc.Folder, sheet = "Ann Baker " + rv.ReportFormatDesc;
             double received = AnnRec(svc, null);
+            double childXfer = Convert.ToDouble(rv.ReportGrid.Rows.First().ChildBands.FirstRow.Cells["TotCallsPercXfer"].Value);
 
             Assert.True(Export(rv, Path.Combine(dir, "r.xlsx")));
             using (FileStream fs = File.OpenRead(Path.Combine(dir, "r.xlsx")))
-                AssertSheet(new XSSFWorkbook(fs), sheet, received);
+                AssertSheet(new XSSFWorkbook(fs), sheet, received, childXfer);
             Assert.True(Export(rv, Path.Combine(dir, "r.XLS")));
             using (FileStream fs = File.OpenRead(Path.Combine(dir, "r.XLS")))
-                AssertSheet(new HSSFWorkbook(fs), sheet, received);
+                AssertSheet(new HSSFWorkbook(fs), sheet, received, childXfer);
             // Any other extension gives an Excel 2007 workbook.
             Assert.True(Export(rv, Path.Combine(dir, "r.dat")));
             using (FileStream fs = File.OpenRead(Path.Combine(dir, "r.dat")))
-                AssertSheet(new XSSFWorkbook(fs), sheet, received);
+                AssertSheet(new XSSFWorkbook(fs), sheet, received, childXfer);
 
             Assert.True(Export(rv, Path.Combine(dir, "r.pdf")));
             string text = Run("pdftotext", "-layout \"" + Path.Combine(dir, "r.pdf") + "\" -");
