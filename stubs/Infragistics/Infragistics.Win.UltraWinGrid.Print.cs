@@ -87,24 +87,13 @@ namespace Infragistics.Win.UltraWinGrid {
       return list;
     }
 
-    // A page is drawn into a bitmap at this many pixels per printer unit (1/100 inch), then onto
-    // the page: Mono's printing leaves out text drawn into a rectangle and misplaces other text.
-    const int Scale = 2;
-
+    // Drawn straight on the printer's graphics so the pages keep their text. Mono's printing leaves
+    // out text drawn into a rectangle or under a clip, so text is measured, cut to fit and drawn at a point.
     void PrintPage(object sender, PrintPageEventArgs e) {
       Rectangle m = e.MarginBounds;
       if (chunks == null) chunks = MakeChunks(m.Width);
       page++;
-      using (Bitmap bmp = new Bitmap(Math.Max(1, m.Width * Scale), Math.Max(1, m.Height * Scale))) {
-        bmp.SetResolution(100 * Scale, 100 * Scale);
-        using (Graphics g = Graphics.FromImage(bmp)) {
-          g.Clear(Color.White);
-          g.ScaleTransform(Scale, Scale);
-          g.TranslateTransform(-m.X, -m.Y);
-          DrawPage(g, m);
-        }
-        e.Graphics.DrawImage(bmp, m);
-      }
+      DrawPage(e.Graphics, m);
       e.HasMorePages = rowStart < grid.shownRows.Count;
     }
 
@@ -175,7 +164,7 @@ namespace Infragistics.Win.UltraWinGrid {
         Rectangle r = new Rectangle(lefts[i], y, col.Width, h);
         UltraGridCell cell = grid.CellFor(row, col);
         Appearance own = cell != null && cell.HasAppearance ? cell.Appearance : null;
-        using (SolidBrush b = new SolidBrush(own != null && !own.BackColor.IsEmpty ? own.BackColor : back)) g.FillRectangle(b, r);
+        using (SolidBrush b = new SolidBrush(OnWhite(own != null && !own.BackColor.IsEmpty ? own.BackColor : back))) g.FillRectangle(b, r);
         g.DrawRectangle(Pens.Silver, r);
         if (cell == null) continue;
         Rectangle t = Rectangle.Inflate(r, -2, 0);
@@ -184,9 +173,8 @@ namespace Infragistics.Win.UltraWinGrid {
           t = new Rectangle(t.X + indent, t.Y, Math.Max(0, t.Width - indent), t.Height);
         }
         HorizontalAlignment a = UltraGrid.AlignOf(HorizontalAlignment.Left, grid.DisplayLayout.Override.CellAppearance, col.CellAppearance);
-        using (StringFormat f = Format(a, StringAlignment.Center, false))
         using (SolidBrush b = new SolidBrush(own != null && !own.ForeColor.IsEmpty ? own.ForeColor : fore))
-          g.DrawString(cell.Text, grid.FontOf(grid.Font, looks[0], looks[1], looks[2], own), b, t, f);
+          Text(g, cell.Text, grid.FontOf(grid.Font, looks[0], looks[1], looks[2], own), b, t, a, StringAlignment.Center);
       }
     }
 
@@ -197,17 +185,11 @@ namespace Infragistics.Win.UltraWinGrid {
       using (SolidBrush fore = new SolidBrush(UltraGrid.ForeOf(Color.Black, general, look))) {
         Rectangle t = Rectangle.Inflate(r, -2, -2);
         if (rotated) {
-          GraphicsState state = g.Save();
-          g.IntersectClip(r);
-          g.TranslateTransform(t.X + (t.Width - font.Height) / 2f, t.Bottom);
-          g.RotateTransform(-90);
-          g.DrawString((caption ?? "").Replace("\n", " ").Trim(), font, fore, new PointF(0, 0));
-          g.Restore(state);
+          DrawAt(g, Fit(g, (caption ?? "").Replace("\n", " ").Trim(), font, t.Height), font, fore, t.X + (t.Width - font.Height) / 2f, t.Bottom, -90);
           return;
         }
         HorizontalAlignment a = UltraGrid.AlignOf(group ? HorizontalAlignment.Center : HorizontalAlignment.Left, general, look);
-        using (StringFormat f = Format(a, group ? StringAlignment.Center : StringAlignment.Far, true))
-          g.DrawString(caption ?? string.Empty, font, fore, t, f);
+        Text(g, caption, font, fore, t, a, group ? StringAlignment.Center : StringAlignment.Far);
       }
     }
 
@@ -219,18 +201,49 @@ namespace Infragistics.Win.UltraWinGrid {
         }
       }
       HorizontalAlignment a = UltraGrid.AlignOf(HorizontalAlignment.Left, look);
-      using (StringFormat f = Format(a, StringAlignment.Center, false))
       using (SolidBrush b = new SolidBrush(UltraGrid.ForeOf(Color.Black, look)))
-        g.DrawString(text.Replace("<#>", page.ToString()), font, b, Rectangle.Inflate(r, -4, 0), f);
+        Text(g, text.Replace("<#>", page.ToString()), font, b, Rectangle.Inflate(r, -4, 0), a, StringAlignment.Center);
     }
 
-    static StringFormat Format(HorizontalAlignment a, StringAlignment vertical, bool wrap) {
-      StringFormat f = new StringFormat();
-      f.Alignment = a == HorizontalAlignment.Right ? StringAlignment.Far : a == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
-      f.LineAlignment = vertical;
-      f.Trimming = StringTrimming.EllipsisCharacter;
-      if (!wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-      return f;
+    /// <summary>Draws the text's lines that fit in r, each cut to r's width, aligned in r.</summary>
+    static void Text(Graphics g, string text, Font font, Brush brush, Rectangle r, HorizontalAlignment a, StringAlignment vertical) {
+      string[] lines = (text ?? string.Empty).Replace("\r", "").Split('\n');
+      float lineH = font.GetHeight(g);
+      int n = Math.Max(1, Math.Min(lines.Length, (int)(r.Height / lineH)));
+      float y = vertical == StringAlignment.Near ? r.Top : vertical == StringAlignment.Far ? r.Bottom - n * lineH : r.Top + (r.Height - n * lineH) / 2;
+      for (int i = 0; i < n; i++, y += lineH) {
+        string s = Fit(g, lines[i], font, r.Width);
+        if (s.Length == 0) continue;
+        float w = g.MeasureString(s, font).Width;
+        float x = a == HorizontalAlignment.Right ? r.Right - w : a == HorizontalAlignment.Center ? r.Left + (r.Width - w) / 2 : r.Left;
+        DrawAt(g, s, font, brush, x, y, 0);
+      }
+    }
+
+    // A see-through colour as it shows on the white page: Mono's printing turns see-through fills,
+    // and the text over them, into a picture.
+    static Color OnWhite(Color c) {
+      int a = c.A;
+      return Color.FromArgb((c.R * a + 255 * (255 - a)) / 255, (c.G * a + 255 * (255 - a)) / 255, (c.B * a + 255 * (255 - a)) / 255);
+    }
+
+    // Mono's printing takes the point of DrawString, and the font's size, in points rather than in
+    // the page's 1/100 inch: so the text is moved there first, its font made 72/100 the size.
+    static void DrawAt(Graphics g, string s, Font font, Brush brush, float x, float y, float angle) {
+      GraphicsState state = g.Save();
+      g.TranslateTransform(x, y);
+      if (angle != 0) g.RotateTransform(angle);
+      using (Font f = new Font(font.FontFamily, font.SizeInPoints * 0.72f, font.Style))
+        g.DrawString(s, f, brush, new PointF(0, 0));
+      g.Restore(state);
+    }
+
+    /// <summary>The text as it is if it fits the width, else cut and ended with "...".</summary>
+    static string Fit(Graphics g, string s, Font font, float width) {
+      if (g.MeasureString(s, font).Width <= width) return s;
+      int n = s.Length;
+      while (n > 0 && g.MeasureString(s.Substring(0, n) + "...", font).Width > width) n--;
+      return n > 0 ? s.Substring(0, n).TrimEnd() + "..." : string.Empty;
     }
   }
 }

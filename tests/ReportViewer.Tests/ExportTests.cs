@@ -174,6 +174,9 @@ namespace ReportViewer.Tests
             string info = Run("pdfinfo", "\"" + pdf + "\"");
             Assert.Contains("841 x 595", info);
             Assert.Matches(@"Pages:\s+[1-9]", info);
+            string text = Run("pdftotext", "-layout \"" + pdf + "\" -");
+            Assert.Matches(@"Ann Baker\s+All\s+" + AnnRec(svc, null) + @"\s", text);
+            Assert.Contains("Received", text);
         }
 
         internal static string[] PrintedPdfs()
