@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -114,6 +115,40 @@ namespace ReportViewer.Tests
             Assert.Equal("Template successfully added.", added);
             Assert.Contains("<ChartTemplate", saved);
             Assert.True(paneOpen);
+        }
+
+        // Closing a report pane that has a chart, from its close button, answered Yes: both panes
+        // close, both master lists let go of them and the program runs on.
+        [Fact]
+        public void ClosingAReportWithAChartClosesBothPanes()
+        {
+            bool reportClosed = false, chartClosed = false;
+            List<string> asked = null;
+            System.Exception thrown = null;
+            int left = -1;
+            ProgramTests.RunMain("100%Team North%1%5%" + svc.Url, f =>
+            {
+                if (asked != null) return;
+                ReportView rv = Field<BindingList<ReportView>>(f, "all_reportviews")[0];
+                UltraDockManager dm = Field<UltraDockManager>(f, "ultraDockManager");
+                using (LiveReportTests.Dialogs d = new LiveReportTests.Dialogs())
+                {
+                    LiveReportTests.SetRange(rv, "06/01/2026", "06/02/2026");
+                    LiveReportTests.Click(rv, "submitRptOptionsBtn_Click");
+                    ChartTests.ChartData(rv, ChartTests.Child(ChartTests.Child(rv.ReportGrid.Rows.First(), "LevelName", "Ann Baker"), "DateHourQtrHour", "6/1/2026").Cells["TotCallsRec"]);
+                    DockableControlPane chart = dm.PaneFromControl(Field<BindingList<ReportChart>>(f, "all_chartviews").Single());
+                    try { typeof(UltraDockManager).GetMethod("PaneButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dm, new object[] { dm.PaneFromControl(rv) }); }
+                    catch (TargetInvocationException e) { thrown = e.InnerException; }
+                    asked = d.Texts;
+                    reportClosed = dm.PaneFromControl(rv).Closed;
+                    chartClosed = chart.Closed;
+                }
+                left = Field<BindingList<ReportChart>>(f, "all_chartviews").Count + Field<BindingList<ReportView>>(f, "all_reportviews").Count;
+            });
+            Assert.Null(thrown);
+            Assert.Contains(asked, t => t.StartsWith("By closing this report, you are closing all of its charts."));
+            Assert.True(reportClosed && chartClosed);
+            Assert.Equal(0, left);
         }
     }
 }
