@@ -35,13 +35,7 @@ namespace ReportViewer.Tests
         // A live report as MainForm opens one; the charts it docks are collected.
         ReportView Open(int objectId, string objectName, int formatId, List<ReportChart> charts)
         {
-            List<BaseReportLayout.CustomFieldDef> custom = new List<BaseReportLayout.CustomFieldDef>();
-            DrameTix.AcdSystemType acd = DrameTix.AcdSystemType.Avaya;
-            ReportView rv = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromOTClient,
-                new AgentPerfData(acd, custom), new SGPerfData(acd, custom),
-                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport),
-                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
-                new AgentOrSGLifeOfCallData(acd, new string[] { }), new CiscoCallTypesPerfData());
+            ReportView rv = ExportTests.NewView(RptViewerTypes.ReportOpenMode.OpenFromOTClient, new UltraDockManager());
             rv.ObjectId = objectId;
             rv.ObjectName = objectName;
             rv.ReportFormatId = formatId;
@@ -247,13 +241,7 @@ namespace ReportViewer.Tests
             export.ExportFileName = otr;
             Assert.True(export.ExportToFile());
             charts.Clear();
-            List<BaseReportLayout.CustomFieldDef> custom = new List<BaseReportLayout.CustomFieldDef>();
-            DrameTix.AcdSystemType acd = DrameTix.AcdSystemType.Avaya;
-            ReportView file = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromDialogMode,
-                new AgentPerfData(acd, custom), new SGPerfData(acd, custom),
-                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport),
-                new AgentOrSGActivityData(acd, custom, RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
-                new AgentOrSGLifeOfCallData(acd, new string[] { }), new CiscoCallTypesPerfData());
+            ReportView file = ExportTests.NewView(RptViewerTypes.ReportOpenMode.OpenFromDialogMode, new UltraDockManager());
             XPathNodeIterator run = new XPathDocument(otr).CreateNavigator().Select("/ReportPack/ReportRun");
             run.MoveNext();
             file.ReportRunXPathDoc = new XPathDocument(((XPathNavigator)new SerializableXPathNavigator(run.Current)).ReadSubtree());

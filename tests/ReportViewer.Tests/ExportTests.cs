@@ -56,13 +56,14 @@ namespace ReportViewer.Tests
             return svc.Sum("Rec", e => (string)e.Attribute("ObjId") == "101" && (group == null || (string)e.Attribute("GroupId") == group));
         }
 
-        static ReportView NewView(ReportOpenMode mode)
+        // A report view with its data objects, as MainForm builds one.
+        internal static ReportView NewView(ReportOpenMode mode, Infragistics.Win.UltraWinDock.UltraDockManager dock = null, AcdSystemType acd = AcdSystemType.Avaya)
         {
             List<BaseReportLayout.CustomFieldDef> fields = new List<BaseReportLayout.CustomFieldDef>();
-            return new ReportView(null, mode, new AgentPerfData(AcdSystemType.Avaya, fields), new SGPerfData(AcdSystemType.Avaya, fields),
-                new AgentOrSGActivityData(AcdSystemType.Avaya, fields, CriteriaTypes.ReportType.HistoricalAgentActivityReport),
-                new AgentOrSGActivityData(AcdSystemType.Avaya, fields, CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
-                new AgentOrSGLifeOfCallData(AcdSystemType.Avaya, new string[] { }), new CiscoCallTypesPerfData());
+            return new ReportView(dock, mode, new AgentPerfData(acd, fields), new SGPerfData(acd, fields),
+                new AgentOrSGActivityData(acd, fields, CriteriaTypes.ReportType.HistoricalAgentActivityReport),
+                new AgentOrSGActivityData(acd, fields, CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport),
+                new AgentOrSGLifeOfCallData(acd, new string[] { }), new CiscoCallTypesPerfData());
         }
 
         // A live report, as MainForm.OpenReportViewWithOTClient builds it.

@@ -72,13 +72,7 @@ namespace ReportViewer.Tests
 
         ReportView Open(int objectId, string objectName, int formatId)
         {
-            List<BaseReportLayout.CustomFieldDef> fields = new List<BaseReportLayout.CustomFieldDef>();
-            AcdSystemType acd = AcdSystemType.HIPATH_4000;
-            ReportView rv = new ReportView(new UltraDockManager(), RptViewerTypes.ReportOpenMode.OpenFromOTClient,
-                new AgentPerfData(acd, fields), new SGPerfData(acd, fields),
-                new AgentOrSGActivityData(acd, fields, ReportType.HistoricalAgentActivityReport),
-                new AgentOrSGActivityData(acd, fields, ReportType.HistoricalServiceGroupActivityReport),
-                new AgentOrSGLifeOfCallData(acd, new string[0]), new CiscoCallTypesPerfData());
+            ReportView rv = ExportTests.NewView(RptViewerTypes.ReportOpenMode.OpenFromOTClient, new UltraDockManager(), AcdSystemType.HIPATH_4000);
             rv.ObjectId = objectId;
             rv.ObjectName = objectName;
             rv.ReportFormatId = formatId;
