@@ -1953,17 +1953,12 @@ namespace Peltaro.OnTraqReportViewer.Views
         }
 
         /// <summary>
-        /// Depth-first: each row is added before its own child bands are walked. Rows of other
-        /// objects are passed over.
+        /// Depth-first: each row is added before its own child bands are walked.
         /// </summary>
         private void TraverseAllRows(RowsCollection rows, ref ChartData chart_data)
         {
             foreach (UltraGridRow theRow in rows)
             {
-                // The rows of an object below this one (and all under them) hold that object's
-                // values, which the first-found cell per period would otherwise take.
-                if (theRow.Cells["LevelName"].Value.ToString() != "")
-                    continue;
                 CreateChartDataFromRow(theRow, ref chart_data);
                 if (theRow.ChildBands != null)
                 {

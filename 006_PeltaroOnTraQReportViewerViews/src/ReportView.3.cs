@@ -541,12 +541,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             }
             else
             {
-                // The level's own first period row: rows of the objects below it, which carry a
-                // level name and may come first, hold no period.
-                foreach (UltraGridChildBand child_band in childRows)
-                    foreach (UltraGridRow row in child_band.Rows)
-                        if (childRow == null && row.Cells[sLevelName].Value.ToString() == "")
-                            childRow = row;
+                childRow = (UltraGridRow)childRows.FirstRow;
             }
 
             CellsCollection theCells = (CellsCollection)childRow.Cells;

@@ -221,10 +221,15 @@ namespace ReportingService
             Fill(r, rows, parentRows ?? rows, (string)obj["Name"], "", rows.Count > 0 ? "All" : "No Records",
                 from != DateTime.MinValue ? from : rows.Count > 0 ? rows.Min(s => s.Start).Date : DateTime.Today);
             t.Rows.Add(r);
+            List<DataRow> children = type != 90 && n < 5
+                ? svc.Rows("AcdObject").Cast<DataRow>().Where(c => Service.Int(c, "ParentId") == id).ToList() : new List<DataRow>();
+            // The level below is related before the time bands, so once the viewer reverses the
+            // relations a level's own period rows come before the rows of the objects under it.
+            if (children.Count > 0)
+                Table("LEVEL" + (n + 1), name, name + "ID");
             AddBands(n, 0, name, name + "ID", id, rows, parentRows ?? rows);
-            if (type != 90 && n < 5)
-                foreach (DataRow child in svc.Rows("AcdObject").Cast<DataRow>().Where(c => Service.Int(c, "ParentId") == id))
-                    AddLevel(child, n + 1, id, stats, rows);
+            foreach (DataRow child in children)
+                AddLevel(child, n + 1, id, stats, rows);
         }
 
         static DateTime Bucket(string band, DateTime d)
