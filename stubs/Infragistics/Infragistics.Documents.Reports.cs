@@ -29,6 +29,7 @@ namespace Infragistics.Documents.Reports.Report {
   using System.Drawing;
   using System.Drawing.Imaging;
   using System.IO;
+  using System.Linq;
   using Infragistics.Documents.Reports.Report.Section;
   using Infragistics.Documents.Reports.Report.Text;
 
@@ -134,6 +135,7 @@ namespace Infragistics.Documents.Reports.Report {
   internal class TextItem : PageItem {
     public float X, Y; // top left
     public string Text; public string FontName; public float Size; public bool Bold, Italic; public Color Color;
+    public float Angle; // degrees clockwise about (X, Y); -90 reads upwards
   }
   internal class RectItem : PageItem {
     public float X, Y, W, H; public Color Fill = Color.Empty; public Color Stroke = Color.Empty; public float StrokeWidth = 0.5f;
@@ -151,46 +153,67 @@ namespace Infragistics.Documents.Reports.Report {
     void Place(Layout layout);
   }
 
-  /// <summary>A table flowed onto pages; its header rows come again at the top of each page.</summary>
+  /// <summary>A table flowed onto pages; its header rows come again at the top of each page. The tables
+  /// Beside it hold the same rows' other columns: each page of rows is followed by a page of each of theirs.</summary>
   internal class TableContent : ISectionContent {
     internal class Cell {
-      public string Text; public float X, Width; public Color Back = Color.Empty; public bool Bold, Italic; public Alignment Align;
+      public string Text; public float X, Width; public Color Back = Color.Empty; public bool Bold, Italic, Rotated; public Alignment Align;
     }
     internal class Row {
       public readonly List<Cell> Cells = new List<Cell>();
     }
     public readonly List<Row> HeaderRows = new List<Row>();
     public readonly List<Row> Rows = new List<Row>();
+    public readonly List<TableContent> Beside = new List<TableContent>();
     public float FontSize = 8f;
     public string FontName = "Arial";
 
     private float RowHeight(Row row) {
       int lines = 1;
-      foreach (Cell c in row.Cells) lines = Math.Max(lines, (c.Text ?? "").Split('\n').Length);
-      return lines * FontSize * 1.2f + 4f;
+      float turned = 0;
+      foreach (Cell c in row.Cells) {
+        if (c.Rotated) turned = Math.Max(turned, FontFiles.Measure(OneLine(c.Text), FontName, FontSize, c.Bold) + 8f);
+        else lines = Math.Max(lines, (c.Text ?? "").Split('\n').Length);
+      }
+      return Math.Max(turned, lines * FontSize * 1.2f + 4f);
     }
 
+    private static string OneLine(string text) { return (text ?? "").Replace("\r", "").Replace('\n', ' ').Trim(); }
+
     public void Place(Layout layout) {
-      layout.EnsureRoom(TotalHeight(HeaderRows) + (Rows.Count > 0 ? RowHeight(Rows[0]) : 0));
-      foreach (Row h in HeaderRows) DrawRow(layout, h, true);
-      foreach (Row r in Rows) {
-        float height = RowHeight(r);
-        if (!layout.Fits(height)) {
-          layout.NewPage();
-          foreach (Row h in HeaderRows) DrawRow(layout, h, true);
+      List<TableContent> parts = new List<TableContent> { this };
+      parts.AddRange(Beside);
+      // A row is as high as its highest part, so the parts break their pages at the same rows.
+      Func<int, float> height = i => parts.Max(p => p.RowHeight(p.Rows[i]));
+      float headers = parts.Max(p => p.TotalHeight(p.HeaderRows));
+      layout.EnsureRoom(headers + (Rows.Count > 0 ? height(0) : 0));
+      int start = 0;
+      do {
+        int end = start;
+        for (float y = layout.Cursor + headers; end < Rows.Count && (end == start || y + height(end) <= layout.ContentBottom); end++) y += height(end);
+        for (int p = 0; p < parts.Count; p++) {
+          if (p > 0) layout.NewPage();
+          foreach (Row h in parts[p].HeaderRows) parts[p].DrawRow(layout, h, true, parts[p].RowHeight(h));
+          for (int i = start; i < end; i++) parts[p].DrawRow(layout, parts[p].Rows[i], false, height(i));
         }
-        DrawRow(layout, r, false);
-      }
+        start = end;
+        if (start < Rows.Count) layout.NewPage();
+      } while (start < Rows.Count);
     }
 
     private float TotalHeight(List<Row> rows) { float t = 0; foreach (Row r in rows) t += RowHeight(r); return t; }
 
-    private void DrawRow(Layout layout, Row row, bool header) {
-      float h = RowHeight(row);
+    private void DrawRow(Layout layout, Row row, bool header, float h) {
       float y = layout.Cursor;
       foreach (Cell c in row.Cells) {
         float x = layout.ContentLeft + c.X;
         layout.Page.Items.Add(new RectItem { X = x, Y = y, W = c.Width, H = h, Fill = c.Back, Stroke = header ? Color.Gray : Color.LightGray });
+        if (c.Rotated) {
+          // Read upwards from the bottom of the cell, centred across it.
+          string turned = FontFiles.Fit(OneLine(c.Text), FontName, FontSize, c.Bold, h - 6f);
+          layout.Page.Items.Add(new TextItem { X = x + (c.Width - FontSize * 1.2f) / 2, Y = y + h - 3f, Angle = -90, Text = turned, FontName = FontName, Size = FontSize, Bold = c.Bold, Italic = c.Italic, Color = Color.Black });
+          continue;
+        }
         string[] lines = (c.Text ?? "").Split('\n');
         for (int i = 0; i < lines.Length; i++) {
           string text = FontFiles.Fit(lines[i].Trim('\r'), FontName, FontSize, c.Bold, c.Width - 4f);
@@ -395,7 +418,11 @@ namespace Infragistics.Documents.Reports.Report {
       }
       TextItem t = item as TextItem;
       if (t != null) {
-        g.DrawString(t.Text, FontFiles.XFont(t.FontName, t.Size, t.Bold, t.Italic), new PdfSharp.Drawing.XSolidBrush(X(t.Color)), t.X, t.Y, PdfSharp.Drawing.XStringFormats.TopLeft);
+        PdfSharp.Drawing.XGraphicsState state = g.Save();
+        g.TranslateTransform(t.X, t.Y);
+        g.RotateTransform(t.Angle);
+        g.DrawString(t.Text, FontFiles.XFont(t.FontName, t.Size, t.Bold, t.Italic), new PdfSharp.Drawing.XSolidBrush(X(t.Color)), 0, 0, PdfSharp.Drawing.XStringFormats.TopLeft);
+        g.Restore(state);
         return;
       }
       ImageItem i = item as ImageItem;
@@ -466,8 +493,11 @@ namespace Infragistics.Documents.Reports.Report {
                 }
                 resources.Add(fontUri);
                 w.WriteStartElement("Glyphs", Ns);
-                w.WriteAttributeString("OriginX", F(t.X * Dip));
-                w.WriteAttributeString("OriginY", F((t.Y + FontFiles.Ascent(t.FontName, t.Size, t.Bold, t.Italic)) * Dip));
+                // Laid out from (0, 0), then turned by Angle and moved to (X, Y).
+                double a = t.Angle * Math.PI / 180;
+                w.WriteAttributeString("RenderTransform", string.Join(",", new[] { Math.Cos(a), Math.Sin(a), -Math.Sin(a), Math.Cos(a), t.X * Dip, t.Y * Dip }.Select(v => F((float)v))));
+                w.WriteAttributeString("OriginX", "0");
+                w.WriteAttributeString("OriginY", F(FontFiles.Ascent(t.FontName, t.Size, t.Bold, t.Italic) * Dip));
                 w.WriteAttributeString("FontRenderingEmSize", F(t.Size * Dip));
                 w.WriteAttributeString("FontUri", fontUri.ToString());
                 w.WriteAttributeString("UnicodeString", t.Text.StartsWith("{") ? "{}" + t.Text : t.Text);

@@ -17,7 +17,9 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
   /// (repeated at the top of each page), then the rows, each child band's rows under their
   /// parent row, its first cell's text moved right by one step per band level. Every row is laid
   /// under band 0's columns as the grid shows them, a child band's cells matched by key. Columns keep the grid's widths (pixels
-  /// read as 1/96 inch), all shrunk together, text too, when they are wider than the page.
+  /// read as 1/96 inch); those that don't fit the page width go on further pages, split as the grid's printing splits them,
+  /// the frozen columns (the row names) repeated on each. As in the printing, the text is the grid font's size read in
+  /// pixels, and a header the grid turns on its side is turned here too.
   /// </summary>
   public class UltraGridDocumentExporter {
     private const float LevelIndent = 10f;
@@ -37,14 +39,15 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       float available = section.PageSize.Width - section.PageMargins.Left - section.PageMargins.Right;
 
       UltraGridBand band0 = grid.DisplayLayout.Bands[0];
-      List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(grid);
-      float total = cols.Sum(c => ColumnWidth(c));
-      float k = total > available && total > 0 ? available / total : 1f;
-
-      TableContent table = new TableContent { FontSize = Math.Max(4f, 8f * k) };
-      table.HeaderRows.AddRange(HeaderRows(grid, band0, 0f, k, available, true));
-      AddRows(table, grid, grid.Rows, band0, 0, k, available);
-      ((Infragistics.Documents.Reports.Report.Section.Section)section).Contents.Add(table);
+      grid.EnsureLayout();
+      TableContent first = null;
+      foreach (List<int> chunk in GridPrinter.MakeChunks(grid, ColumnWidth, available)) {
+        TableContent table = new TableContent { FontSize = grid.FontOf(grid.Font, grid.DisplayLayout.Appearance).SizeInPoints * 0.75f };
+        table.HeaderRows.AddRange(HeaderRows(grid, band0, chunk, available, true));
+        AddRows(table, grid, grid.Rows, band0, 0, chunk, available);
+        if (first == null) first = table; else first.Beside.Add(table);
+      }
+      ((Infragistics.Documents.Reports.Report.Section.Section)section).Contents.Add(first);
       return section;
     }
 
@@ -55,17 +58,18 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
                      grid.DisplayLayout.Override != null ? grid.DisplayLayout.Override.HeaderAppearance : null };
     }
 
-    private static List<TableContent.Row> HeaderRows(UltraGrid grid, UltraGridBand band, float x0, float k, float available, bool always) {
+    // The rows' cells are those of the chunk's columns (indexes into the shown columns), laid from the left edge.
+    private static List<TableContent.Row> HeaderRows(UltraGrid grid, UltraGridBand band, List<int> chunk, float available, bool always) {
       List<TableContent.Row> rows = new List<TableContent.Row>();
       List<UltraGridColumn> shown = UltraGridExcelExporter.VisibleColumns(grid), cols = UltraGridExcelExporter.BandColumns(grid, band);
       if (band.Groups != null && band.Groups.Count > 0 && (always || band.GroupHeadersVisible)) {
         TableContent.Row row = new TableContent.Row();
-        float x = x0;
+        float x = 0f;
         // One header over each run of neighbouring columns of the same group.
-        for (int i = 0, j; i < cols.Count; i = j) {
-          UltraGridGroup group = cols[i] != null ? cols[i].group : null;
-          for (j = i + 1; j < cols.Count && (cols[j] != null ? cols[j].group : null) == group; j++) {}
-          float w = shown.Skip(i).Take(j - i).Sum(c => ColumnWidth(c)) * k;
+        for (int i = 0, j; i < chunk.Count; i = j) {
+          UltraGridGroup group = cols[chunk[i]] != null ? cols[chunk[i]].group : null;
+          for (j = i + 1; j < chunk.Count && chunk[j] == chunk[j - 1] + 1 && (cols[chunk[j]] != null ? cols[chunk[j]].group : null) == group; j++) {}
+          float w = chunk.Skip(i).Take(j - i).Sum(c => ColumnWidth(shown[c]));
           Appearance[] looks = HeaderLooks(grid, band, group != null && group.Header != null ? group.Header.Appearance : null);
           AddCell(row, group == null ? "" : group.Header != null ? group.Header.Caption : group.Key, x, w, available, looks, true, Alignment.Center);
           x += w;
@@ -74,12 +78,14 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       }
       if (always || band.ColHeadersVisible) {
         TableContent.Row row = new TableContent.Row();
-        float x = x0;
-        for (int i = 0; i < cols.Count; i++) {
+        float x = 0f;
+        foreach (int i in chunk) {
           UltraGridColumn c = cols[i];
-          float w = ColumnWidth(shown[i]) * k;
+          float w = ColumnWidth(shown[i]);
           Appearance[] looks = HeaderLooks(grid, band, c != null && c.Header != null ? c.Header.Appearance : null);
-          AddCell(row, c == null ? "" : c.Header != null && c.Header.Caption != null ? c.Header.Caption : c.Key, x, w, available, looks, true, Alignment.Center);
+          GridHeaderElement h;
+          bool rotated = grid.headerElements.TryGetValue(shown[i], out h) && h.TextRotated;
+          AddCell(row, c == null ? "" : c.Header != null && c.Header.Caption != null ? c.Header.Caption : c.Key, x, w, available, looks, true, Alignment.Center, rotated);
           x += w;
         }
         rows.Add(row);
@@ -87,15 +93,15 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       return rows;
     }
 
-    private static void AddRows(TableContent table, UltraGrid grid, IEnumerable<UltraGridRow> rows, UltraGridBand band, int level, float k, float available) {
+    private static void AddRows(TableContent table, UltraGrid grid, IEnumerable<UltraGridRow> rows, UltraGridBand band, int level, List<int> chunk, float available) {
       if (rows == null || band == null || band.Hidden) return;
       List<UltraGridColumn> cols = UltraGridExcelExporter.VisibleColumns(grid);
-      float indent = level * LevelIndent * k;
+      float indent = level * LevelIndent;
       foreach (UltraGridRow row in rows) {
         TableContent.Row tr = new TableContent.Row();
         float x = 0f;
-        foreach (UltraGridColumn shown in cols) {
-          float w = ColumnWidth(shown) * k;
+        foreach (UltraGridColumn shown in chunk.Select(i => cols[i])) {
+          float w = ColumnWidth(shown);
           UltraGridCell cell = grid.CellFor(row, shown);
           if (cell == null) { x += w; continue; }
           UltraGridColumn c = cell.Column;
@@ -115,8 +121,8 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
         if (row.ChildBands != null) {
           foreach (UltraGridChildBand child in row.ChildBands) {
             if (child == null || child.Band == null || child.Band.Hidden || child.Rows == null || !child.Rows.Any()) continue;
-            table.Rows.AddRange(HeaderRows(grid, child.Band, 0f, k, available, false));
-            AddRows(table, grid, child.Rows, child.Band, level + 1, k, available);
+            table.Rows.AddRange(HeaderRows(grid, child.Band, chunk, available, false));
+            AddRows(table, grid, child.Rows, child.Band, level + 1, chunk, available);
           }
         }
       }
@@ -134,7 +140,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
     }
 
     // Cells past the right edge of the page are cut there.
-    private static void AddCell(TableContent.Row row, string text, float x, float w, float available, Appearance[] looks, bool header, Alignment align) {
+    private static void AddCell(TableContent.Row row, string text, float x, float w, float available, Appearance[] looks, bool header, Alignment align, bool rotated = false) {
       if (x >= available) return;
       w = Math.Min(w, available - x);
       Color back = UltraGridExcelExporter.BackColor(looks);
@@ -144,7 +150,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
         Back = back.IsEmpty ? Color.Empty : OverWhite(back),
         Bold = header || UltraGridExcelExporter.IsSet(looks, d => d.Bold),
         Italic = UltraGridExcelExporter.IsSet(looks, d => d.Italic),
-        Align = align });
+        Align = align, Rotated = rotated });
     }
 
     private static Color OverWhite(Color c) {

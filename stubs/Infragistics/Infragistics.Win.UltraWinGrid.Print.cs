@@ -63,19 +63,20 @@ namespace Infragistics.Win.UltraWinGrid {
 
     void Begin(object sender, PrintEventArgs e) { chunks = null; rowStart = 0; chunk = 0; page = 0; }
 
-    int FrozenCount {
-      get { int n = 0; foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen) break; n++; } return n; }
+    internal static int FrozenCount(UltraGrid grid) {
+      int n = 0; foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen) break; n++; } return n;
     }
 
-    /// <summary>Splits the columns into sets that fit the page width; the frozen columns start every set.</summary>
-    List<List<int>> MakeChunks(int width) {
+    /// <summary>Splits the shown columns, of these widths, into sets that fit the page width; the frozen columns start every set.</summary>
+    internal static List<List<int>> MakeChunks(UltraGrid grid, Func<UltraGridColumn, float> widthOf, float width) {
       List<List<int>> list = new List<List<int>>();
-      int n = grid.shownColumns.Count, frozen = FrozenCount, frozenWidth = 0;
-      for (int i = 0; i < frozen; i++) frozenWidth += grid.shownColumns[i].Width;
+      int n = grid.shownColumns.Count, frozen = FrozenCount(grid);
+      float frozenWidth = 0;
+      for (int i = 0; i < frozen; i++) frozenWidth += widthOf(grid.shownColumns[i]);
       List<int> current = null;
-      int used = 0;
+      float used = 0;
       for (int i = frozen; i < n || current == null; i++) {
-        int w = i < n ? grid.shownColumns[i].Width : 0;
+        float w = i < n ? widthOf(grid.shownColumns[i]) : 0;
         if (current == null || (used + w > width && used > frozenWidth)) {
           current = new List<int>();
           for (int f = 0; f < frozen; f++) current.Add(f);
@@ -91,7 +92,7 @@ namespace Infragistics.Win.UltraWinGrid {
     // out text drawn into a rectangle or under a clip, so text is measured, cut to fit and drawn at a point.
     void PrintPage(object sender, PrintPageEventArgs e) {
       Rectangle m = e.MarginBounds;
-      if (chunks == null) chunks = MakeChunks(m.Width);
+      if (chunks == null) chunks = MakeChunks(grid, c => c.Width, m.Width);
       page++;
       DrawPage(e.Graphics, m);
       e.HasMorePages = rowStart < grid.shownRows.Count;

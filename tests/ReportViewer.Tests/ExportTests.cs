@@ -144,6 +144,7 @@ namespace ReportViewer.Tests
             Assert.True(Export(rv, Path.Combine(dir, "r.pdf")));
             string text = Run("pdftotext", "-layout \"" + Path.Combine(dir, "r.pdf") + "\" -");
             Assert.Contains("Ann Baker - " + rv.ReportFormatDesc, text);
+            Assert.Contains("Received", text);
             Assert.Matches(@"Ann Baker\s+All\s+" + received + @"\s", text);
 
             Assert.True(Export(rv, Path.Combine(dir, "r.xps")));
@@ -153,6 +154,7 @@ namespace ReportViewer.Tests
                 Assert.NotNull(zip.GetEntry("FixedDocumentSequence.fdseq"));
                 string[] glyphs = XDocument.Load(page.Open()).Descendants().Where(e => e.Name.LocalName == "Glyphs").Select(e => (string)e.Attribute("UnicodeString")).ToArray();
                 Assert.Contains("Ann Baker", glyphs);
+                Assert.Contains("Received", glyphs);
                 Assert.Contains(received.ToString(), glyphs);
             }
 
