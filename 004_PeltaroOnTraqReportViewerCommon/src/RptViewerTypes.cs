@@ -341,8 +341,8 @@ namespace Peltaro.OnTraqReportViewer.Common
 	/// </summary>
 	public enum CCTRpt_CCTID
 	{
-		CCTRpt_CCTID_ClearIt = -1,
-		CCTRpt_CCTID_All = 0
+		CCTRpt_CCTID_ClearIt = 0,
+		CCTRpt_CCTID_All = -1
 	}
 
 	#endregion  RptViewerTypes class

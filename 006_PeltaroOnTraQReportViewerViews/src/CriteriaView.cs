@@ -1231,13 +1231,13 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // second, add all the All - the call type items will be checked if the bool is set to true
                     foreach (Criteria.CiscoCallTypeItem item in m_criteria_object.CiscoCallTypeList)
                     {
-                        // The All entry is shown checked only when every call type is checked,
-                        // and the Clear entry only when none is. Checked call types are added in
-                        // this same pass in list order. Unchecked ones are added by the next loop,
-                        // so in the view they come after the checked ones.
-                        if (item.ID == (int)CCTRpt_CCTID.CCTRpt_CCTID_All)
+                        // Entries with an ID below 0 are shown checked only when every call type
+                        // is checked, and entries with ID 0 only when none is. Checked call types
+                        // are added in this same pass in list order. Unchecked ones are added by
+                        // the next loop, so in the view they come after the checked ones.
+                        if (item.ID < 0)
                             columnsGroupList.Items.Add(item, addChecked);
-                        else if (item.ID == (int)CCTRpt_CCTID.CCTRpt_CCTID_ClearIt)
+                        else if (item.ID == 0)
                             columnsGroupList.Items.Add(item, addUnchecked);
                         else if (item.Checked) // checked ones then must be added with checked set to true
                             columnsGroupList.Items.Add(item, item.Checked);

@@ -30,7 +30,7 @@ namespace ReportViewer.Tests
 
             Assert.Equal(new Criteria.ActivityItem(3, "A"), new Criteria.ActivityItem(3, "B"));
             Assert.NotEqual(new Criteria.ActivityItem(3, "A"), new Criteria.ActivityItem(4, "A"));
-            Assert.Equal(new Criteria.CiscoCallTypeItem(-1, "(Clear Call Types)"), new Criteria.CiscoCallTypeItem(-1, "other"));
+            Assert.Equal(new Criteria.CiscoCallTypeItem(0, "(Clear Call Types)"), new Criteria.CiscoCallTypeItem(0, "other"));
         }
 
         [Fact]
