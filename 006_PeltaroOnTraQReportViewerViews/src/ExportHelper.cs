@@ -367,8 +367,8 @@ namespace Peltaro.OnTraqReportViewer.Views
             catch (Exception exc)
             {
                 // The check matches the exception text by prefix, so it depends on the library's
-                // exact message. A scheduled run logs it instead, since no one is there to close a box.
-                if (exc.Message.StartsWith("Outline level must be between 0 and 7") && this.reportMode != ReportOpenMode.OpenFromScheduler)
+                // exact message.
+                if (exc.Message.StartsWith("Outline level must be between 0 and 7"))
                 {
                     MessageBox.Show("Excel exporter cannot handle the selected number of organization levels  \n" +
                                     "in combination with the requested Report Detail types.  Please reduce selections  \n" +
