@@ -190,8 +190,8 @@ namespace Peltaro.OnTraqReportViewer.Common
 			{
 				/// <summary>
 				/// Explicit values leave gaps: agent reports use 1-4, service group reports use
-				/// 10-13, and the call-type report uses 90. New kinds should keep their numbers
-				/// unique within these bands.
+				/// 10-13, other named kinds 5-9 and 14-19, and the call-type report uses 90. New
+				/// kinds should keep their numbers unique within these bands.
 				/// </summary>
 				CurrentAgentPerformanceReport         = 1,
 				HistoricalAgentPerformanceReport      = 2,
