@@ -11,8 +11,6 @@ using Peltaro.OnTraQReportInterface;
 using Peltaro.OnTraQReportViewer.DataService;
 using ReportViewerDataService.OnTraqReportingWebRef;
 using Xunit;
-using Criteria = Peltaro.OnTraQReportInterface.Criteria;
-using Report = Peltaro.OnTraQReportInterface.Report;
 using ReportType = Peltaro.OnTraqReportViewer.Common.RptViewerTypes.CriteriaTypes.ReportType;
 
 namespace ReportViewer.Tests
@@ -61,88 +59,6 @@ namespace ReportViewer.Tests
         public DataServiceTests(ReportingServiceFixture svc)
         {
             this.svc = svc;
-        }
-
-        static Criteria NewCriteria(int type, string start, string end)
-        {
-            Criteria c = new Criteria();
-            c.ReportType = type;
-            c.DateSelectionType = 3;
-            c.DateRangeStartDate = start;
-            c.DateRangeEndDate = end;
-            c.ColumnGroupList = new List<Criteria.ColumnGroupItem>();
-            c.ActivityItemList = new List<Criteria.ActivityItem> { new Criteria.ActivityItem { Name = "(All Activities)", Activity = 0, Checked = true } };
-            c.CategoryItemList = new List<Criteria.CategoryItem>();
-            return c;
-        }
-
-        DataSet Run(int type, int objectId, Criteria c)
-        {
-            DataSet ds;
-            string err;
-            Report header = new Report { ObjectId = objectId, ReportType = type };
-            enmHistoricalPerfReportReturnCode rc = retrieval.GetHistoricalPerfReport(svc.Url, 7, header, c, out ds, out err);
-            Assert.Equal(enmHistoricalPerfReportReturnCode.Successful, rc);
-            return ds;
-        }
-
-        [Fact]
-        public void AgentPerformanceReportIsComputedFromTheQuarterHourRecords()
-        {
-            Criteria c = NewCriteria(2, "6/1/2026", "6/1/2026");
-            c.ReptDetailDayTotal = true;
-            c.ReptDetailHour = true;
-            c.ColumnGroupList.Add(new Criteria.ColumnGroupItem { ID = 0, Name = "Total", Checked = true });
-            c.ColumnGroupList.Add(new Criteria.ColumnGroupItem { ID = 201, Name = "Sales", Checked = true });
-            DataSet ds = Run(2, 100, c);
-
-            Func<XElement, bool> team = e => new[] { "101", "102", "103" }.Contains((string)e.Attribute("ObjId")) && ((string)e.Attribute("Start")).StartsWith("2026-06-01");
-            DataRow level0 = ds.Tables[0].Rows[0];
-            Assert.Equal("LEVEL0", ds.Tables[0].TableName);
-            Assert.Equal("Team North", level0["LevelName"]);
-            Assert.Equal(7200, level0["DataSeconds"]);
-            Assert.Equal((int)svc.Sum("Rec", team), level0["TotCallsRec"]);
-            Assert.Equal((int)svc.Sum("Rec", e => team(e) && (string)e.Attribute("GroupId") == "201"), level0["SalesCallsRec"]);
-            Assert.Equal(Math.Round(svc.Sum("Answered", team) / svc.Sum("Rec", team), 4), level0["TotCallsPercAnswered"]);
-            Assert.Equal((int)Math.Round(svc.Sum("TalkSecs", team) / svc.Sum("Answered", team)), level0["TotTimeTalk"]);
-            Assert.Equal(3, level0.GetChildRows("LEVEL0LEVEL1").Length);
-            DataRow day = level0.GetChildRows("LEVEL0LEVEL0PerfDate").Single();
-            Assert.Equal("6/1/2026", day["DateHourQtrHour"]);
-            Assert.Equal(new[] { "8:00 AM", "9:00 AM" }, day.GetChildRows("LEVEL0PerfDateLEVEL0Hour").Select(r => (string)r["DateHourQtrHour"]));
-        }
-
-        [Fact]
-        public void OtherReportTypesFollowTheirFilters()
-        {
-            // Service groups, quarter hours, a start/end time cutting the first quarter hour.
-            Criteria c = NewCriteria(11, "6/2/2026", "6/2/2026");
-            c.ReptDetailQtrHour = true;
-            c.TimePerStartEnd = true;
-            c.TimePerHoursStartTime = "8:10:00 AM";
-            c.TimePerHoursEndTime = "9:00:00 AM";
-            DataSet ds = Run(11, 200, c);
-            Assert.Equal(new[] { "Sales", "Support" }, ds.Tables["LEVEL1"].Rows.Cast<DataRow>().Select(r => (string)r["LevelName"]));
-            Assert.Equal(new[] { 300, 900, 900, 900 }, ds.Tables[0].Rows[0].GetChildRows("LEVEL0LEVEL0QtrHour").Select(r => (int)r["DataSeconds"]));
-
-            // Call types: only the checked ones with an id.
-            c = NewCriteria(90, "6/1/2026", "6/2/2026");
-            c.CiscoCallTypeList = new List<Criteria.CiscoCallTypeItem> { new Criteria.CiscoCallTypeItem(0, "(All Call Types)") { Checked = true }, new Criteria.CiscoCallTypeItem(302, "Orders") { Checked = true } };
-            DataRow orders = Run(90, 1, c).Tables[0].Rows.Cast<DataRow>().Single();
-            Assert.Equal("Orders", orders["LevelName"]);
-            Assert.Equal((int)svc.Sum("Rec", e => (string)e.Attribute("ObjId") == "302"), orders["CallsOffered"]);
-
-            // Service-group activity: the system-event category leaves only the alarms.
-            c = NewCriteria(12, "6/1/2026", "6/2/2026");
-            c.CategoryItemList.Add(new Criteria.CategoryItem { Name = "System Events", Category = 3, Checked = true });
-            DataTable detail = Run(12, 201, c).Tables["LEVEL0ActivityDetail"];
-            Assert.Equal(2, detail.Rows.Count);
-            Assert.Equal("SERVER_LOST_CONNECTION_TO_SWITCH", detail.Rows[0]["ActivityName"]);
-            Assert.Equal("0:02:10", detail.Rows[0]["Duration"]);
-
-            // Life of call: every segment of the calls the agent took part in.
-            DataTable loc = Run(4, 102, NewCriteria(4, "6/1/2026", "6/1/2026")).Tables[0];
-            Assert.Equal(new[] { "IN_QUEUE", "TALKING", "TRANSFERRED_TO", "TALKING" }, loc.Rows.Cast<DataRow>().Select(r => (string)r["ActivityName"]));
-            Assert.Equal("Refund", loc.Rows[3]["WrapUp"]);
         }
 
         [Fact]

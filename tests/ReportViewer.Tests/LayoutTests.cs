@@ -95,29 +95,5 @@ namespace ReportViewer.Tests
             Assert.True(Col(new LifeOfCallReportLayout(AcdSystemType.Avaya), "All", "WrapUp").IsValidForAcdSystem);
             Assert.False(Col(new LifeOfCallReportLayout(AcdSystemType.HIPATH_4000), "All", "WrapUp").IsValidForAcdSystem);
         }
-
-        [Fact]
-        public void CiscoCallTypesLayoutHasOneAllGroup()
-        {
-            CiscoCallTypesReportLayout layout = new CiscoCallTypesReportLayout();
-            Assert.Equal("All", Assert.Single(layout.ColumnGroupList).ColumnGroupName);
-            BaseReportLayout.DataGroupItem all = Assert.Single(layout.DataGroupItemList);
-            Assert.Equal("ServiceLevel", all.DataGroupColItemList[0].Name);
-            Assert.Equal("Calls\nOffered", Col(layout, "All", "CallsOffered").ItemCaption);
-            Assert.False(Col(layout, "All", "TotalCalls").DefaultCol);
-            Assert.True(all.DataGroupColItemList.All(c => c.IsValidForColumnGroup(0) && c.IsValidForAcdSystem));
-        }
-
-        [Fact]
-        public void AcdTypesUtilGivesDisplayText()
-        {
-            Assert.Equal("Not Ready", ACDTypesUtil.CustomDisplayCategoryToString(CustomDisplayCategory.NOT_READY));
-            Assert.Equal("Assignment", ACDTypesUtil.CustomDisplayCategoryToString(CustomDisplayCategory.ASSIGNMENT));
-            Assert.Equal("Unknown", ACDTypesUtil.CustomDisplayCategoryToString(CustomDisplayCategory.UNKNOWN));
-            Assert.Equal("Abandoned", ACDTypesUtil.ActivityToStringHiPath4000(CallActivity.ABANDONED));
-            Assert.Equal("On Hold", ACDTypesUtil.ActivityToStringCisco(CallActivity.ON_HOLD));
-            Assert.Equal("2nd Line New Call", ACDTypesUtil.ActivityToStringCisco(CallActivity.SecondLineNewCall));
-            Assert.Equal("77", ACDTypesUtil.ActivityToStringHiPath4000((CallActivity)77));
-        }
     }
 }

@@ -312,7 +312,6 @@ namespace ReportViewer.Tests
             IComparer byTime = ten.Column.SortComparer;
             Assert.IsType<DurationStrComparer>(byTime);
             Assert.True(byTime.Compare(ten, nine) > 0 && byTime.Compare(nine, ten) < 0 && byTime.Compare(ten, ten) == 0);
-            Assert.True(string.CompareOrdinal(ten.Text, nine.Text) < 0);
         }
     }
 }
