@@ -30,10 +30,10 @@ namespace Peltaro.OnTraQReportViewer
                 "  OnTraqReportViewer.exe <file.otr>" + Environment.NewLine +
                 "      opens the reports saved in that file." + Environment.NewLine +
                 "  OnTraqReportViewer.exe ids%names%formatIds%userId%url" + Environment.NewLine +
-                "      runs the reports from the reporting service at url; several reports are" + Environment.NewLine +
-                "      given as ';' lists, e.g. 4;7%Agents;Groups%12;13%1%http://server/x.asmx" + Environment.NewLine +
+                "      runs one report from the reporting service at url (of ';' lists, the first)." + Environment.NewLine +
                 "  ...%url%F%file  or  ...%url%P%printer  (optionally followed by %V%ids)" + Environment.NewLine +
                 "      runs unattended: exports to the file (F) or prints to the printer (P);" + Environment.NewLine +
+                "      several reports are given as ';' lists, e.g. 4;7%Agents;Groups%12;13%1%url%F%r.otr;" + Environment.NewLine +
                 "      V gives the column group ids to show." + Environment.NewLine +
                 Environment.NewLine +
                 "Menus" + Environment.NewLine +
@@ -46,7 +46,8 @@ namespace Peltaro.OnTraQReportViewer
                 "In a report" + Environment.NewLine +
                 "  Options (below the grid) changes the report's criteria and runs it again." + Environment.NewLine +
                 "  Right-click a group header to choose the columns shown in that group;" + Environment.NewLine +
-                "  right-click a row for charts and life of call.";
+                "  right-click a row for charts, and in a performance report run from the" + Environment.NewLine +
+                "  reporting service, for its life of call.";
             this.txtHelp.Select(0, 0);
 
             this.btnOK.Text = "OK";

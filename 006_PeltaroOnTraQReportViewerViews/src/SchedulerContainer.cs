@@ -83,6 +83,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 					report_view.PrinterName = PrinterName;
 					report_view.ExportFile = ExportFile;
 					report_view.CustomStatesList.CustomStatesList = custom_states;
+					report_view.AcdSystem = acd_system;
 					m_oMessageLog.Log( "LoadReportForSchedule", "| " + report_view.ObjectId + " | " + report_view.ObjectName + " | " + report_view.ReportFormatId + " | " + report_view.LoggedOnUserId + " | " + report_view.WebRefUrl + " | " + report_view.FormatNameTable + " | " + report_view.PrinterName + " | " + report_view.ExportFile + " | " + report_view.OverrideColGrpID + " |" );
 
 					// Each report is loaded before it is added, so export or printing sees filled

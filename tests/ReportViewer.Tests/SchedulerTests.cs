@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
+using DrameTix;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using Peltaro.OnTraQReportViewer.DataService;
+using Peltaro.OnTraQReportInterface;
 using Xunit;
 
 namespace ReportViewer.Tests
@@ -42,6 +47,18 @@ namespace ReportViewer.Tests
                 Assert.Equal(ExportTests.AnnRec(svc, "201"), book.GetSheetAt(0).GetRow(2).GetCell(2).NumericCellValue);
                 Assert.Equal(ExportTests.AnnRec(svc, null), book.GetSheetAt(1).GetRow(2).GetCell(2).NumericCellValue);
             }
+        }
+
+        // A pack names the ACD system the service gives for the account, which its columns were built for.
+        [Fact]
+        public void PackRunNamesTheAccountsAcdSystem()
+        {
+            List<CustomAgentStatesList.CustomAgentState> states = new List<CustomAgentStatesList.CustomAgentState>();
+            AcdSystemType acd = AcdSystemType.Avaya;
+            new DataRetrieval().GetCustomAgentStatesForObjectsAccount(svc.Url, 101, ref states, ref acd);
+            string file = Path.Combine(svc.Folder, "scheduled.otr");
+            Schedule("101;201", "Ann Baker;Sales", "1;4", "F%" + file);
+            Assert.Equal(new[] { acd.ToString(), acd.ToString() }, XDocument.Load(file).Descendants("ACDSystemType").Select(e => e.Value));
         }
 
         // Each report's grid goes to the named printer.
