@@ -422,6 +422,8 @@ namespace Infragistics.Win.UltraWinDock {
         };
         HostControl.Controls.Add(documents);
         documents.BringToFront();
+        // Laid out at once, even while the host's layout is suspended.
+        HostControl.LayoutEngine.Layout(HostControl, new LayoutEventArgs(documents, "Dock"));
         // The close button sits over the right end of the tab strip.
         HostControl.Controls.Add(closeDocument);
         closeDocument.BringToFront();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -48,7 +49,8 @@ namespace ReportViewer.Tests
             Assert.NotNull(rv.ReportDatasetXML);
         }
 
-        // A report pack written by the program's export opens in a docked pane from the command line.
+        // A report pack written by the program's export opens in a docked pane from the command line,
+        // and by File > Open in an empty main window, where its pane fills the client area.
         [Fact]
         public void ReportPackArgumentOpensItsReportsInDockedPanes()
         {
@@ -65,6 +67,18 @@ namespace ReportViewer.Tests
             Assert.Equal("Sales - Default", tab);
             Assert.Equal(RptViewerTypes.ReportOpenMode.OpenFromStandaloneLaunch, Program.ReportOpenMode);
             Assert.Equal("pack.otr - 1", rv.ReportName.Substring(0, 12));
+
+            Rectangle free = Rectangle.Empty, pane = Rectangle.Empty;
+            Assert.Equal(new[] { "OnTraq Report Viewer" }, ProgramTests.RunMain(null, f =>
+            {
+                // what File > Open does with the file picked in its dialog
+                typeof(MainForm).GetField("m_report_open_mode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, RptViewerTypes.ReportOpenMode.OpenFromDialogMode);
+                typeof(MainForm).GetMethod("OpenReportViewsFromOtrFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { pack });
+                free = f.Controls.OfType<MdiClient>().Single().Bounds;
+                // the tab area that holds the report's tab page
+                pane = OpenReport(f, out tab).Parent.Parent.Bounds;
+            }));
+            Assert.Equal(free, pane);
         }
 
         // Life of Call on a 1 June row of an agent's report: the agent's calls of that day, in a new pane.

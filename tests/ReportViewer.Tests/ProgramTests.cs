@@ -14,8 +14,8 @@ namespace ReportViewer.Tests
     {
         const string Dead = "http://127.0.0.1:1/";
 
-        // Runs Program.Main with one start argument. A timer closes every window it shows (message
-        // boxes, the main window) and returns their captions; look sees the main window first.
+        // Runs Program.Main with one start argument, or none for null. A timer closes every window it
+        // shows (message boxes, the main window) and returns their captions; look sees the main window first.
         public static List<string> RunMain(string arg, Action<MainForm> look = null)
         {
             List<string> shown = new List<string>();
@@ -34,7 +34,7 @@ namespace ReportViewer.Tests
                     }
                 };
                 t.Start();
-                typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { arg } });
+                typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { arg == null ? new string[0] : new[] { arg } });
             }
             // Main's Application.Exit leaves a quit pending on this thread; take it off so the next
             // window's message loop runs.
