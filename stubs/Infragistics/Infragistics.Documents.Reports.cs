@@ -184,17 +184,17 @@ namespace Infragistics.Documents.Reports.Report {
       List<TableContent> parts = new List<TableContent> { this };
       parts.AddRange(Beside);
       // A row is as high as its highest part, so the parts break their pages at the same rows.
-      Func<int, float> height = i => parts.Max(p => p.RowHeight(p.Rows[i]));
+      float[] height = Enumerable.Range(0, Rows.Count).Select(i => parts.Max(p => p.RowHeight(p.Rows[i]))).ToArray();
       float headers = parts.Max(p => p.TotalHeight(p.HeaderRows));
-      layout.EnsureRoom(headers + (Rows.Count > 0 ? height(0) : 0));
+      layout.EnsureRoom(headers + (Rows.Count > 0 ? height[0] : 0));
       int start = 0;
       do {
         int end = start;
-        for (float y = layout.Cursor + headers; end < Rows.Count && (end == start || y + height(end) <= layout.ContentBottom); end++) y += height(end);
+        for (float y = layout.Cursor + headers; end < Rows.Count && (end == start || y + height[end] <= layout.ContentBottom); end++) y += height[end];
         for (int p = 0; p < parts.Count; p++) {
           if (p > 0) layout.NewPage();
           foreach (Row h in parts[p].HeaderRows) parts[p].DrawRow(layout, h, true, parts[p].RowHeight(h));
-          for (int i = start; i < end; i++) parts[p].DrawRow(layout, parts[p].Rows[i], false, height(i));
+          for (int i = start; i < end; i++) parts[p].DrawRow(layout, parts[p].Rows[i], false, height[i]);
         }
         start = end;
         if (start < Rows.Count) layout.NewPage();

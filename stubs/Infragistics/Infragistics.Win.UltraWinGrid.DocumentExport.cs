@@ -41,8 +41,9 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport {
       UltraGridBand band0 = grid.DisplayLayout.Bands[0];
       grid.EnsureLayout();
       TableContent first = null;
+      float fontSize = grid.FontOf(grid.Font, grid.DisplayLayout.Appearance).SizeInPoints * 0.75f;
       foreach (List<int> chunk in GridPrinter.MakeChunks(grid, ColumnWidth, available)) {
-        TableContent table = new TableContent { FontSize = grid.FontOf(grid.Font, grid.DisplayLayout.Appearance).SizeInPoints * 0.75f };
+        TableContent table = new TableContent { FontSize = fontSize };
         table.HeaderRows.AddRange(HeaderRows(grid, band0, chunk, available, true));
         AddRows(table, grid, grid.Rows, band0, 0, chunk, available);
         if (first == null) first = table; else first.Beside.Add(table);

@@ -63,7 +63,7 @@ namespace Infragistics.Win.UltraWinGrid {
 
     void Begin(object sender, PrintEventArgs e) { chunks = null; rowStart = 0; chunk = 0; page = 0; }
 
-    internal static int FrozenCount(UltraGrid grid) {
+    static int FrozenCount(UltraGrid grid) {
       int n = 0; foreach (DataGridViewColumn c in grid.body.Columns) { if (!c.Frozen) break; n++; } return n;
     }
 
