@@ -736,7 +736,7 @@ namespace DrameTix
             {
                 if (IsValidNumber(aStringArray[ctr]))
                 {
-                    aIntArray[iSlot++] = Convert.ToInt32(aStringArray[ctr]);
+                    aIntArray[iSlot++] = Convert.ToInt32(decimal.Parse(aStringArray[ctr]));
                 }
             }
             return aIntArray;
