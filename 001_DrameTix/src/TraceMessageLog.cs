@@ -81,7 +81,7 @@ namespace DrameTix
             {
                 // The capacity is only a hint. It covers the fixed text added by
                 // GetExceptionString.
-                msg = new StringBuilder(200 + an_exception.Message.Length + an_exception.StackTrace.Length);
+                msg = new StringBuilder(200 + an_exception.Message.Length + (an_exception.StackTrace ?? String.Empty).Length);
             }
             else
             {
@@ -101,7 +101,7 @@ namespace DrameTix
                 StringBuilder err_msg;
                 if (ex != null)
                 {
-                    err_msg = new StringBuilder(200 + msg.Length + ex.Message.Length + ex.StackTrace.Length);
+                    err_msg = new StringBuilder(200 + msg.Length + ex.Message.Length + (ex.StackTrace ?? String.Empty).Length);
                 }
                 else
                 {
@@ -237,21 +237,27 @@ namespace DrameTix
                             }
                         }
 
-                        // position at the end of the file to start appending
-                        m_fileStream.Seek(0, SeekOrigin.End);
+                        try
+                        {
+                            // position at the end of the file to start appending
+                            m_fileStream.Seek(0, SeekOrigin.End);
 
-                        string msg_line;
-                        msg_line = local_time.ToString("HH:mm:ss") + " " + method_name + ": " + msg;
+                            string msg_line;
+                            msg_line = local_time.ToString("HH:mm:ss") + " " + method_name + ": " + msg;
 
-                        //  Write to the log file.
-                        m_logWriter.WriteLine(msg_line);
+                            //  Write to the log file.
+                            m_logWriter.WriteLine(msg_line);
+                            m_logWriter.Flush();
 
-                        //  We have to set the last write time or we don't know when the
-                        //  file is no longer current.
-                        File.SetLastWriteTime(m_log_file_name, DateTime.Now);
-
-                        //  Unlock the current log file.
-                        m_fileStream.Unlock(0, file_len);
+                            //  We have to set the last write time or we don't know when the
+                            //  file is no longer current.
+                            File.SetLastWriteTime(m_log_file_name, DateTime.Now);
+                        }
+                        finally
+                        {
+                            //  Unlock the current log file.
+                            m_fileStream.Unlock(0, file_len);
+                        }
                     }
 
                     //  IF necessary, close the log file.
