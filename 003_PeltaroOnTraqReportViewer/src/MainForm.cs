@@ -500,8 +500,8 @@ namespace Peltaro.OnTraqReportViewer
                     {
                         if (tmp.ChartViewKey == rc.ChartViewKey)
                         {
-                            rvrt.AllChartViews.Remove(tmp);
-                            rvrt.LastChartIndexUsed--;
+                            if (rvrt.AllChartViews.Remove(tmp))
+                                rvrt.LastChartIndexUsed--;
                             break;
                         }
                     }
