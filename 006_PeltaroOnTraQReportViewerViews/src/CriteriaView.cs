@@ -291,16 +291,10 @@ namespace Peltaro.OnTraqReportViewer.Views
 		    m_criteria_object.TimePerStartEnd = timerange.Checked;
 
 		    // Format time.
-                    string[] strDateTime;
-		    // Convert.ToString on a DateTime gives the date, the time and the designator separated
-		    // by spaces in the current culture. For example "5/1/2006 2:30:00 PM" splits into
-		    // three parts and the stored value becomes "2:30:00 PM". A culture whose format has no
-		    // space-separated designator gives fewer than three parts, and strDateTime[2] then
-		    // throws IndexOutOfRangeException.
-		    strDateTime = Convert.ToString(starttime.Value).Split(' ');
-		    m_criteria_object.TimePerHoursStartTime = Convert.ToString(strDateTime[1]) + " " + Convert.ToString(strDateTime[2]);
-		    strDateTime = Convert.ToString(endtime.Value).Split(' ');
-		    m_criteria_object.TimePerHoursEndTime = Convert.ToString(strDateTime[1]) + " " + Convert.ToString(strDateTime[2]);
+		    // ToLongTimeString gives the time, with any designator, in the current culture. For
+		    // example 2:30 PM is stored as "2:30:00 PM" in a culture that uses that format.
+		    m_criteria_object.TimePerHoursStartTime = starttime.Value.ToLongTimeString();
+		    m_criteria_object.TimePerHoursEndTime = endtime.Value.ToLongTimeString();
 
 		    #endregion
 		    #region Report Detail
@@ -761,7 +755,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             {    // clear custom values not in data
                                 // Custom entries whose custom id has no name in the loaded data
                                 // are removed.
-                                if (String.IsNullOrEmpty(reportData.CustomName(item.Custom)))
+                                if (reportData != null && String.IsNullOrEmpty(reportData.CustomName(item.Custom)))
                                     item.Name = String.Empty;
                             }
                             // On systems other than HiPath4000 these five event types are removed.
