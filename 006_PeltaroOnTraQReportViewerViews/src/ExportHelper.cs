@@ -316,9 +316,12 @@ namespace Peltaro.OnTraqReportViewer.Views
                     {
                         worksheet_name = worksheet_name.Substring(0, 31);
                     }
+                    // Replaces ?, :, / and \, which Excel does not allow in sheet names. Other
+                    // characters that Excel rejects are not replaced.
+                    worksheet_name = worksheet_name.Replace("?", ".").Replace(":", "_").Replace("/", "_").Replace("\\", "_");
                     foreach (Worksheet ws in workbook.Worksheets)
                     {
-                        if (worksheet_name == ws.Name)
+                        if (string.Equals(worksheet_name, ws.Name, StringComparison.InvariantCultureIgnoreCase))
                         {
                             // On a duplicate name, "(n)" is added, where n is the sheet count plus
                             // one. The base name is shortened so the result still fits in 31
@@ -332,9 +335,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         }
                     }
 
-                    // Replaces ?, :, / and \, which Excel does not allow in sheet names. Other
-                    // characters that Excel rejects are not replaced.
-                    Worksheet worksheet = workbook.Worksheets.Add(worksheet_name.Replace("?", ".").Replace(":", "_").Replace("/", "_").Replace("\\", "_"));
+                    Worksheet worksheet = workbook.Worksheets.Add(worksheet_name);
                     workbook.DocumentProperties.Author = "OnTraQ";
                     workbook.DocumentProperties.Title = current_rv.ObjectName + " " + current_rv.ReportFormatDesc + " " + current_rv.RunDateTime + " [" + current_rv.ReportIndex + "]";
                     workbook.DocumentProperties.Subject = current_rv.ObjectName + " " + current_rv.ReportFormatDesc;
@@ -643,7 +644,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                 }
 
                                 // move columns left or right
-                                for (int iColumnIndex = iFirstNonNumericPos; iColumnIndex <= iLastNumericPos; iColumnIndex++)
+                                for (int iColumnIndex = iFirstNonNumericPos; iLRPos > 0 && iColumnIndex <= iLastNumericPos; iColumnIndex++)
                                 {
                                     // Copies the value and each format property from the source
                                     // cell to the target cell, then clears the source. The target

@@ -47,6 +47,12 @@ namespace ReportViewer.Tests
                 Assert.Equal(ExportTests.AnnRec(svc, "201"), book.GetSheetAt(0).GetRow(2).GetCell(2).NumericCellValue);
                 Assert.Equal(ExportTests.AnnRec(svc, null), book.GetSheetAt(1).GetRow(2).GetCell(2).NumericCellValue);
             }
+
+            // The same report twice under a name with a slash: the second sheet takes a number.
+            file = Path.Combine(svc.Folder, "twice.xlsx");
+            Schedule("101;101", "Ann/Baker;Ann/Baker", plain + ";" + plain, "f%" + file);
+            using (FileStream fs = File.OpenRead(file))
+                Assert.Equal(2, new XSSFWorkbook(fs).NumberOfSheets);
         }
 
         // A pack names the ACD system the service gives for the account, which its columns were built for.
