@@ -40,9 +40,8 @@ namespace Peltaro.OnTraQReportViewer.Views
                 this.fileDataSet.ReadXml(xmlReader);
             }
             catch (System.Xml.Schema.XmlSchemaException exSchemaException) {
-                // The retry runs only for this exact message text; any other schema error falls
-                // out of the try block without being logged or rethrown, and the method returns
-                // the partly filled data set.
+                // The retry runs only for this exact message text; any other schema error is
+                // logged and rethrown.
                 if (exSchemaException.Message == "The required attribute 'name' is missing.") {
                     // Builds a named root element marked IsDataSet so ReadXml can treat the inline
                     // schema as a DataSet schema; every bare "<xs:element>" in the text gets the
@@ -74,6 +73,12 @@ namespace Peltaro.OnTraQReportViewer.Views
                     System.Xml.XmlTextReader xmlReader = new System.Xml.XmlTextReader(aStringXML, System.Xml.XmlNodeType.Document, null);
                     xmlReader.XmlResolver = null;
                     this.fileDataSet.ReadXml(xmlReader);
+                }
+                else {
+                    m_oMessageLog.Log("GetDatasetForString", System.DateTime.Now,
+                    "Report Viewer Exception - \n\n" + "Message: " + exSchemaException.Message + "\n\n" +
+                    "   XML causing error: " + aStringXML);
+                    throw;
                 }
                    
             }
@@ -131,8 +136,8 @@ namespace Peltaro.OnTraQReportViewer.Views
                 //Get the XSD fully qualified name
                 this.filePathXSD = aFilePathXSD;
 
-                // With no schema file the method returns whatever fileDataSet held from an earlier
-                // call, or null if none ran.
+                // With no schema file the method returns null.
+                this.fileDataSet = null;
                 if (System.IO.File.Exists(this.filePathXSD)) {
                     this.fileDataSet = new System.Data.DataSet();
 
