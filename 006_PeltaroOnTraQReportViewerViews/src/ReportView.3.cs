@@ -440,6 +440,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 }
                 catch (Exception)
                 {
+                    chart_button_msg = "There are no valid results to chart.  \nPlease request a new report to include day, week or month totals.";
                 }
             }
 
@@ -554,7 +555,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 char[] cDelim = { ':' };
                 String[] strValues = m_chartStartDate.Split(cDelim);
                 // "Week Of: June 2, 2008 to June 8, 2008" - so split it and get date(s), use
-                m_chartStartDate = strValues[1]; // this is startDate
+                m_chartStartDate = strValues[1].Split(new String[] { " to " }, StringSplitOptions.None)[0]; // this is startDate
                 System.DateTime startDate = System.DateTime.Parse(m_chartStartDate);
                 m_chartStartDate = startDate.ToShortDateString();
             }
@@ -826,7 +827,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     char[] cDelim = { ':' };
                     String[] strValues = startDate.Split(cDelim);
                     // "Week Of: June 2, 2008 to June 8, 2008" - so split it and get date(s), use
-                    startDate = strValues[1]; // this is startDate
+                    startDate = strValues[1].Split(new String[] { " to " }, StringSplitOptions.None)[0]; // this is startDate
                     System.DateTime move = System.DateTime.Parse(startDate);
                     startDate = move.ToShortDateString();
                     // A week range spans seven days, start plus six, for example 6/2/2008 to

@@ -43,6 +43,9 @@ namespace ReportViewer.Tests
             rv.WebRefUrl = svc.Url;
             rv.FormatNameTable = new XMLReportNameTables.ReportFormatNameTable();
             rv.ChartViewCreated += (view, key, caption, tab, tip, image, point, index, floating) => charts.Add((ReportChart)view);
+            rv.ReportNameChanged += n => { };
+            rv.RemoveChartsForTemplateRefresh += v => { };
+            rv.SetFocusToReportView += v => { };
             rv.LoadReport();
             return rv;
         }
@@ -162,6 +165,20 @@ namespace ReportViewer.Tests
             Assert.Null(error);
             Assert.Equal("Chart 2", charts[1].ChartTemplate.TemplateName);
             Assert.Equal(new[] { "Total Calls Received " + string.Join(" ", new[] { "6/1/2026", "6/2/2026" }.Select(d => Child(team, "DateHourQtrHour", d).Cells["TotCallsRec"].Value)) }, Plotted(charts[1]));
+
+            // With week totals shown, a week row and the summary row whose first child is that week
+            // chart the week.
+            using (LiveReportTests.Dialogs d = new LiveReportTests.Dialogs())
+            {
+                Find<CheckBox>(rv, "showWeekMonthTotal").Checked = true;
+                LiveReportTests.Click(rv, "submitRptOptionsBtn_Click");
+                UltraGridRow week = rv.ReportGrid.Rows.First().ChildBands.FirstRow;
+                ChartData(rv, week.Cells["TotCallsRec"]);
+                ChartData(rv, rv.ReportGrid.Rows.First().Cells["TotCallsRec"]);
+                Assert.Empty(d.Texts);
+                Assert.Equal(4, charts.Count);
+                Assert.All(charts.Skip(2), c => Assert.Equal(new[] { "Total Calls Received " + week.Cells["TotCallsRec"].Value }, Plotted(c)));
+            }
         }
 
         [Fact]
