@@ -217,7 +217,7 @@ namespace Infragistics.Win.UltraWinGrid {
   }
 
   internal static class GridKeys {
-    // The program tells a missing key from other faults by this message (ReportView.3.cs MouseDown).
+    // The program tells a missing key from other faults by this message (ReportView.ColumnGroupsAndMenu.cs MouseDown).
     internal static Exception NotFound() { return new ArgumentException("Key not found\r\nParameter name: key"); }
   }
 
