@@ -95,8 +95,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                 public bool ColumnGroupInReport(string colGrpName)
                 {
                     bool retVal = true;
-                    if (m_criteria_object.ReportType == 2 ||   // Service Group Performance
-                        m_criteria_object.ReportType == 11)    // ANI/DNIS
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                         retVal = this.columnsGroupList.CheckedItems.Cast<Criteria.ColumnGroupItem>().Any(item => item.Name == colGrpName); // the rows hold ColumnGroupItems, not names
                     return retVal;                     
                 }
@@ -107,8 +107,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                 public bool DataGroupInReport(string dataGrpName)
                 {
                     bool retVal = true;
-                    if (m_criteria_object.ReportType == 2 ||
-                        m_criteria_object.ReportType == 11)
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                         retVal = this.dataGroupsList.CheckedItems.Contains(dataGrpName);
                     return retVal;
                 }
@@ -206,7 +206,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     // For report type 90, the quarter hour and hour flags are left as the Criteria
                     // constructor sets them.
-                    if (report_type != 90)
+                    if (report_type != (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         m_criteria_object.ReptDetailQtrHour = true;
                         m_criteria_object.ReptDetailHour = true;
@@ -318,8 +318,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 		    #endregion
 		    #region Column and Data Groups
 
-                    if (m_criteria_object.ReportType == 2 ||
-                        m_criteria_object.ReportType == 11)
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
 
                         // Items are added only from what the list shows. An empty list leaves
@@ -394,7 +394,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 			    }
                         }
                     }
-                    else if (m_criteria_object.ReportType == 90)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         // The new object has no call type list yet, so this seeds the Clear and
                         // All entries. SaveCallTypesSelections then copies in each displayed call
@@ -403,10 +403,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                         this.SaveCallTypesSelections();
                         return;
                     }
-                    else if (m_criteria_object.ReportType == 3 ||
-                             m_criteria_object.ReportType == 12 ||
-                             m_criteria_object.ReportType == 4 ||
-                             m_criteria_object.ReportType == 13)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                             m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                             m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                             m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {  // Activity reports
                         // This does nothing here because the new object has no activity list yet;
                         // the list is built below from the control.
@@ -617,8 +617,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // not changed.
                     bool retVal = false;
 
-                    if (report_type == 2 ||   // 2 
-                        report_type == 11)    // 11 
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
                         BaseReportLayout reportData = controller.GetReportData();
                         string grpName = String.Empty;
@@ -728,8 +728,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     // Activity lists are rebuilt so that only entries the current report data and
                     // ACD system can show survive. A name left empty marks an entry for removal.
-                    if (m_criteria_object.ReportType == 3 || // Activies Report
-                        m_criteria_object.ReportType == 12)
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport)
                     {
                         SetAllAndNoneActivityOptions();
                         AgentOrSGActivityData reportData = controller.GetReportData() as AgentOrSGActivityData;
@@ -777,8 +777,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                         }
                         m_criteria_object.ActivityItemList = actStrings;
                     }
-                    else if (m_criteria_object.ReportType == 4 ||
-                             m_criteria_object.ReportType == 13)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                             m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {
                         SetAllAndNoneActivityOptions(); 
                         foreach (Criteria.ActivityItem item in m_criteria_object.ActivityItemList)
@@ -808,7 +808,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         else
                             m_criteria_object.CategoryItemList.Clear();
                     }
-                    else if (m_criteria_object.ReportType == 90)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         this.SetAllAndNoneCallTypesOptions();
                     }
@@ -1042,11 +1042,11 @@ namespace Peltaro.OnTraqReportViewer.Views
                     #region Column and Data Group Controlss
                     // note the naming here doesn't match the method appliacation to controls.
                     // column groups refers to the items on the left and data groups to the items on the right.
-                    if (report_type == 2)   // 2 Service Group Performance 
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                     {
                         this.columnsGroup.Text = "Service Groups";
                     }
-                    else if (report_type == 11)  // 11  ANI/DNIS
+                    else if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
                         this.columnsGroup.Text = "ANI/DNIS";
                         // for cisco hide original settings for service groups report and move up settings 
@@ -1069,8 +1069,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                             this.criteriaOptionGroupBox.Location = new Point(this.criteriaOptionGroupBox.Location.X - amount, this.criteriaOptionGroupBox.Location.Y);
                         }
                     } 
-                    else if (report_type == 12 ||
-                        report_type == 3)   // 3 Agent Activity, 12 Agent Perf
+                    else if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport)
                     {
                         this.columnsGroup.Text = "Activities";
                         this.dataGroups.Text = "Categories";
@@ -1090,8 +1090,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                         this.submitRptOptionsBtn.Location = new Point(this.submitRptOptionsBtn.Location.X - amount, this.submitRptOptionsBtn.Location.Y);
                         this.criteriaOptionGroupBox.Location = new Point(this.criteriaOptionGroupBox.Location.X - amount, this.criteriaOptionGroupBox.Location.Y);
                     }
-                    else if (report_type == 13 ||
-                        report_type == 4)   //  4 Skill Group Activity,  13 Skill Group Perf
+                    else if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport)
                     {
                         this.columnsGroup.Text = "Activities";
                         if (acd_system == AcdSystemType.CISCO_UCCX ||
@@ -1112,7 +1112,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         this.submitRptOptionsBtn.Location = new Point(this.submitRptOptionsBtn.Location.X - amount, this.submitRptOptionsBtn.Location.Y);
                         this.criteriaOptionGroupBox.Location = new Point(this.criteriaOptionGroupBox.Location.X - amount, this.criteriaOptionGroupBox.Location.Y);
                     }
-                    else if (report_type == 90)
+                    else if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         // New report is not perfomance data so we are sort of reusing the same data structures in the Criteria object.
                         // When set up this way the data returned is similar in perf data but per agent instead of across all agents.
@@ -1131,8 +1131,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     #region Column and Data Group Check Lists Value Setting
 
-                   if (m_criteria_object.ReportType == 2 ||
-                        m_criteria_object.ReportType == 11)
+                   if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
                         // Rows are appended, not replaced, so both lists must be empty before this
                         // runs or entries appear twice.
@@ -1149,7 +1149,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                             this.dataGroupsList.Items.Add(datagrpcont.Name, datagrpcont.Checked);
                         }
                     }
-                    else if (m_criteria_object.ReportType == 90)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         this.SetAllAndNoneCallTypesOptions();
                         this.LoadCallTypesIntoView();
@@ -1166,10 +1166,10 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                         // Categories are listed only for report types 3, 12, 4 and 13, not for any
                         // other type that reaches this branch.
-                        if (report_type == 12 ||
-                            report_type == 3 ||
-                            report_type == 4 ||
-                            report_type == 13)
+                        if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                         {
                             foreach (Criteria.CategoryItem category in m_criteria_object.CategoryItemList)
                             {
@@ -1481,10 +1481,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                     this.saveCriteriaBtn.Enabled = false;
                     // For activity report types, the lists, the Display button and Hide Details
                     // are disabled too. For other types they stay usable.
-                    if (report_type == 3 ||
-                        report_type == 12 ||
-                        report_type == 13 ||
-                        report_type == 4)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport)
                     {
                         this.columnsGroupList.Enabled = false;
                         this.dataGroupsList.Enabled = false;
@@ -1573,10 +1573,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                     }
                     if(return_value)
                     {
-                        if (report_type == 3 ||          // 3 Agent Activity
-                            report_type == 12 ||
-                            report_type == 4 ||          // 4 Skill Group Activity 
-                            report_type == 13)
+                        if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                            report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                         {
                             // For activity reports, the Clear row is found by its activity value
                             // in the report data. If it is checked, the criteria are rejected;
@@ -1672,8 +1672,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // Copies check states from the two lists into the existing criteria entries,
                     // matched by display text. List rows with no matching entry, and entries with
                     // no matching row, are left unchanged.
-                    if (m_criteria_object.ReportType == 2 ||
-                        m_criteria_object.ReportType == 11)
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
                         if (this.columnsGroupList.Items.Count > 0)
                         {
@@ -1722,7 +1722,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         // Only report types 2 and 11 take the Hide Details check here.
                         this.m_criteria_object.ReptDetailHideDetail = this.hideDetails.Checked;
                     }
-                    else if (m_criteria_object.ReportType == 90)
+                    else if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                     {
                         // For report type 90, only the Clear and All entries are made sure here;
                         // call type checks are copied by SaveCallTypesSelections.
@@ -2006,8 +2006,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                     // Rebuilds columnsGroupList for report types 2 and 11 from the criteria
                     // object's column groups, each with its saved check state. Groups with ID 0
                     // are left out while an override group id is set.
-                    if (m_criteria_object.ReportType == 2 ||   // 2 Service Group Performance 
-                        m_criteria_object.ReportType == 11)
+                    if (m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentPerformanceReport ||
+                        m_criteria_object.ReportType == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                     {
                         columnsGroupList.Items.Clear();
 			 foreach (Criteria.ColumnGroupItem colgrpcont in m_criteria_object.ColumnGroupList)
@@ -2264,8 +2264,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                 void SaveCategoriesChecked()
                 {
                     // load the control with new activities based on the checked categories
-                    if (report_type == 3 ||
-                        report_type == 12)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport)
                     {  // save the state of the checkboxes so that we can calculate what user did on checkbox Up event
                         // An empty list leaves the previous snapshot in place.
                         if (this.dataGroupsList.Items.Count > 0)
@@ -2277,8 +2277,8 @@ namespace Peltaro.OnTraqReportViewer.Views
                             }
                         }
                     }
-                    else if (report_type == 4 ||
-                        report_type == 13)
+                    else if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                         AllWrapUPCodesChecked = dataGroupsList.GetItemCheckState(0) == CheckState.Checked;
                 }
 
@@ -2291,8 +2291,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                     // Also for Hipath wrapupcodes in color, don't want the same problem so loop below
                     // will clear color All category checkbox if any others are unchecked.
-                    if (report_type == 4 ||
-                        report_type == 13)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {
                         // Row 0 is the "all wrap-up codes" row. Checking it when it was unchecked
                         // before the event checks every other row once. For example, with [All, A,
@@ -2327,8 +2327,8 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                 void ReloadActivities()
                 {
-                    if (report_type == 3 ||
-                        report_type == 12)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport)
                     {
                         bool reload = false;
                         // Without a snapshot from the matching Down event, nothing in this method
@@ -2453,10 +2453,10 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                 private void SaveNoOrAllActivitiesChecked()
                 {
-                    if (report_type == 3 ||
-                        report_type == 12 ||
-                        report_type == 4 ||
-                        report_type == 13)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {
                         // Rows 0 (Clear) and 1 (All) are only read when both exist.
                         if (this.columnsGroupList.Items.Count > 1)
@@ -2468,10 +2468,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                 }
                 private void CheckAllActivities()
                 {
-                    if (report_type == 3 ||
-                        report_type == 12 ||
-                        report_type == 4 ||
-                        report_type == 13)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupActivityReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalAgentLifeOfCallReport ||
+                        report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalServiceGroupLifeOfCallReport)
                     {
                         // A fresh check of All, meaning it was unchecked before this click or key,
                         // checks every activity row from row 2 on. Otherwise a fresh check of
@@ -2519,7 +2519,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 /// </summary>
                 private void SaveNoOrAllCallTypesChecked()
                 {
-                    if (report_type == 90 && this.columnsGroupList.Items.Count > 1)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport && this.columnsGroupList.Items.Count > 1)
                             {
                                 this.NoCallTypesChecked = columnsGroupList.GetItemCheckState(0) == CheckState.Checked;
                                 AllCallTypesChecked = columnsGroupList.GetItemCheckState(1) == CheckState.Checked;
@@ -2528,7 +2528,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
                 private void CheckAllCallTypes()
                         {
-                    if (report_type == 90)
+                    if (report_type == (int)RptViewerTypes.CriteriaTypes.ReportType.HistoricalCiscoCallTypesReport)
                         {
                         if (AllCallTypesChecked == false && // check on first user seletion
                             columnsGroupList.Items.Count > 1 &&
