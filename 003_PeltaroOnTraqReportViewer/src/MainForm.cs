@@ -1186,17 +1186,16 @@ namespace Peltaro.OnTraqReportViewer
             // The view is added to the master list before its pane is created.
             this.all_reportviews.Add(view);
 
-            string sCaption = sViewKey;
+            string sCaption = view.ObjectName + " - " + view.ReportFormatDesc;
             string sTab = view.ObjectName + " - " + view.ReportFormatDesc;
-            string sToolTip = view.ObjectName + " - " + view.ReportFormatDesc;
-            string sTabToolTip = sViewKey;
+            string sToolTip = sViewKey;
             int iImageIndex = imageHistPerformance;
 
             if (view != null)
             {
                 // Arguments map by position: the key is ReportName, the caption and tab text are
                 // "object - format", and the tab tooltip is ReportName.
-                DockAreaPane dap = createView(view, sCaption, sTab, sToolTip, sTabToolTip,
+                DockAreaPane dap = createView(view, sViewKey, sCaption, sTab, sToolTip,
                                               iImageIndex, repIndex, bFloat);
                 dap.Show();
                 dap.Activate();

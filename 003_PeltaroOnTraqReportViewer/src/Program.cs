@@ -102,13 +102,13 @@ namespace Peltaro.OnTraqReportViewer
 
             // This is true only when no arguments are given. The whole parsing block is then
             // skipped, the open mode keeps its default enum value, and MainForm is started.
-            bool cmdLineArgsPassed = args.Length == 0;
+            bool noCmdLineArgs = args.Length == 0;
 
             try
             {
                 oMessageLog.Log("ReportViewer Main", "Args count: " + args.Length);
 
-                if (!cmdLineArgsPassed)
+                if (!noCmdLineArgs)
                 {
                     if (args == null || args.Length == 0)
                     {

@@ -665,18 +665,18 @@ namespace Peltaro.OnTraqReportViewer.Views
                report_type == ReportType.HistoricalServiceGroupPerformanceReport)
             {
                 // remove any unchecked Column Group items from columngrouplist
-                bool need_to_check = false;
+                bool all_checked = false;
                 // The loop re-scans from the start after every removal, because removing from a
                 // List<T> inside its foreach invalidates the enumerator. The loop ends only when a
                 // full pass finds no unchecked item, so n unchecked items cost n+1 passes.
-                while (!need_to_check)
+                while (!all_checked)
                 {
-                    need_to_check = true;
+                    all_checked = true;
                     foreach (ColumnGroupItem item in m_criteriaView.CriteriaObject.ColumnGroupList)
                     {
                         if (!item.Checked)
                         {
-                            need_to_check = false;
+                            all_checked = false;
                             m_criteriaView.CriteriaObject.ColumnGroupList.Remove(item);
                             break;
                         }
