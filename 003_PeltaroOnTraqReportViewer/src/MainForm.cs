@@ -478,11 +478,11 @@ namespace Peltaro.OnTraqReportViewer
             // remove this chart from master list
             ReportChart[] rcRemainingList = new ReportChart[this.all_chartviews.Count];
             this.all_chartviews.CopyTo(rcRemainingList, 0);
-            foreach (ReportChart tmp in rcRemainingList )
+            foreach (ReportChart rcListed in rcRemainingList )
             {
-                if (tmp.ChartViewKey == rc.ChartViewKey)
+                if (rcListed.ChartViewKey == rc.ChartViewKey)
                 {
-                    this.all_chartviews.Remove(tmp);
+                    this.all_chartviews.Remove(rcListed);
                     break;
                 }
             }
@@ -494,14 +494,14 @@ namespace Peltaro.OnTraqReportViewer
                 ReportView[] rvRemainingList = new ReportView[this.all_reportviews.Count];
                 this.all_reportviews.CopyTo(rvRemainingList, 0);
 
-                foreach (ReportView rvrt in rvRemainingList)
+                foreach (ReportView rvOpen in rvRemainingList)
                 {
-                    foreach (ReportChart tmp in rcRemainingList)
+                    foreach (ReportChart rcListed in rcRemainingList)
                     {
-                        if (tmp.ChartViewKey == rc.ChartViewKey)
+                        if (rcListed.ChartViewKey == rc.ChartViewKey)
                         {
-                            if (rvrt.AllChartViews.Remove(tmp))
-                                rvrt.LastChartIndexUsed--;
+                            if (rvOpen.AllChartViews.Remove(rcListed))
+                                rvOpen.LastChartIndexUsed--;
                             break;
                         }
                     }
@@ -512,11 +512,11 @@ namespace Peltaro.OnTraqReportViewer
                 ReportChart[] rcRemainingReportList = new ReportChart[rv.AllChartViews.Count - 1];
                 rv.AllChartViews.CopyTo(rcRemainingReportList, 0);
 
-                foreach (ReportChart tmp in rcRemainingReportList)
+                foreach (ReportChart rcListed in rcRemainingReportList)
                 {
-                    if (tmp.ChartViewKey == rc.ChartViewKey)
+                    if (rcListed.ChartViewKey == rc.ChartViewKey)
                     {
-                        rv.AllChartViews.Remove(tmp);
+                        rv.AllChartViews.Remove(rcListed);
                         rv.LastChartIndexUsed--;
                         break;
                     }
@@ -1236,14 +1236,12 @@ namespace Peltaro.OnTraqReportViewer
             dcp.ToolTipCaption = new_reportname;
             dcp.ToolTipTab = new_reportname;
             // Force this report tab onto one line
-            string[] nn;
-            nn = new string[3];
             char[] delimiter = { '-' };
             // The name is split on '-' and the first two parts are kept. For example, "Team A -
             // Daily - Run 3" becomes "Team A - Daily". The name needs at least one '-'.
-            nn = new_reportname.Split(delimiter);
-            dcp.TextTab = nn[0].ToString().Trim() + " - " + nn[1].ToString().Trim();
-            dcp.Text = nn[0].ToString().Trim() + " - " + nn[1].ToString().Trim();
+            string[] name_parts = new_reportname.Split(delimiter);
+            dcp.TextTab = name_parts[0].Trim() + " - " + name_parts[1].Trim();
+            dcp.Text = name_parts[0].Trim() + " - " + name_parts[1].Trim();
         }
 
 

@@ -223,7 +223,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                                     if (theHeader != null)
                                     {
                                         String group_header_key = theHeader.Group.Key;
-                                        BaseReportLayout plo = GetReportData();
+                                        BaseReportLayout report_data = GetReportData();
                                         BaseReportLayout.DataGroupItem current_data_group_item = null;
                                         String column_group_name = String.Empty;
                                         int column_group_id = 0;
@@ -232,9 +232,9 @@ namespace Peltaro.OnTraqReportViewer.Views
                                         // a data group suffix; the first pair that rebuilds the
                                         // key gives the group, ID and column prefix for the
                                         // picker.
-                                        foreach(BaseReportLayout.ColumnGroupDesc cgd in plo.ColumnGroupList)
+                                        foreach(BaseReportLayout.ColumnGroupDesc cgd in report_data.ColumnGroupList)
                                         {                                          
-                                            foreach(BaseReportLayout.DataGroupItem dgi in plo.DataGroupItemList)
+                                            foreach(BaseReportLayout.DataGroupItem dgi in report_data.DataGroupItemList)
                                             {
                                                 String key = cgd.ColumnGroupName + dgi.GridGroupKeySuffix;
                                                 if (group_header_key == key)
@@ -969,9 +969,9 @@ namespace Peltaro.OnTraqReportViewer.Views
                         if (rv_ExportDialog.ShowDialog() == DialogResult.OK)
                         {
                             ExportHelper exportHelper = new ExportHelper(this.report_open_mode);
-                            BindingList<ReportView> liste = new BindingList<ReportView>();
-                            liste.Add(this);
-                            exportHelper.ExportReportViews = liste;
+                            BindingList<ReportView> views = new BindingList<ReportView>();
+                            views.Add(this);
+                            exportHelper.ExportReportViews = views;
                             exportHelper.ExportFileName = rv_ExportDialog.FileName;
                             System.Windows.Forms.Cursor currentCursor = this.Cursor;
                             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;

@@ -841,9 +841,7 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             if( all_chartviews != null && all_chartviews.Count > 0 )
             {
-                RptViewerTypes.ReportOpenMode x = report_open_mode;
-
-                switch( x )
+                switch( report_open_mode )
                 {
                     case RptViewerTypes.ReportOpenMode.OpenFromOTClient:
 
