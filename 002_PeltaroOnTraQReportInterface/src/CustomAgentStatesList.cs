@@ -50,11 +50,9 @@ namespace Peltaro.OnTraQReportInterface
             }
 
             /// <summary>
-            /// Defaults to -1, which may not be a named AgentState member, so "type never set" can
-            /// be told apart from a real state; XmlSerializer cannot write an enum value that has
-            /// no named member, so this must be set before the object is serialised.
+            /// Defaults to UNDEFINED (-1), so "type never set" can be told apart from a real state.
             /// </summary>
-            private DrameTix.AgentState _custom_state_type = (DrameTix.AgentState)(-1);
+            private DrameTix.AgentState _custom_state_type = DrameTix.AgentState.UNDEFINED;
             [XmlAttribute("CustomStateType")]
             public DrameTix.AgentState CustomStateType
             {

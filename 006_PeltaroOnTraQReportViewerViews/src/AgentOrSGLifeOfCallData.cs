@@ -69,7 +69,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
 			// 10000 and 0 are the clear and all sentinels; CreateActvityEntry gives them fixed
 			// labels instead of looking them up.
-			activity_list.Add(CreateActvityEntry((CallActivity)10000));
+			activity_list.Add(CreateActvityEntry(CallActivity.NONE));
 			activity_list.Add(CreateActvityEntry((CallActivity)0));
 			activity_list.Add(CreateActvityEntry(CallActivity.Ignored));
 			activity_list.Add(CreateActvityEntry(CallActivity.LostCall));
@@ -127,7 +127,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
 			// Sentinel checks must run before the system lookups so that the fixed labels are
 			// used.
-			if (activity == (CallActivity)10000)
+			if (activity == CallActivity.NONE)
 				act_name = "(Clear Activites)";
 			else if (activity == 0)
 				act_name = "(All Activities)";

@@ -739,7 +739,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         {
                             // On Cisco, category 4 entries are dropped. On other systems every
                             // category is kept.
-                            if (acd_system != AcdSystemType.CISCO_UCCX || item.Category != 4) // skip variant category
+                            if (acd_system != AcdSystemType.CISCO_UCCX || item.Category != (int)eventCategory.SECOND_LINE_EVENTS) // skip variant category
                                 catStrings.Add(item);
                         }
                         m_criteria_object.CategoryItemList = catStrings;
@@ -2194,7 +2194,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                         if (bLoadTemplateObjFromCtls)
                         {   // get values into chart template object from controls
                             chart.LoadChartTemplateObjectFromControls(); 
-                            chart.ChartTemplate.ChartCreateType = 1; // created on save as
+                            chart.ChartTemplate.ChartCreateType = (int)RptViewerTypes.ChartCreationType.CreatedFromTemplate; // created on save as
                          }
                         xmlSer.Serialize(writer, chart.ChartTemplate);
                     }

@@ -302,7 +302,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             else
             {
                 // A template opens on the objects chart only when FrontChartSelIndex is 1.
-                if (chartTemplate.FrontChartSelIndex == 0)
+                if (chartTemplate.FrontChartSelIndex == (int)ChartFrontType.FieldsChart)
                     LoadDataSourceForFieldsChart();
                 else
                     LoadDataSourceForObjectsChart();
@@ -311,7 +311,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             displayChart();
 
             // Let's add this here since binding with the selected styles before the Apply wasn't working for this.
-            if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromTemplate && chartTemplate.FrontChartSelIndex == 1)
+            if (chartCreateType == RptViewerTypes.ChartCreationType.CreatedFromTemplate && chartTemplate.FrontChartSelIndex == (int)ChartFrontType.ObjectsChart)
             {
                 ApplyChartSettings();
             }
@@ -418,7 +418,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             end_time = dateTimePicker4.Value.ToShortTimeString();
 
             // Index 2 is Line in the sorted style list (see ChartingStyle).
-            style.SelectedIndex = 2;
+            style.SelectedIndex = (int)ChartingStyle.LineStyle;
 
             this.ultraChart1.TitleLeft.Visible = true;
             this.ultraChart1.TitleLeft.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -2772,7 +2772,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             if (criteria_object.ReptDetailWeekOrMoTotal)
             {
                 // ReptDetlWeekOrMonth 0 means weekly totals; any other value means monthly.
-                if (criteria_object.ReptDetlWeekOrMonth == 0)
+                if (criteria_object.ReptDetlWeekOrMonth == (int)RptViewerTypes.CriteriaTypes.ReptDetailWeekOrMoType.WeekTotals)
                     cboAdHocFrequency.Items.Add(week_total_desc);
                 else
                     cboAdHocFrequency.Items.Add(month_total_desc);
@@ -2788,7 +2788,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 time_per_dtl_lvl = TimePerDetailLevel.DayTotal;
             else if (criteria_object.ReptDetailWeekOrMoTotal)
             {
-                if (criteria_object.ReptDetlWeekOrMonth == 0)
+                if (criteria_object.ReptDetlWeekOrMonth == (int)RptViewerTypes.CriteriaTypes.ReptDetailWeekOrMoType.WeekTotals)
                     time_per_dtl_lvl = TimePerDetailLevel.WeekTotal;
                 else
                     time_per_dtl_lvl = TimePerDetailLevel.MonthTotal;

@@ -100,11 +100,11 @@ namespace Peltaro.OnTraqReportViewer.Views
             // report type is still added to all_chartviews, but no window is shown.
             if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
             {
-                ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
+                ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, mainform_imageChart, Cursor.Position, 1, false);
             }
             else if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
             {
-                ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
+                ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, mainform_imageChart, Cursor.Position, 1, false);
             }
 
             if (view != null)
@@ -163,12 +163,12 @@ namespace Peltaro.OnTraqReportViewer.Views
             {
                 if (report_type == CriteriaTypes.ReportType.HistoricalServiceGroupPerformanceReport)
                 {
-                    ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
+                    ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Service Group Performance Chart: " + object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, mainform_imageChart, Cursor.Position, 1, false);
 
                 }
                 else if (report_type == CriteriaTypes.ReportType.HistoricalAgentPerformanceReport)
                 {
-                    ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: "+ object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, 2, Cursor.Position, 1, false);
+                    ChartViewCreated(view, strChartId, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, "Agent Performance Chart: "+ object_name + " - " + report_format_desc + " - " + chart_template.TemplateName, mainform_imageChart, Cursor.Position, 1, false);
                 }
             }
 

@@ -640,18 +640,18 @@ namespace Peltaro.OnTraqReportViewer.Views
                 int dateSelection = m_criteriaView.CriteriaObject.DateSelectionType;
                 // Selection types: 1 current unit, 2 last N units, 3 fixed range; any other value
                 // uses the dates in the loaded data.
-                if (dateSelection == 2) // NLast
+                if (dateSelection == (int)RptViewerTypes.CriteriaTypes.DateSelectionType.LastN)
                 {
                     int lastUnit = m_criteriaView.CriteriaObject.NLastUnit;
                     int lastDaysWeeksMonths = m_criteriaView.CriteriaObject.NLastDaysWeeksMonths;
-                    if (lastUnit == 0) // Days
+                    if (lastUnit == (int)RptViewerTypes.CriteriaTypes.NLastUnitType.Days)
                     {
                         // Last N days ends yesterday, for example N=10 on the 20th gives the 10th
                         // to the 19th.
                         startDate = System.DateTime.Now.Subtract(new TimeSpan(lastDaysWeeksMonths, 0, 0, 0));  // ex: past 10 days = today minus 10 days
                         endDate = System.DateTime.Now.Subtract(new TimeSpan(1, 0, 0, 0)); // base last day off of yesterday
                     }
-                    else if (lastUnit == 1) // Weeks
+                    else if (lastUnit == (int)RptViewerTypes.CriteriaTypes.NLastUnitType.Weeks)
                     {
                         // we want past 4 complete weeks (sun-sat), so back up to today's saturday
                         int iDaysToSaturday = 0;
@@ -699,7 +699,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                     sStartDate = startDate.ToShortDateString();
                     sEndDate = endDate.ToShortDateString();
                 }
-                else if (dateSelection == 3) // Other
+                else if (dateSelection == (int)RptViewerTypes.CriteriaTypes.DateSelectionType.DateRange)
                 {
                     // Pass default start and end dates from request back to viewer
                     startDate = System.DateTime.Parse(m_criteriaView.CriteriaObject.DateRangeStartDate);
@@ -708,18 +708,18 @@ namespace Peltaro.OnTraqReportViewer.Views
                     sStartDate = startDate.ToShortDateString();
                     sEndDate = endDate.ToShortDateString();
                 }
-                else if (dateSelection == 1) // CurrentTimeUnit
+                else if (dateSelection == (int)RptViewerTypes.CriteriaTypes.DateSelectionType.Current)
                 {
 
                     int timeUnit = m_criteriaView.CriteriaObject.CurrentUnitType;
-                    if (timeUnit == 0) // DAY
+                    if (timeUnit == (int)RptViewerTypes.CriteriaTypes.CurrentUnitType.Day)
                     {
                         startDate = System.DateTime.Now;
                         endDate = System.DateTime.Now;
                         sStartDate = startDate.ToShortDateString();
                         sEndDate = endDate.ToShortDateString();
                     }
-                    else if (timeUnit == 1) // WEEK
+                    else if (timeUnit == (int)RptViewerTypes.CriteriaTypes.CurrentUnitType.Week)
                     {
                         int iDaysToSunday = 0;
                         if (System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday)
@@ -744,14 +744,14 @@ namespace Peltaro.OnTraqReportViewer.Views
                         sStartDate = startDate.ToShortDateString();
                         sEndDate = endDate.ToShortDateString();
                     }
-                    else if (timeUnit == 2) // MONTH
+                    else if (timeUnit == (int)RptViewerTypes.CriteriaTypes.CurrentUnitType.Month)
                     {
                         startDate = System.DateTime.Parse(System.DateTime.Now.Month.ToString() + "/01/" + System.DateTime.Now.Year.ToString());
                         endDate = System.DateTime.Now.Subtract(new TimeSpan(1, 0, 0, 0));
                         sStartDate = startDate.ToShortDateString();
                         sEndDate = endDate.ToShortDateString();
                     }
-                    else if (timeUnit == 3) // YEAR
+                    else if (timeUnit == (int)RptViewerTypes.CriteriaTypes.CurrentUnitType.Year)
                     {
                         startDate = System.DateTime.Parse("01/01/" + System.DateTime.Now.Year.ToString());
                         endDate = System.DateTime.Now.Subtract(new TimeSpan(1, 0, 0, 0));
