@@ -26,10 +26,10 @@ namespace Peltaro.OnTraQReportViewer.DataService
         public enmHistoricalPerfReportReturnCode GetHistoricalPerfReport(string WebRefUrl, int LoggedOnUserId,
             Peltaro.OnTraQReportInterface.Report _report_in, Peltaro.OnTraQReportInterface.Criteria _criteria_in, out System.Data.DataSet report_ds, out string ErrorMsg)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
             // Timeout is in milliseconds, so 1000000 allows a report run of about 16.7 minutes
             // before the SOAP call gives up; the format lookups use 100000, about 100 seconds.
-            WSorbcComp.Timeout = 1000000;
+            reportingService.Timeout = 1000000;
 
             HistoricalPerformanceReportRequest ProcessReportRequest = new HistoricalPerformanceReportRequest();
             ProcessReportRequest.ReportHeader = new OnTraqReportingWebRef.Report();
@@ -181,7 +181,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
             ProcessReportRequest.UserID = LoggedOnUserId;
 
-            HistoricalPerformanceReportResponse report_response = WSorbcComp.GetHistoricalPerformanceReport(ProcessReportRequest);
+            HistoricalPerformanceReportResponse report_response = reportingService.GetHistoricalPerformanceReport(ProcessReportRequest);
 
             // report_ds is handed back as the service returned it, whatever the return code, so
             // callers should check the return code before using the DataSet.
@@ -241,8 +241,8 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
         public enmReportFormatReturnCode GetReportFormatDataForId(string WebRefUrl, int LoggedOnUserId, int ReportFormatId, out string report_format_desc, out int user_id, out int parent_report_format_id, out string access_level, out ReportType report_type, out string is_default, out string is_folder, out string criteriaXml, out string ErrorMsg)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 1000000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 1000000;
 
             ReportFormatRequest rf_req = new ReportFormatRequest();
             rf_req.RequestMode = enmReportFormatRequestMode.RetrieveRequest;
@@ -250,7 +250,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
             rf_req.ReportFormatObject.ReportFormatId = ReportFormatId;
             rf_req.LoggedOnUserId = LoggedOnUserId;
 
-            ReportFormatRequest rf_resp = WSorbcComp.ProcessReportFormat(rf_req);
+            ReportFormatRequest rf_resp = reportingService.ProcessReportFormat(rf_req);
 
             // Every output is copied from the response whatever ReturnCode says, so on failure the
             // ref arguments may hold empty or default values.
@@ -277,8 +277,8 @@ namespace Peltaro.OnTraQReportViewer.DataService
         /// </summary>
         public enmReportFormatReturnCode GetReportFormatDataForDupNameCheck(string WebRefUrl, int LoggedOnUserId, string report_format_desc, int report_type, ref string ErrorMsg)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 100000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 100000;
 
             ReportFormatRequest rf_req = new ReportFormatRequest();
             rf_req.RequestMode = enmReportFormatRequestMode.RetrieveByNameRequest;
@@ -287,7 +287,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
             rf_req.ReportFormatObject.ReportType = report_type;
             rf_req.LoggedOnUserId = LoggedOnUserId;
 
-            ReportFormatRequest rf_resp = WSorbcComp.ProcessReportFormat(rf_req);
+            ReportFormatRequest rf_resp = reportingService.ProcessReportFormat(rf_req);
 
             enmReportFormatReturnCode ret_code = rf_resp.ReturnCode;
             ErrorMsg = rf_resp.ErrorMessage;
@@ -303,15 +303,15 @@ namespace Peltaro.OnTraQReportViewer.DataService
         /// </summary>
         public void GetAgentSGListForAgentId(string WebRefUrl, int LoggedOnUserId, int AgentId, ref List<AgentSvcGrpList.AgentSvcGroup> _agent_svc_grp_list)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 100000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 100000;
 
             AgentSGRequest rf_req = new AgentSGRequest();
             rf_req.RequestMode = enmAgentSGRequestMode.RetrieveRequest;
             rf_req.AgentId = AgentId;
             rf_req.LoggedOnUserId = LoggedOnUserId;
 
-            AgentSGRequest rf_resp = WSorbcComp.GetServiceGroupsForAgent(rf_req);
+            AgentSGRequest rf_resp = reportingService.GetServiceGroupsForAgent(rf_req);
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(rf_resp.AgentSvcGroupListXML);
@@ -337,14 +337,14 @@ namespace Peltaro.OnTraQReportViewer.DataService
         /// </summary>
         public void GetANIDNISSGList(string WebRefUrl, int LoggedOnUserId, ref List<ANIDNISGrpList.ANIDNISGroup> _grp_list)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 100000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 100000;
 
             ANIDNIS_SGRequest rf_req = new ANIDNIS_SGRequest();
             rf_req.RequestMode = enmANIDNIS_SGRequestMode.RetrieveRequest;
             rf_req.LoggedOnUserId = LoggedOnUserId;
 
-            ANIDNIS_SGRequest rf_resp = WSorbcComp.GetANIDNISGroups(rf_req);
+            ANIDNIS_SGRequest rf_resp = reportingService.GetANIDNISGroups(rf_req);
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(rf_resp.ANIDNISGroupListXML);
@@ -369,14 +369,14 @@ namespace Peltaro.OnTraQReportViewer.DataService
         public void GetCustomAgentStatesForObjectsAccount(string WebRefUrl, int AcdObjId, ref List<CustomAgentStatesList.CustomAgentState> _states_list,
         ref DrameTix.AcdSystemType _acd_system)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 100000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 100000;
 
             CustomAgentStatesRequest calStateReq = new CustomAgentStatesRequest();
             calStateReq.RequestMode = enmCustomAgentStatesRequestMode.RetrieveRequest;
             calStateReq.AcdObjId = AcdObjId;
 
-            CustomAgentStatesRequest calStateResp = WSorbcComp.GetCustomAgentStatesForAccount(calStateReq);
+            CustomAgentStatesRequest calStateResp = reportingService.GetCustomAgentStatesForAccount(calStateReq);
 
             // The service's enum is mapped to the local AcdSystemType by member name, ignoring
             // case; a name with no local match throws.
@@ -395,11 +395,11 @@ namespace Peltaro.OnTraQReportViewer.DataService
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(calStateResp.CustomAgentStatesListXML);
-            XmlNodeList xmlSchedList = xmlDoc.GetElementsByTagName("CustomAgentState");
+            XmlNodeList xmlStatesList = xmlDoc.GetElementsByTagName("CustomAgentState");
 
             CustomAgentStatesList.CustomAgentState _cus_state = null;
 
-            foreach (XmlNode node in xmlSchedList)
+            foreach (XmlNode node in xmlStatesList)
             {
                 try
                 {
@@ -454,17 +454,17 @@ namespace Peltaro.OnTraQReportViewer.DataService
         public void GetCiscoCallTypesForSwitchNumber(string WebRefUrl, int SwitchNumber,
             ref List<CiscoCallTypesList.CiscoCallType> _call_type_list)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
-            WSorbcComp.Timeout = 100000;
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
+            reportingService.Timeout = 100000;
 
             CiscoCallTypesRequest callTypesReq = new CiscoCallTypesRequest();
             callTypesReq.RequestMode = enmCallTypesRequestMode.RetrieveRequest;
             callTypesReq.CiscoSwitchNumber = SwitchNumber;
 
-            CiscoCallTypesRequest calStateResp = WSorbcComp.GetCiscoCallTypes(callTypesReq);
+            CiscoCallTypesRequest callTypesResp = reportingService.GetCiscoCallTypes(callTypesReq);
 
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.LoadXml(calStateResp.CallTypesListXML);
+            xmlDoc.LoadXml(callTypesResp.CallTypesListXML);
             XmlNodeList xmlCallTypesList = xmlDoc.GetElementsByTagName("CiscoCallType");
 
             CiscoCallTypesList.CiscoCallType _call_type = null;

@@ -17,7 +17,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
         /// </summary>
         public enmReportFormatReturnCode UpdateReportFormatDataForId(string WebRefUrl, int LoggedOnUserId, int ReportFormatId, string report_format_desc, int user_id, int parent_report_format_id, string access_level, int report_type, string is_default, string is_folder, string criteriaXml, ref string ErrorMsg)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
 
             ReportFormatRequest rf_req = new ReportFormatRequest();
             rf_req.RequestMode = enmReportFormatRequestMode.UpdateRequest;
@@ -36,7 +36,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
             rf_req.LoggedOnUserId = LoggedOnUserId;
             rf_req.ReportFormatXml = criteriaXml;
 
-            ReportFormatRequest rf_resp = WSorbcComp.ProcessReportFormat(rf_req);
+            ReportFormatRequest rf_resp = reportingService.ProcessReportFormat(rf_req);
 
             enmReportFormatReturnCode ret_code = rf_resp.ReturnCode;
             ErrorMsg = rf_resp.ErrorMessage;
@@ -50,7 +50,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
         /// </summary>
         public enmReportFormatReturnCode AddReportFormatData(string WebRefUrl, int LoggedOnUserId, ref int ReportFormatId, string report_format_desc, int user_id, int parent_report_format_id, string access_level, int report_type, string is_default, string is_folder, string criteriaXml, ref string ErrorMsg)
         {
-            OnTraQReporting WSorbcComp = new OnTraQReporting(WebRefUrl);
+            OnTraQReporting reportingService = new OnTraQReporting(WebRefUrl);
 
             ReportFormatRequest rf_req = new ReportFormatRequest();
             rf_req.RequestMode = enmReportFormatRequestMode.InsertRequest;
@@ -66,7 +66,7 @@ namespace Peltaro.OnTraQReportViewer.DataService
             rf_req.LoggedOnUserId = LoggedOnUserId;
             rf_req.ReportFormatXml = criteriaXml;
 
-            ReportFormatRequest rf_resp = WSorbcComp.ProcessReportFormat(rf_req);
+            ReportFormatRequest rf_resp = reportingService.ProcessReportFormat(rf_req);
 
             enmReportFormatReturnCode ret_code = rf_resp.ReturnCode;
             ErrorMsg = rf_resp.ErrorMessage;
