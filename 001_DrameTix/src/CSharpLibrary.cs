@@ -759,7 +759,7 @@ namespace DrameTix
             // 91.5 gives 92. Minutes are not capped at 59: 3725 seconds gives "62:05".
             TimeSpan oTimeSpan = new TimeSpan(0, 0, (int)Math.Round(iSeconds));
             int iMinutes = (int)oTimeSpan.TotalMinutes;
-            int iSecs = (int)oTimeSpan.Seconds;
+            int iSecs = oTimeSpan.Seconds;
             // The sign comes from the total and both parts print as absolute values, so -65
             // seconds gives "-01:05".
             return (oTimeSpan.TotalMilliseconds < 0 ? "-" : string.Empty) + Math.Abs(iMinutes).ToString().PadLeft(2, '0') + sSeperator + Math.Abs(iSecs).ToString().PadLeft(2, '0');
@@ -785,8 +785,8 @@ namespace DrameTix
         {
             // TotalHours keeps whole days in the hour count, so 90000 seconds gives "25:00:00".
             int iHours = (int)oTimeSpan.TotalHours;
-            int iMinutes = (int)oTimeSpan.Minutes;
-            int iSecs = (int)oTimeSpan.Seconds;
+            int iMinutes = oTimeSpan.Minutes;
+            int iSecs = oTimeSpan.Seconds;
             // The sign comes from the total and the parts print as absolute values. -3725 seconds
             // gives "-1:02:05", and -65 seconds, with no whole hour, gives "-01:05".
             string sHrsMinsSecs = oTimeSpan.TotalMilliseconds < 0 ? "-" : string.Empty;
@@ -825,8 +825,8 @@ namespace DrameTix
             // "01:02:05" and 90000 gives "25:00:00". A negative total prints one leading minus
             // before absolute parts.
             int iHours = (int)oTimeSpan.TotalHours;
-            int iMinutes = (int)oTimeSpan.Minutes;
-            int iSecs = (int)oTimeSpan.Seconds;
+            int iMinutes = oTimeSpan.Minutes;
+            int iSecs = oTimeSpan.Seconds;
             return (oTimeSpan.TotalMilliseconds < 0 ? "-" : string.Empty) + Math.Abs(iHours).ToString().PadLeft(2, '0') + sSeperator + Math.Abs(iMinutes).ToString().PadLeft(2, '0') + sSeperator + Math.Abs(iSecs).ToString().PadLeft(2, '0');
         }
         // Convert the string into an single precision variable.

@@ -778,9 +778,7 @@ namespace Peltaro.OnTraqReportViewer.Views
         /// </summary>
         private bool CompareColorsRGBOnly(System.Drawing.Color color1, System.Drawing.Color color2)
         {
-            bool compare;
-            compare = (color1.R == color2.R && color1.G == color2.G && color1.B == color2.B);
-            return compare;
+            return color1.R == color2.R && color1.G == color2.G && color1.B == color2.B;
         }
 
         /// <summary>

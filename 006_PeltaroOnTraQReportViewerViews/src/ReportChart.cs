@@ -728,7 +728,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 if (chartTemplate.ChartNLevelsBelow == "1")  // Bool as string
                 {
                     max_idx = max_idx + 1;
-                    int last = Convert.ToInt32(chartTemplate.NOrganizLevelsBelow);
+                    int last = chartTemplate.NOrganizLevelsBelow;
                     for (int idx = max_idx; idx < last + 1; idx++)
                     {
                         levelArray.Add(idx);

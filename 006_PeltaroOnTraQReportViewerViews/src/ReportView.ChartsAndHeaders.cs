@@ -367,7 +367,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 int iOrgRelIndex = iNumRelations - 1;
                 for (int iArrIndex = 0; iArrIndex < iNumRelations; iArrIndex++)
                 {
-                    arr_relations[iArrIndex] = (DataRelation)dataSource.Relations[iOrgRelIndex];
+                    arr_relations[iArrIndex] = dataSource.Relations[iOrgRelIndex];
                     iOrgRelIndex = iOrgRelIndex - 1;
                 }
                 dataSource.Relations.Clear();

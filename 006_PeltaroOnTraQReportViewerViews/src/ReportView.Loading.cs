@@ -563,7 +563,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             {
                 // The cast assumes GetReportData returns a BaseReportLayout; a null result would
                 // fail on ColumnGroupList below.
-                BaseReportLayout my_data = (BaseReportLayout)GetReportData();
+                BaseReportLayout my_data = GetReportData();
                 // Null and empty lists are treated the same way here, so an empty saved selection
                 // is replaced by all groups.
                 if (m_criteriaView.CriteriaObject.ColumnGroupList == null || m_criteriaView.CriteriaObject.ColumnGroupList.Count == 0)
@@ -598,7 +598,7 @@ namespace Peltaro.OnTraqReportViewer.Views
         {
             // fill up default column groups for the criteria object
             m_criteriaView.CriteriaObject.ColumnGroupList = new List<ColumnGroupItem>();
-            BaseReportLayout my_data = (BaseReportLayout)GetReportData();
+            BaseReportLayout my_data = GetReportData();
             foreach (BaseReportLayout.ColumnGroupDesc desc in my_data.ColumnGroupList)
             {
                 ColumnGroupItem col_group_item = new ColumnGroupItem();
@@ -685,7 +685,7 @@ namespace Peltaro.OnTraqReportViewer.Views
                 // end removing unchecked items from columngrouplist
 
                 // code for adding the 'Default' column group to template
-                BaseReportLayout my_data = (BaseReportLayout)GetReportData();
+                BaseReportLayout my_data = GetReportData();
                 // Without report data the column-group list keeps only the checked items left by
                 // the pruning loop above.
                 if (my_data != null)
