@@ -25,7 +25,7 @@ namespace DrameTix
             bool bPatternMatchTest = false;
             // This counts failing segments, and only pattern mode uses it.
             int iPatternMatchTest = 0;
-            int iIsValidNumber = 0;
+            int iSegment = 0;
             // Null, empty, and values over 255 characters are rejected before splitting.
             if (!IsValidString(sIPAddress, 1, 255))
             { return false; }
@@ -57,11 +57,11 @@ namespace DrameTix
                 else
                 {
                     // Evaluate IP Address structure
-                    for (iIsValidNumber = 0; iIsValidNumber < arrayIPAddress.Length; iIsValidNumber++)
+                    for (iSegment = 0; iSegment < arrayIPAddress.Length; iSegment++)
                     {
                         // Each segment is parsed as a decimal in the current culture and then
                         // range-checked inclusively.
-                        if (!IsValidNumber(arrayIPAddress[iIsValidNumber], 0, 255))
+                        if (!IsValidNumber(arrayIPAddress[iSegment], 0, 255))
                         {
                             if (bTestForPatternMatch)
                             {

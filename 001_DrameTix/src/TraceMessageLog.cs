@@ -300,7 +300,7 @@ namespace DrameTix
         {
             string eventSource = "OnTraQ Logging";
             string eventLog = "Application";
-            string dllPath = ".";
+            string machineName = ".";
             try
             {
                 if (!EventLog.SourceExists(eventSource))
@@ -309,7 +309,7 @@ namespace DrameTix
                     EventSourceCreationData eventSourceCreationData = new EventSourceCreationData(eventSource, eventLog);
                     EventLog.CreateEventSource(eventSourceCreationData);
                 }
-                EventLog systemEventLogOject = new EventLog(eventLog, dllPath, eventSource);
+                EventLog systemEventLogOject = new EventLog(eventLog, machineName, eventSource);
                 systemEventLogOject.WriteEntry(strLogEntry, eType, 1000);
             }
             catch (Exception)

@@ -763,11 +763,11 @@ namespace Peltaro.OnTraqReportViewer.Views
                             // against another system.
                             if (acd_system != AcdSystemType.HIPATH_4000) // could have default settings 
                             {
-                                if (atype == eventType.Emergency ||    // 109
-                                    atype == eventType.Supervisor ||   // 110
-                                    atype == eventType.NonACDAssist || // 111
-                                    atype == eventType.PersonalCallReceived || // 105
-                                    atype == eventType.PersonalCallMade)       // 106
+                                if (atype == eventType.Emergency ||
+                                    atype == eventType.Supervisor ||
+                                    atype == eventType.NonACDAssist ||
+                                    atype == eventType.PersonalCallReceived ||
+                                    atype == eventType.PersonalCallMade)
                                     item.Name = String.Empty; // clear out selections for switch types that don't support them
                             }
                             // Entries whose names were cleared above, or that came back empty from

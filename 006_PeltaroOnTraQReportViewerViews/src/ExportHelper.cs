@@ -609,42 +609,42 @@ namespace Peltaro.OnTraqReportViewer.Views
                         if (row.OutlineLevel > 0 || (current_rv.ReportType != CriteriaTypes.ReportType.ServicesStaffing && current_rv.ReportType != CriteriaTypes.ReportType.StaffingByGroup))
                         {
 
-                            int iFirstNonNumericPos = -1;
+                            int iFirstNonEmptyPos = -1;
                             int iLRPos = 0;
-                            int iLastNumericPos = 0;
+                            int iLastCellPos = 0;
                             row.Hidden = false;
 
                             foreach (WorksheetCell wsc in row.Cells)
                             {
-                                if (wsc.Value != null && wsc.Value.ToString() != "" && iFirstNonNumericPos < 0)
+                                if (wsc.Value != null && wsc.Value.ToString() != "" && iFirstNonEmptyPos < 0)
                                 {
-                                    iFirstNonNumericPos = wsc.ColumnIndex;
+                                    iFirstNonEmptyPos = wsc.ColumnIndex;
                                 }
-                                iLastNumericPos = wsc.ColumnIndex;
+                                iLastCellPos = wsc.ColumnIndex;
                             }
 
                             // A value of 0 means column 0 already has text, and a value of -1
                             // means the row is empty. In both cases nothing is moved. Otherwise
                             // the row's cells, from the first non-empty one to the last cell,
                             // shift left by iLRPos columns.
-                            if (iFirstNonNumericPos > 0)
+                            if (iFirstNonEmptyPos > 0)
                             {
-                                iLRPos = iFirstNonNumericPos;
+                                iLRPos = iFirstNonEmptyPos;
                                 if (current_rv.ReportType != CriteriaTypes.ReportType.ServicesStaffing && current_rv.ReportType != CriteriaTypes.ReportType.StaffingByGroup)
                                 {
                                     // do not left justify non-numeric items
-                                    if (IsDateOrTime(row.Cells[iFirstNonNumericPos].Value)
-                                        || row.Cells[iFirstNonNumericPos].Value.ToString().StartsWith("Week: "))
+                                    if (IsDateOrTime(row.Cells[iFirstNonEmptyPos].Value)
+                                        || row.Cells[iFirstNonEmptyPos].Value.ToString().StartsWith("Week: "))
                                     {
                                         // Dates, times and "Week: " labels keep one column of
                                         // space. With iLRPos one smaller, they land in column 1
                                         // and not in column 0.
-                                        iLRPos = iFirstNonNumericPos - 1;
+                                        iLRPos = iFirstNonEmptyPos - 1;
                                     }
                                 }
 
                                 // move columns left or right
-                                for (int iColumnIndex = iFirstNonNumericPos; iLRPos > 0 && iColumnIndex <= iLastNumericPos; iColumnIndex++)
+                                for (int iColumnIndex = iFirstNonEmptyPos; iLRPos > 0 && iColumnIndex <= iLastCellPos; iColumnIndex++)
                                 {
                                     // Copies the value and each format property from the source
                                     // cell to the target cell, then clears the source. The target

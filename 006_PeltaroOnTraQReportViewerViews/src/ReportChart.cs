@@ -237,7 +237,7 @@ namespace Peltaro.OnTraqReportViewer.Views
             Cursor = Cursors.WaitCursor;
             controller = Controller;
             report_open_mode = ReportOpenMode;
-            // The right-click menu is built only when the view is not opened in OpenExisting mode.
+            // The right-click menu is built only when the view is not opened in OpenFromScheduler mode.
             // Otherwise theChartViewMenu stays null and right-click does nothing.
             if (report_open_mode != RptViewerTypes.ReportOpenMode.OpenFromScheduler)
             {
