@@ -1601,9 +1601,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         /// </summary>
         private int AdjustXAxisExtentForSettings(int iBaseExtent)
         {
-            // This is 1 only for ColumnChart; every other chart type gets 0 and skips the
-            // column-specific padding below.
-            int iPieChartCorrect = ultraChart1.ChartType == ChartType.ColumnChart ? 1 : 0;
+            // Only ColumnChart gets the column-specific padding below.
+            bool bColumnChart = ultraChart1.ChartType == ChartType.ColumnChart;
 
             double dExtent = Convert.ToDouble(iBaseExtent);
             if (this.m_blnXLabelFormatTime)
@@ -1645,7 +1644,7 @@ namespace Peltaro.OnTraqReportViewer.Views
 
             // Column charts also draw series labels along X, so they get extra room. The most is
             // added when neither time nor date is shown.
-            if (iPieChartCorrect == 1)
+            if (bColumnChart)
             {
                 if (this.m_blnXLabelFormatTime == false && this.m_blnXLabelFormatDate == false)
                 {
