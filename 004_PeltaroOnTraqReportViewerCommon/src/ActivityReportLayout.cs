@@ -84,7 +84,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             }
 
             data_col = new DataGroupItem.DataGroupColumn("ServiceGroupName",
-                ReportColors.ActivityHeaderColor, 170, "Service\nGroup", true,
+                ReportColors.ActivityHeaderColor, widthName, "Service\nGroup", true,
                 DataGroupItem.ColContext.ALL_COLS, show_col, "The service group affected by a specific log entry");
 
             report_item.DataGroupColItemList.Add(data_col);
@@ -97,7 +97,7 @@ namespace Peltaro.OnTraqReportViewer.Common
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("Duration",
-                ReportColors.ActivityHeaderColor, 65, "Time\nElapsed", true,
+                ReportColors.ActivityHeaderColor, widthHoursMinSec, "Time\nElapsed", true,
                 DataGroupItem.ColContext.ALL_COLS, true, "Difference between the start times and end times for each log entry");
 
             report_item.DataGroupColItemList.Add(data_col);
@@ -105,27 +105,27 @@ namespace Peltaro.OnTraqReportViewer.Common
             // StartDate, StartTime and EndDate pass false as the seventh argument, while EndTime
             // passes true.
             data_col = new DataGroupItem.DataGroupColumn("StartDate",
-                ReportColors.ActivityHeaderColor, 70, "Start\nDate", true,
+                ReportColors.ActivityHeaderColor, widthDate, "Start\nDate", true,
                 DataGroupItem.ColContext.ALL_COLS, false, "The date that the log entry was made");
 
             report_item.DataGroupColItemList.Add(data_col);
 
 
             data_col = new DataGroupItem.DataGroupColumn("StartTime",
-                ReportColors.ActivityHeaderColor, 90, "Start\nTime", true,
+                ReportColors.ActivityHeaderColor, widthTime, "Start\nTime", true,
                 DataGroupItem.ColContext.ALL_COLS, false, "The time that the log entry was made");
 
             report_item.DataGroupColItemList.Add(data_col);
 
 
             data_col = new DataGroupItem.DataGroupColumn("EndDate",
-                ReportColors.ActivityHeaderColor, 70, "End\nDate", true,
+                ReportColors.ActivityHeaderColor, widthDate, "End\nDate", true,
                 DataGroupItem.ColContext.ALL_COLS, false, "The date the activity or condition ended. Empty if still continuing.");
 
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("EndTime",
-                ReportColors.ActivityHeaderColor, 90, "End\nTime", true,
+                ReportColors.ActivityHeaderColor, widthTime, "End\nTime", true,
                 DataGroupItem.ColContext.ALL_COLS, true, "The time the activity or condition ended. Empty if still continuing.");
 
             report_item.DataGroupColItemList.Add(data_col);

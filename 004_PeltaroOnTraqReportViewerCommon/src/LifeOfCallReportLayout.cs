@@ -47,12 +47,12 @@ namespace Peltaro.OnTraqReportViewer.Common
             report_item.DataGroupColItemList = new List<DataGroupItem.DataGroupColumn>();
 
             data_col = new DataGroupItem.DataGroupColumn("StartDate", ReportColors.LifeOfCallHeaderColor,
-                70, "Start\nDate", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthDate, "Start\nDate", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "The date the call activity started");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("StartTime", ReportColors.LifeOfCallHeaderColor,
-                90, "Start\nTime", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthTime, "Start\nTime", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "The time the call activity started");
             report_item.DataGroupColItemList.Add(data_col);
 
@@ -60,49 +60,47 @@ namespace Peltaro.OnTraqReportViewer.Common
             // Unlike its neighbours, EndDate passes false as the seventh argument, while EndTime
             // passes true.
             data_col = new DataGroupItem.DataGroupColumn("EndDate", ReportColors.LifeOfCallHeaderColor,
-                70, "End\nDate", true, DataGroupItem.ColContext.ALL_COLS, false,
+                widthDate, "End\nDate", true, DataGroupItem.ColContext.ALL_COLS, false,
                 "The date the call activity ended. Empty if still continuing.");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("EndTime", ReportColors.LifeOfCallHeaderColor,
-                90, "End\nTime", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthTime, "End\nTime", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "The time the call activity ended. Empty if still continuing.");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("Duration", ReportColors.LifeOfCallHeaderColor,
-                65, "Time\nElapsed", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthHoursMinSec, "Time\nElapsed", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Difference between the start times and end times for each activity");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("ServiceGroupName", ReportColors.LifeOfCallHeaderColor,
-                170, "Service Group", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthName, "Service Group", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Service Group involved in activity");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("AgentName", ReportColors.LifeOfCallHeaderColor,
-                170, "Agent", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthName, "Agent", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Name of agent involved in activity");
             report_item.DataGroupColItemList.Add(data_col);
 
-            // This column takes its width from the shared widthDescription value instead of a
-            // fixed number, so it follows any change made in the base layout.
             data_col = new DataGroupItem.DataGroupColumn("ActivityName", ReportColors.LifeOfCallHeaderColor,
                 widthDescription, "Activity", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "The Call Activity");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("ConnectedNumber", ReportColors.LifeOfCallHeaderColor,
-                100, "Connected\nParty", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthPhoneNumber, "Connected\nParty", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Phone number of other party connected to call");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("CallingNumber", ReportColors.LifeOfCallHeaderColor,
-                100, "Calling\nNumber", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthPhoneNumber, "Calling\nNumber", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Phone number of the party originating the call");
             report_item.DataGroupColItemList.Add(data_col);
 
             data_col = new DataGroupItem.DataGroupColumn("CalledNumber", ReportColors.LifeOfCallHeaderColor,
-                100, "Called\nNumber", true, DataGroupItem.ColContext.ALL_COLS, true,
+                widthPhoneNumber, "Called\nNumber", true, DataGroupItem.ColContext.ALL_COLS, true,
                 "Phone number ot the party where call terminated");
             report_item.DataGroupColItemList.Add(data_col);
 
