@@ -959,11 +959,10 @@ namespace Peltaro.OnTraqReportViewer.Common
       //Non-Call custom state.     
       if(CustomFieldDefList != null)
       {      
-        // This loop also selects definitions whose state is AfterCall. It builds keys with the
-        // "NonCallCustom" prefix, while the loop above uses "AfterCallCustom", so the same
-        // definition produces two columns with different keys.
+        // This loop selects the non-call work (Other) definitions; the after-call (Work) ones have
+        // their "AfterCallCustom" columns above.
         foreach(CustomFieldDef custom_field_def in CustomFieldDefList)
-          if(custom_field_def.State == DrameTix.AgentState.WORK)
+          if(custom_field_def.State == DrameTix.AgentState.OTHER)
           {                   
             // The "NonCallCustom" key prefix is also used by the CustomUnavailable, Assignment,
             // Meeting and Training loops below. A matching state number in two of them produces

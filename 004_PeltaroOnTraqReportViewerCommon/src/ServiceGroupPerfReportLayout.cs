@@ -483,15 +483,14 @@ namespace Peltaro.OnTraqReportViewer.Common
             data_grp_col = new DataGroupItem.DataGroupColumn("NonCallWork", ReportColors.TimeInStateHeaderColor, 65, "Non-Call Work", is_aspect, DataGroupItem.ColContext.TOTAL_COL, false, "Time agents spent in non-call work.");
             data_group.DataGroupColItemList.Add(data_grp_col);
 
-            // Each Aux state gets a second column here under the key prefix "NonCallCustom". For
-            // example, StateNumber 3 gives "NonCallCustom3", next to "AfterCallCustom3" from the
-            // loop above. The Unavailable loops below use the same "NonCallCustom" prefix, so the
-            // key depends only on StateNumber and not on whether the state is Aux or Unavailable.
+            // Each non-call work (Other) state gets a column here under the key prefix
+            // "NonCallCustom". The Unavailable loops below use the same prefix, so the key depends
+            // only on StateNumber and not on whether the state is Other or Unavailable.
             if (CustomFieldDefList != null)
             {
                 foreach (CustomFieldDef custom_def in CustomFieldDefList)
                 {
-                    if (custom_def.State == AgentState.WORK)
+                    if (custom_def.State == AgentState.OTHER)
                     {
                         data_grp_col = new DataGroupItem.DataGroupColumn(
                             "NonCallCustom" + custom_def.StateNumber.ToString(), ReportColors.TimeInStateHeaderColor, 65,

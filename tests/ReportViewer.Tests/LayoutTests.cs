@@ -21,7 +21,11 @@ namespace ReportViewer.Tests
             not_ready.StateName = "Break";
             not_ready.State = AgentState.UNAVAILABLE;
             not_ready.DisplayCategory = CustomDisplayCategory.NOT_READY;
-            return new List<BaseReportLayout.CustomFieldDef> { after_call, not_ready };
+            BaseReportLayout.CustomFieldDef non_call = new BaseReportLayout.CustomFieldDef();
+            non_call.StateNumber = 5;
+            non_call.StateName = "Filing";
+            non_call.State = AgentState.OTHER;
+            return new List<BaseReportLayout.CustomFieldDef> { after_call, not_ready, non_call };
         }
 
         private static Column Col(BaseReportLayout layout, string group, string key)
@@ -43,6 +47,9 @@ namespace ReportViewer.Tests
             Assert.Equal("Work\n-Wrap", Col(avaya, "Time in State", "AfterCallCustom3").ItemCaption);
             Assert.True(Col(avaya, "Time in State", "AfterCallCustom3").IsValidForAcdSystem);
             Assert.Equal("Unavailable\n-Break", Col(avaya, "Time in State", "NonCallCustom4").ItemCaption);
+            // The after-call state is not repeated as non-call work; the non-call state is.
+            Assert.Null(Col(avaya, "Time in State", "NonCallCustom3"));
+            Assert.Equal("Non-Call Work\n-Filing", Col(avaya, "Time in State", "NonCallCustom5").ItemCaption);
 
             AgentPerfReportLayout osv = new AgentPerfReportLayout(AcdSystemType.OPENSCAPE_VOICE, States());
             Assert.Equal("Direct", Col(osv, "Calls", "NonACD").ItemCaption);
@@ -69,7 +76,10 @@ namespace ReportViewer.Tests
             Assert.Equal("Direct", Col(opsff, "Calls", "NonACD").ItemCaption);
             Assert.False(Col(opsff, "Calls", "Incoming").IsValidForAcdSystem);
             Assert.Equal("Not Ready\n-Break", Col(opsff, "Time in State", "NonCallCustom4").ItemCaption);
-            Assert.True(Col(new ServiceGroupPerfReportLayout(AcdSystemType.Avaya, States()), "Time in State", "AfterCallCustom3").IsValidForAcdSystem);
+            ServiceGroupPerfReportLayout avaya = new ServiceGroupPerfReportLayout(AcdSystemType.Avaya, States());
+            Assert.True(Col(avaya, "Time in State", "AfterCallCustom3").IsValidForAcdSystem);
+            Assert.Null(Col(avaya, "Time in State", "NonCallCustom3"));
+            Assert.Equal("Non-Call Work\n-Filing", Col(avaya, "Time in State", "NonCallCustom5").ItemCaption);
         }
 
         [Fact]
