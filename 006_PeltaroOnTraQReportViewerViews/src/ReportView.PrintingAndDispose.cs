@@ -58,11 +58,11 @@ namespace Peltaro.OnTraqReportViewer.Views
                 {
                     // WMI is queried only for the "Default Printer" choice on reports opened from
                     // a file; every other path passes the stored name straight through. If no
-                    // printer has Default = true, the enumerator's Current after a failed MoveNext
-                    // is not a usable object, so this line is the point that fails.
-                    string printerName;
-                    try { printerName = GetPrinter("Default = true").ToString(); }
-                    catch (NotImplementedException) { printerName = new System.Drawing.Printing.PrinterSettings().PrinterName; } // no WMI under Mono
+                    // printer has Default = true, the print settings' own default name is used.
+                    ManagementObject printer = null;
+                    try { printer = GetPrinter("Default = true"); }
+                    catch (NotImplementedException) { } // no WMI under Mono
+                    string printerName = printer != null ? printer.ToString() : new System.Drawing.Printing.PrinterSettings().PrinterName;
                     //this is because the return value contains some unwanted double quotes and 2 additional backslashes.
                     if (printerName.Contains(@""""))
                     {
@@ -94,9 +94,8 @@ namespace Peltaro.OnTraqReportViewer.Views
         }
 
         /// <summary>
-        /// Returns the first Win32_Printer that matches the WQL filter, which is appended unescaped
-        /// to the WHERE clause, so callers must pass a valid WQL condition. MoveNext's result is
-        /// not checked, so an empty result set is not reported as null.
+        /// Returns the first Win32_Printer that matches the WQL filter, or null if none does. The
+        /// filter is appended unescaped to the WHERE clause, so callers must pass a valid WQL condition.
         /// </summary>
         private ManagementObject GetPrinter(string filter)
         {
@@ -105,11 +104,10 @@ namespace Peltaro.OnTraqReportViewer.Views
                 using (ManagementObjectCollection objectCollection = searcher.Get())
                 {
                     ManagementObjectCollection.ManagementObjectEnumerator enumerator = objectCollection.GetEnumerator();
-                    enumerator.MoveNext();
                     // The object is returned after the collection and searcher have been disposed
                     // at the end of the using blocks; callers use only its string form straight
                     // away.
-                    return (ManagementObject)enumerator.Current;
+                    return enumerator.MoveNext() ? (ManagementObject)enumerator.Current : null;
                 }
             }
         }
